@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats.Serialization;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.example/startrekonline")]
+    public partial class CachedDoorDestination : IStructure
+    {
+        /// <summary>
+        /// Entry is a nested WorldInteractionPropertyEntry. The true flag passed with it must match
+        /// on the reading side, both here and in the packet path.
+        /// </summary>
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            if (writer == null)
+            {
+                throw new ArgumentNullException("writer");
+            }
+
+            writer.WriteValueStructure(this.Entry, true, null);
+            writer.WriteValueInt32(this.uiExpireTime, null);
+            writer.WriteValueString(this.DoorKey, null);
+        }
+
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            if (reader == null)
+            {
+                throw new ArgumentNullException("reader");
+            }
+
+            this.Entry = reader.ReadValueStructure<WorldInteractionPropertyEntry>(true, null);
+            // Read order must mirror Serialize: the structure, then the integer, then the string.
+            this.uiExpireTime = reader.ReadValueInt32(null);
+            this.DoorKey = reader.ReadValueString(null);
+        }
+
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            // A null record is rejected, so each read below receives true.
+            var isPacketNull = reader.ReadNativeBoolean();
+            if (isPacketNull == true)
+            {
+                throw new FormatException();
+            }
+
+            int index;
+            while (true)
+            {
+                bool exists = reader.ReadNativeBoolean();
+                if (exists == false)
+                {
+                    break;
+                }
+
+                index = reader.ReadNativeInt32Packed();
+                // There are six slots, and 0, 1 and 5 are name and brace markers that throw.
+                if (index < 0 || index >= 6)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (index)
+                {
+                case 0: throw new InvalidOperationException("cannot serialize CachedDoorDestination");
+                case 1: throw new InvalidOperationException("cannot serialize {");
+                case 2: this.Entry = reader.ReadValueStructure<WorldInteractionPropertyEntry>(true, isPacketNull == false); break;
+                case 3: this.uiExpireTime = reader.ReadValueInt32(isPacketNull == false); break;
+                case 4: this.DoorKey = reader.ReadValueString(isPacketNull == false); break;
+                case 5: throw new InvalidOperationException("cannot serialize }");
+                default: throw new InvalidOperationException("cannot serialize unknown field");
+                }
+            }
+        }
+    }
+}

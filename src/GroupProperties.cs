@@ -1,0 +1,788 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats.Serialization;
+using Gibbed.Cryptic.FileFormats.Serialization.Binding;
+using Gibbed.StarTrekOnline.FileFormats;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.example/startrekonline")]
+    public partial class GroupProperties : IStructure
+    {
+        public GroupProperties()
+        {
+        }
+
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            // Writing a null writer would fail on the first field, so the argument is rejected
+            // before any output is produced.
+            if (writer == null)
+            {
+                throw new ArgumentNullException("writer");
+            }
+
+            // The packed format has no field tags, so order alone identifies each value. The order
+            // of these writes must match the reads in the file Deserialize exactly. Inserting,
+            // removing or swapping one call shifts every later field and corrupts the record for
+            // readers.
+            writer.WriteValueStructure(this.ActionVolume, true);
+            writer.WriteValueStructure(this.PowerVolume, true);
+            writer.WriteValueStructure(this.WarpVolume, true);
+            writer.WriteValueStructure(this.LandmarkVolume, true);
+            writer.WriteValueStructure(this.NeighborhoodVolume, true);
+            writer.WriteValueStructure(this.InteractionVolume, true);
+            writer.WriteValueStructure(this.OptionalActionVolume, true);
+            writer.WriteValueStructure(this.AIVolume, true);
+            writer.WriteValueStructure(this.BcnVolume, true);
+            writer.WriteValueStructure(this.EventVolume, true);
+            writer.WriteValueStructure(this.CivilianVolume, true);
+            writer.WriteValueStructure(this.MastermindVolume, true);
+            writer.WriteValueStructure(this.MapLevelVolume, true);
+            writer.WriteValueStructure(this.DirectorVolume, true);
+            writer.WriteValueStructure(this.SkyVolume, true);
+            writer.WriteValueStructure(this.WaterVolume, true);
+            writer.WriteValueStructure(this.IndoorVolume, true);
+            writer.WriteValueStructure(this.SoundVolume, true);
+            writer.WriteValueStructure(this.FXVolume, true);
+            
+            // The preset name is written as a bare string just before the camera structure. The
+            // reader expects it in this same slot, so it cannot be moved next to other strings or
+            // folded into the structure.
+            writer.WriteValueString(this.CameraVolumePreset);
+            writer.WriteValueStructure(this.CameraVolume, true);
+
+            writer.WriteValueStructure(this.Volume, true);
+
+            writer.WriteValueStructure(this.HullProperties, true);
+            writer.WriteValueStructure(this.RoomProperties, true);
+
+            writer.WriteValueStructure(this.WindSource, true);
+            writer.WriteValueStructure(this.Animation, true);
+            writer.WriteValueStructure(this.SoundConn, true);
+            writer.WriteValueStructure(this.SoundSphere, true);
+            writer.WriteValueStructure(this.FXProperties, true);
+
+            writer.WriteValueStructure(this.LightProperties, true);
+            writer.WriteValueStructure(this.LightProbeProperties, true);
+
+            writer.WriteValueStructure(this.InteractLocation, true);
+
+            writer.WriteValueStructure(this.DistanceFieldProperties, true);
+            writer.WriteValueStructure(this.Curve, true);
+            writer.WriteValueStructure(this.CuveGaps, true);
+            writer.WriteValueStructure(this.ChildCurve, true);
+            writer.WriteValueStructure(this.LODOverride, true);
+            writer.WriteValueStructure(this.Planet, true);
+            writer.WriteValueStructure(this.Building, true);
+            writer.WriteValueStructure(this.DebrisField, true);
+            writer.WriteValueStructure(this.EncounterLayer, true);
+            writer.WriteValueStructure(this.EncounterDef, true);
+            writer.WriteValueStructure(this.Encounter, true);
+            writer.WriteValueStructure(this.SpawnPoint, true);
+            writer.WriteValueStructure(this.PatrolRoute, true);
+            writer.WriteValueStructure(this.TriggerCondition, true);
+            writer.WriteValueStructure(this.LayerFSM, true);
+            writer.WriteValueStructure(this.AutoPlacement, true);
+            writer.WriteValueStructure(this.PathNode, true);
+            writer.WriteValueStructure(this.NavMeshMarker, true);
+            writer.WriteValueStructure(this.DirectorMarker, true);
+            writer.WriteValueStructure(this.InteractProperties, true);
+            writer.WriteValueStructure(this.GenesisProperties, true);
+            writer.WriteValueStructure(this.GenesisChallenge, true);
+            // Terrain passes false where almost every other structure passes true. Wind and
+            // Physical do the same. The reader uses the same flag for each of these three fields,
+            // and the two sides must stay paired.
+            writer.WriteValueStructure(this.Terrain, false);
+            writer.WriteValueStructure(this.TerrainExclusion, true);
+            writer.WriteValueStructure(this.UGCRoomObjectProperties, true);
+            // Wind and Physical also pass false, matching their reads in the file Deserialize.
+            writer.WriteValueStructure(this.Wind, false);
+            writer.WriteValueStructure(this.Physical, false);
+        }
+
+        /// <summary>
+        /// Reads fields in the fixed order used by Serialize. Every property is assigned, so no
+        /// value from earlier contents of this instance survives a file read.
+        /// </summary>
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            // A null reader is rejected up front, before any property is overwritten. After a
+            // failure here, the instance is left as it was.
+            if (reader == null)
+            {
+                throw new ArgumentNullException("reader");
+            }
+
+            // This is the first of the positional reads. It must remain the first, to line up with
+            // the first write in Serialize.
+            this.ActionVolume = reader.ReadValueStructure<WorldActionVolumeProperties>(true);
+            this.PowerVolume = reader.ReadValueStructure<WorldPowerVolumeProperties>(true);
+            this.WarpVolume = reader.ReadValueStructure<WorldWarpVolumeProperties>(true);
+            this.LandmarkVolume = reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true);
+            this.NeighborhoodVolume = reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true);
+            // InteractionVolume and InteractProperties share the type WorldInteractionProperties
+            // but are separate slots. Each is read at its own position and neither aliases the
+            // other.
+            this.InteractionVolume = reader.ReadValueStructure<WorldInteractionProperties>(true);
+            this.OptionalActionVolume = reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true);
+            this.AIVolume = reader.ReadValueStructure<WorldAIVolumeProperties>(true);
+            this.BcnVolume = reader.ReadValueStructure<WorldBeaconVolumeProperties>(true);
+            this.EventVolume = reader.ReadValueStructure<WorldEventVolumeProperties>(true);
+            this.CivilianVolume = reader.ReadValueStructure<WorldCivilianVolumeProperties>(true);
+            this.MastermindVolume = reader.ReadValueStructure<WorldMastermindVolumeProperties>(true);
+            this.MapLevelVolume = reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true);
+            this.DirectorVolume = reader.ReadValueStructure<WorldDirectorVolumeProperties>(true);
+            this.SkyVolume = reader.ReadValueStructure<WorldSkyVolumeProperties>(true);
+            this.WaterVolume = reader.ReadValueStructure<WorldWaterVolumeProperties>(true);
+            this.IndoorVolume = reader.ReadValueStructure<WorldIndoorVolumeProperties>(true);
+            this.SoundVolume = reader.ReadValueStructure<WorldSoundVolumeProperties>(true);
+            this.FXVolume = reader.ReadValueStructure<WorldFXVolumeProperties>(true);
+
+            // The string is read between FXVolume and CameraVolume, mirroring the write order.
+            this.CameraVolumePreset = reader.ReadValueString();
+            this.CameraVolume = reader.ReadValueStructure<WorldCameraOverrideProperties>(true);
+
+            this.Volume = reader.ReadValueStructure<GroupVolumeProperties>(true);
+
+            this.HullProperties = reader.ReadValueStructure<GroupHullProperties>(true);
+            this.RoomProperties = reader.ReadValueStructure<WorldRoomProperties>(true);
+
+            this.WindSource = reader.ReadValueStructure<WorldWindSourceProperties>(true);
+            this.Animation = reader.ReadValueStructure<WorldAnimationProperties>(true);
+            this.SoundConn = reader.ReadValueStructure<WorldSoundConnProperties>(true);
+            this.SoundSphere = reader.ReadValueStructure<WorldSoundSphereProperties>(true);
+            this.FXProperties = reader.ReadValueStructure<WorldFXProperties>(true);
+
+            this.LightProperties = reader.ReadValueStructure<WorldLightProperties>(true);
+            this.LightProbeProperties = reader.ReadValueStructure<WorldLightProbeProperties>(true);
+
+            this.InteractLocation = reader.ReadValueStructure<WorldInteractLocationProperties>(true);
+
+            this.DistanceFieldProperties = reader.ReadValueStructure<WorldDistanceFieldProperties>(true);
+            this.Curve = reader.ReadValueStructure<WorldCurve>(true);
+            this.CuveGaps = reader.ReadValueStructure<WorldCurveGaps>(true);
+            this.ChildCurve = reader.ReadValueStructure<WorldChildCurve>(true);
+            this.LODOverride = reader.ReadValueStructure<WorldLODOverride>(true);
+            this.Planet = reader.ReadValueStructure<WorldPlanetProperties>(true);
+            this.Building = reader.ReadValueStructure<WorldBuildingProperties>(true);
+            this.DebrisField = reader.ReadValueStructure<WorldDebrisFieldProperties>(true);
+            this.EncounterLayer = reader.ReadValueStructure<WorldEncounterLayerProperties>(true);
+            this.EncounterDef = reader.ReadValueStructure<EncounterInstanceProperties>(true);
+            this.Encounter = reader.ReadValueStructure<WorldEncounterHackProperties>(true);
+            this.SpawnPoint = reader.ReadValueStructure<WorldSpawnProperties>(true);
+            this.PatrolRoute = reader.ReadValueStructure<WorldPatrolProperties>(true);
+            this.TriggerCondition = reader.ReadValueStructure<WorldTriggerConditionProperties>(true);
+            this.LayerFSM = reader.ReadValueStructure<WorldLayerFSMProperties>(true);
+            this.AutoPlacement = reader.ReadValueStructure<WorldAutoPlacementProperties>(true);
+            this.PathNode = reader.ReadValueStructure<WorldPathNodeProperties>(true);
+            this.NavMeshMarker = reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true);
+            this.DirectorMarker = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true);
+            this.InteractProperties = reader.ReadValueStructure<WorldInteractionProperties>(true);
+            this.GenesisProperties = reader.ReadValueStructure<WorldGenesisProperties>(true);
+            this.GenesisChallenge = reader.ReadValueStructure<WorldGenesisChallengeProperties>(true);
+            // The false flag here, and on Wind and Physical below, mirrors the flag used when
+            // writing. Changing it on one side only breaks the round trip.
+            this.Terrain = reader.ReadValueStructure<WorldTerrainProperties>(false);
+            this.TerrainExclusion = reader.ReadValueStructure<WorldTerrainExclusionProperties>(true);
+            this.UGCRoomObjectProperties = reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true);
+            this.Wind = reader.ReadValueStructure<WorldWindProperties>(false);
+            this.Physical = reader.ReadValueStructure<WorldPhysicalProperties>(false);
+        }
+
+        /// <summary>
+        /// Reads the streamed packet form. Fields arrive as a sequence of indexed entries, in any
+        /// order and any number, rather than in fixed positions. A property whose index never
+        /// appears keeps whatever value it already had; it is not reset. If an index repeats, the
+        /// later entry overwrites the earlier one. The reader is not checked for null here, unlike
+        /// the file overloads.
+        /// </summary>
+        public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
+        {
+            // The leading boolean must be false. When it is true, the stream is refused with
+            // FormatException before any field is touched. Past this check hasPrev is always
+            // false, so every hasPrev == false argument below is always true.
+            var hasPrev = reader.ReadNativeBoolean();
+            if (hasPrev == true)
+            {
+                throw new FormatException();
+            }
+
+            // Each entry is preceded by a boolean. True means an index and a value follow, and
+            // false ends the record. For example, the sequence true, 3, <action volume>, true, 59,
+            // <terrain>, false sets ActionVolume and Terrain and stops.
+            while (reader.ReadNativeBoolean() != false)
+            {
+                // The index is packed, and it selects a case below by its table position, not by
+                // property name.
+                var index = reader.ReadNativeInt32Packed();
+                // Valid indices run from 0 to 65 inclusive, one per entry in the field table
+                // below, 66 in all. An index outside that range is a format error, and the stream
+                // stops there.
+                if (index < 0 || index >= 66)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (index)
+                {
+                    #region 00 - Field: GroupProperties
+                    // Indices 0, 1, 2, 17, 36, 64 and 65 have no property on this class. Reaching
+                    // any of them throws InvalidOperationException, so a stream that carries one
+                    // of these entries cannot be read. Properties assigned before that point keep
+                    // their new values.
+                    case 0:
+                    {
+                        throw new InvalidOperationException("cannot serialize GroupProperties");
+                    }
+                    #endregion
+
+                    #region 01 - Command: "{"
+                    // This entry marks the opening of the record. It throws when it appears as a
+                    // field.
+                    case 1:
+                    {
+                        throw new InvalidOperationException("cannot serialize {");
+                    }
+                    #endregion
+
+                    #region 02 - Field: server_volume
+                    // server_volume has no matching property here, so the read throws.
+                    case 2:
+                    {
+                        throw new InvalidOperationException("cannot serialize server_volume");
+                    }
+                    #endregion
+
+                    #region 03 - Field: ActionVolume
+                    case 3:
+                    {
+                        // The cast repeats the generic type argument, and the structure flag is
+                        // true as in the file read. The indices from here to 63 follow the same
+                        // property order as the file format, with the non-readable entries
+                        // interleaved.
+                        this.ActionVolume = (WorldActionVolumeProperties)reader.ReadValueStructure<WorldActionVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 04 - Field: PowerVolume
+                    case 4:
+                    {
+                        this.PowerVolume = (WorldPowerVolumeProperties)reader.ReadValueStructure<WorldPowerVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 05 - Field: WarpVolume
+                    case 5:
+                    {
+                        this.WarpVolume = (WorldWarpVolumeProperties)reader.ReadValueStructure<WorldWarpVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 06 - Field: LandmarkVolume
+                    case 6:
+                    {
+                        this.LandmarkVolume = (WorldLandmarkVolumeProperties)reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 07 - Field: NeighborhoodVolume
+                    case 7:
+                    {
+                        this.NeighborhoodVolume = (WorldNeighborhoodVolumeProperties)reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 08 - Field: InteractionVolume
+                    case 8:
+                    {
+                        // Index 8 fills InteractionVolume. Index 56 reads the same type but fills
+                        // InteractProperties.
+                        this.InteractionVolume = (WorldInteractionProperties)reader.ReadValueStructure<WorldInteractionProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 09 - Field: OptionalActionVolume
+                    case 9:
+                    {
+                        this.OptionalActionVolume = (WorldOptionalActionVolumeProperties)reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 10 - Field: AIVolume
+                    case 10:
+                    {
+                        this.AIVolume = (WorldAIVolumeProperties)reader.ReadValueStructure<WorldAIVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 11 - Field: BcnVolume
+                    case 11:
+                    {
+                        this.BcnVolume = (WorldBeaconVolumeProperties)reader.ReadValueStructure<WorldBeaconVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 12 - Field: EventVolume
+                    case 12:
+                    {
+                        this.EventVolume = (WorldEventVolumeProperties)reader.ReadValueStructure<WorldEventVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 13 - Field: CivilianVolume
+                    case 13:
+                    {
+                        this.CivilianVolume = (WorldCivilianVolumeProperties)reader.ReadValueStructure<WorldCivilianVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 14 - Field: MastermindVolume
+                    case 14:
+                    {
+                        this.MastermindVolume = (WorldMastermindVolumeProperties)reader.ReadValueStructure<WorldMastermindVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 15 - Field: MapLevelVolume
+                    case 15:
+                    {
+                        this.MapLevelVolume = (WorldMapLevelOverrideVolumeProperties)reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 16 - Field: DirectorVolume
+                    case 16:
+                    {
+                        this.DirectorVolume = (WorldDirectorVolumeProperties)reader.ReadValueStructure<WorldDirectorVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 17 - Field: client_volume
+                    case 17:
+                    {
+                        // client_volume sits between DirectorVolume and SkyVolume in the table. It
+                        // has no property here, so the read throws.
+                        throw new InvalidOperationException("cannot serialize client_volume");
+                    }
+                    #endregion
+
+                    #region 18 - Field: SkyVolume
+                    case 18:
+                    {
+                        this.SkyVolume = (WorldSkyVolumeProperties)reader.ReadValueStructure<WorldSkyVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 19 - Field: WaterVolume
+                    case 19:
+                    {
+                        this.WaterVolume = (WorldWaterVolumeProperties)reader.ReadValueStructure<WorldWaterVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 20 - Field: IndoorVolume
+                    case 20:
+                    {
+                        this.IndoorVolume = (WorldIndoorVolumeProperties)reader.ReadValueStructure<WorldIndoorVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 21 - Field: SoundVolume
+                    case 21:
+                    {
+                        this.SoundVolume = (WorldSoundVolumeProperties)reader.ReadValueStructure<WorldSoundVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 22 - Field: FXVolume
+                    case 22:
+                    {
+                        this.FXVolume = (WorldFXVolumeProperties)reader.ReadValueStructure<WorldFXVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 23 - Field: CameraVolumePreset
+                    case 23:
+                    {
+                        // This is the only entry read as a string rather than a structure. It
+                        // still receives the hasPrev flag.
+                        this.CameraVolumePreset = reader.ReadValueString(hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 24 - Field: CameraVolume
+                    case 24:
+                    {
+                        this.CameraVolume = (WorldCameraOverrideProperties)reader.ReadValueStructure<WorldCameraOverrideProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 25 - Field: Volume
+                    case 25:
+                    {
+                        this.Volume = (GroupVolumeProperties)reader.ReadValueStructure<GroupVolumeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 26 - Field: HullProperties
+                    case 26:
+                    {
+                        this.HullProperties = (GroupHullProperties)reader.ReadValueStructure<GroupHullProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 27 - Field: RoomProperties
+                    case 27:
+                    {
+                        this.RoomProperties = (WorldRoomProperties)reader.ReadValueStructure<WorldRoomProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 28 - Field: WindSource
+                    case 28:
+                    {
+                        this.WindSource = (WorldWindSourceProperties)reader.ReadValueStructure<WorldWindSourceProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 29 - Field: Animation
+                    case 29:
+                    {
+                        this.Animation = (WorldAnimationProperties)reader.ReadValueStructure<WorldAnimationProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 30 - Field: SoundConn
+                    case 30:
+                    {
+                        this.SoundConn = (WorldSoundConnProperties)reader.ReadValueStructure<WorldSoundConnProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 31 - Field: SoundSphere
+                    case 31:
+                    {
+                        this.SoundSphere = (WorldSoundSphereProperties)reader.ReadValueStructure<WorldSoundSphereProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 32 - Field: FXProperties
+                    case 32:
+                    {
+                        this.FXProperties = (WorldFXProperties)reader.ReadValueStructure<WorldFXProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 33 - Field: LightProperties
+                    case 33:
+                    {
+                        this.LightProperties = (WorldLightProperties)reader.ReadValueStructure<WorldLightProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 34 - Field: LightProbeProperties
+                    case 34:
+                    {
+                        this.LightProbeProperties = (WorldLightProbeProperties)reader.ReadValueStructure<WorldLightProbeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 35 - Field: InteractLocation
+                    case 35:
+                    {
+                        this.InteractLocation = (WorldInteractLocationProperties)reader.ReadValueStructure<WorldInteractLocationProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 36 - Field: AmbientJob
+                    case 36:
+                    {
+                        // AmbientJob sits between InteractLocation and DistanceFieldProperties in
+                        // the table. It has no property here, so the read throws.
+                        throw new InvalidOperationException("cannot serialize AmbientJob");
+                    }
+                    #endregion
+
+                    #region 37 - Field: DistanceFieldProperties
+                    case 37:
+                    {
+                        this.DistanceFieldProperties = (WorldDistanceFieldProperties)reader.ReadValueStructure<WorldDistanceFieldProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 38 - Field: Curve
+                    case 38:
+                    {
+                        this.Curve = (WorldCurve)reader.ReadValueStructure<WorldCurve>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 39 - Field: CuveGaps
+                    case 39:
+                    {
+                        // The property name CuveGaps is kept as spelled, because the table entry
+                        // uses the same name.
+                        this.CuveGaps = (WorldCurveGaps)reader.ReadValueStructure<WorldCurveGaps>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 40 - Field: ChildCurve
+                    case 40:
+                    {
+                        this.ChildCurve = (WorldChildCurve)reader.ReadValueStructure<WorldChildCurve>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 41 - Field: LODOverride
+                    case 41:
+                    {
+                        this.LODOverride = (WorldLODOverride)reader.ReadValueStructure<WorldLODOverride>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 42 - Field: Planet
+                    case 42:
+                    {
+                        this.Planet = (WorldPlanetProperties)reader.ReadValueStructure<WorldPlanetProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 43 - Field: Building
+                    case 43:
+                    {
+                        this.Building = (WorldBuildingProperties)reader.ReadValueStructure<WorldBuildingProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 44 - Field: DebrisField
+                    case 44:
+                    {
+                        this.DebrisField = (WorldDebrisFieldProperties)reader.ReadValueStructure<WorldDebrisFieldProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 45 - Field: EncounterLayer
+                    case 45:
+                    {
+                        this.EncounterLayer = (WorldEncounterLayerProperties)reader.ReadValueStructure<WorldEncounterLayerProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 46 - Field: EncounterDef
+                    case 46:
+                    {
+                        this.EncounterDef = (EncounterInstanceProperties)reader.ReadValueStructure<EncounterInstanceProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 47 - Field: Encounter
+                    case 47:
+                    {
+                        this.Encounter = (WorldEncounterHackProperties)reader.ReadValueStructure<WorldEncounterHackProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 48 - Field: SpawnPoint
+                    case 48:
+                    {
+                        this.SpawnPoint = (WorldSpawnProperties)reader.ReadValueStructure<WorldSpawnProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 49 - Field: PatrolRoute
+                    case 49:
+                    {
+                        this.PatrolRoute = (WorldPatrolProperties)reader.ReadValueStructure<WorldPatrolProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 50 - Field: TriggerCondition
+                    case 50:
+                    {
+                        this.TriggerCondition = (WorldTriggerConditionProperties)reader.ReadValueStructure<WorldTriggerConditionProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 51 - Field: LayerFSM
+                    case 51:
+                    {
+                        this.LayerFSM = (WorldLayerFSMProperties)reader.ReadValueStructure<WorldLayerFSMProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 52 - Field: AutoPlacement
+                    case 52:
+                    {
+                        this.AutoPlacement = (WorldAutoPlacementProperties)reader.ReadValueStructure<WorldAutoPlacementProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 53 - Field: PathNode
+                    case 53:
+                    {
+                        this.PathNode = (WorldPathNodeProperties)reader.ReadValueStructure<WorldPathNodeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 54 - Field: NavMeshMarker
+                    case 54:
+                    {
+                        this.NavMeshMarker = (WorldNavMeshMarkerProperties)reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 55 - Field: DirectorMarker
+                    case 55:
+                    {
+                        this.DirectorMarker = (WorldDirectorMarkerProperties)reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 56 - Field: InteractProperties
+                    case 56:
+                    {
+                        // This reads the same type as index 8, but stores into InteractProperties.
+                        this.InteractProperties = (WorldInteractionProperties)reader.ReadValueStructure<WorldInteractionProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 57 - Field: GenesisProperties
+                    case 57:
+                    {
+                        this.GenesisProperties = (WorldGenesisProperties)reader.ReadValueStructure<WorldGenesisProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 58 - Field: GenesisChallenge
+                    case 58:
+                    {
+                        this.GenesisChallenge = (WorldGenesisChallengeProperties)reader.ReadValueStructure<WorldGenesisChallengeProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 59 - Field: Terrain
+                    case 59:
+                    {
+                        // Terrain is read with the structure flag false, matching both file
+                        // methods.
+                        this.Terrain = (WorldTerrainProperties)reader.ReadValueStructure<WorldTerrainProperties>(false, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 60 - Field: TerrainExclusion
+                    case 60:
+                    {
+                        this.TerrainExclusion = (WorldTerrainExclusionProperties)reader.ReadValueStructure<WorldTerrainExclusionProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 61 - Field: UGCRoomObjectProperties
+                    case 61:
+                    {
+                        this.UGCRoomObjectProperties = (WorldUGCRoomObjectProperties)reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 62 - Field: Wind
+                    case 62:
+                    {
+                        // Wind is read with the structure flag false, as in the file read.
+                        this.Wind = (WorldWindProperties)reader.ReadValueStructure<WorldWindProperties>(false, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 63 - Field: Physical
+                    case 63:
+                    {
+                        // Physical is read with the structure flag false, as in the file read.
+                        this.Physical = (WorldPhysicalProperties)reader.ReadValueStructure<WorldPhysicalProperties>(false, hasPrev == false);
+                        break;
+                    }
+                    #endregion
+
+                    #region 64 - Field: UGCProperties
+                    case 64:
+                    {
+                        // UGCProperties has no property on this class, so reading it throws.
+                        throw new InvalidOperationException("cannot serialize UGCProperties");
+                    }
+                    #endregion
+
+                    #region 65 - Command: "}"
+                    case 65:
+                    {
+                        // This entry marks the closing of the record. As a field it throws; the
+                        // loop itself ends only on a false boolean.
+                        throw new InvalidOperationException("cannot serialize }");
+                    }
+                    #endregion
+
+                    // The range check above already rejects every index this could match.
+                    default:
+                    {
+                        throw new InvalidOperationException("cannot serialize unknown field");
+                    }
+                }
+            }
+        }
+    }
+}

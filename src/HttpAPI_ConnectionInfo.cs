@@ -1,0 +1,161 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats;
+using Gibbed.Cryptic.FileFormats.Serialization;
+using VCMD = Gibbed.StarTrekOnline.Serialization.StaticDefineList.HttpClientFlags;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
+    public partial class HttpAPI_ConnectionInfo : IStructure
+    {
+        [DefaultValue("NONE")]
+        [DataMember(Name = "ClientFlags", Order = 13, EmitDefaultValue = false)]
+        public string __wrapper_ClientFlags
+        {
+            get { return EnumParser<VCMD>.ToStringValue(this.ClientFlags); }
+            set { this.ClientFlags = EnumParser<VCMD>.FromStringValue(value); }
+        }
+
+        public HttpAPI_ConnectionInfo()
+        {
+        }
+
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            if (writer == null) throw new ArgumentNullException("writer");
+
+            // Thirteen fields in fixed order; any change here must be mirrored in
+            // Deserialize(IFileReader), since nothing in the stream marks field boundaries.
+            writer.WriteValueString(this.hostURL, null);
+            writer.WriteValueString(this.linkURL, null);
+            writer.WriteValueInt32(this.linkPort, null);
+            writer.WriteValueString(this.secretKey, null);
+            writer.WriteValueString(this.customData, null);
+            writer.WriteValueInt32(this.MaxConcurrentLinks, null);
+            writer.WriteValueInt32(this.maxLinkCreationsPerSecond, null);
+            writer.WriteValueInt32(this.MaxRequestsPerLink, null);
+            writer.WriteValueInt32(this.MaxLinkLifespan, null);
+            writer.WriteValueInt32(this.LinkInactivityTimeout, null);
+            writer.WriteValueByte(this.UseSSL, null);
+            // The enum goes out as a 32-bit integer, so the raw flag value is stored rather than
+            // its name.
+            writer.WriteValueInt32Enum(this.ClientFlags, null);
+            writer.WriteValueString(this.Group, null);
+        }
+
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            if (reader == null) throw new ArgumentNullException("reader");
+
+            this.hostURL = reader.ReadValueString(null);
+            this.linkURL = reader.ReadValueString(null);
+            this.linkPort = reader.ReadValueInt32(null);
+            this.secretKey = reader.ReadValueString(null);
+            this.customData = reader.ReadValueString(null);
+            this.MaxConcurrentLinks = reader.ReadValueInt32(null);
+            this.maxLinkCreationsPerSecond = reader.ReadValueInt32(null);
+            this.MaxRequestsPerLink = reader.ReadValueInt32(null);
+            this.MaxLinkLifespan = reader.ReadValueInt32(null);
+            this.LinkInactivityTimeout = reader.ReadValueInt32(null);
+            this.UseSSL = reader.ReadValueByte(null);
+            this.ClientFlags = reader.ReadValueInt32Enum<VCMD>(null);
+            this.Group = reader.ReadValueString(null);
+        }
+
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            // The leading flag must be false; anything else throws before any field is read.
+            var decomp_mask = reader.ReadNativeBoolean();
+            if (decomp_mask == true)
+            {
+                throw new FormatException();
+            }
+
+            while (reader.ReadNativeBoolean() == true)
+            {
+                int field_index = reader.ReadNativeInt32Packed();
+                // Indices 0 to 15 are accepted; 0, 1 and 15 are markers and throw, 2 to 14 map to
+                // the thirteen fields in file order.
+                if (field_index < 0 || field_index >= 16)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (field_index)
+                {
+                    case 0: throw new InvalidOperationException("cannot serialize HttpAPI_ConnectionInfo");
+                    case 1: throw new InvalidOperationException("cannot serialize {");
+                    case 2:
+                    {
+                        this.hostURL = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 3:
+                    {
+                        this.linkURL = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 4:
+                    {
+                        this.linkPort = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 5:
+                    {
+                        this.secretKey = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 6:
+                    {
+                        this.customData = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 7:
+                    {
+                        this.MaxConcurrentLinks = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 8:
+                    {
+                        this.maxLinkCreationsPerSecond = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 9:
+                    {
+                        this.MaxRequestsPerLink = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 10:
+                    {
+                        this.MaxLinkLifespan = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 11:
+                    {
+                        this.LinkInactivityTimeout = reader.ReadValueInt32(!decomp_mask);
+                        break;
+                    }
+                    case 12:
+                    {
+                        this.UseSSL = reader.ReadValueByte(!decomp_mask);
+                        break;
+                    }
+                    case 13:
+                    {
+                        this.ClientFlags = reader.ReadValueInt32Enum<VCMD>(!decomp_mask);
+                        break;
+                    }
+                    case 14:
+                    {
+                        this.Group = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 15: throw new InvalidOperationException("cannot serialize }");
+                    default: throw new InvalidOperationException("cannot serialize unknown field");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats;
+using Gibbed.Cryptic.FileFormats.Serialization;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
+    public partial class HttpClientHeader : IStructure
+    {
+        public HttpClientHeader()
+        {
+        }
+
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            if (writer == null) throw new ArgumentNullException("writer");
+
+            // Name then Value; the reads must use the same order, since the stream holds only the
+            // two strings back to back.
+            writer.WriteValueString(this.Name, null);
+            writer.WriteValueString(this.Value, null);
+        }
+
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            if (reader == null) throw new ArgumentNullException("reader");
+
+            this.Name = reader.ReadValueString(null);
+            this.Value = reader.ReadValueString(null);
+        }
+
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            // The leading flag must be false; a set flag throws before any field is read.
+            var decomp_mask = reader.ReadNativeBoolean();
+            if (decomp_mask == true)
+            {
+                throw new FormatException();
+            }
+
+            while (reader.ReadNativeBoolean() == true)
+            {
+                int field_index = reader.ReadNativeInt32Packed();
+                // Indices 0 to 4 are accepted; only 2 (Name) and 3 (Value) carry data, the others
+                // throw.
+                if (field_index < 0 || field_index >= 5)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (field_index)
+                {
+                    case 0: throw new InvalidOperationException("cannot serialize HttpClientHeader");
+                    case 1: throw new InvalidOperationException("cannot serialize {");
+                    case 2:
+                    {
+                        this.Name = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    case 3:
+                    {
+                        this.Value = reader.ReadValueString(!decomp_mask);
+                        break;
+                    }
+                    // A packet that names the closing-brace marker is treated as an error rather
+                    // than as the end of the record; the loop ends only when the continue flag
+                    // reads false.
+                    case 4: throw new InvalidOperationException("cannot serialize }");
+                    default: throw new InvalidOperationException("cannot serialize unknown field");
+                }
+            }
+        }
+    }
+}

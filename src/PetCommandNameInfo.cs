@@ -1,0 +1,112 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats.Serialization;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.example/startrekonline")]
+    public partial class PetCommandNameInfo : IStructure
+    {
+        public PetCommandNameInfo()
+        {
+        }
+        
+        /// <summary>
+        /// DisplayName is written as a reference, not a string, and Deserialize must use the
+        /// matching reader.
+        /// </summary>
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            if (writer == null) throw new ArgumentNullException("writer");
+            
+            writer.WriteValueString(this.Name);
+            writer.WriteValueReference(this.DisplayName);
+            writer.WriteValueString(this.Icon);
+            writer.WriteValueByte(this.Hidden);
+        }
+        
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            if (reader == null) throw new ArgumentNullException("reader");
+            
+            this.Name = reader.ReadValueString();
+            this.DisplayName = reader.ReadValueReference();
+            this.Icon = reader.ReadValueString();
+            this.Hidden = reader.ReadValueByte();
+        }
+        
+        public override void Serialize(IPacketWriter writer, object state)
+        {
+            throw new NotSupportedException();
+        }
+        
+        /// <summary>
+        /// Packet reader accepts fields in any order; the loop ends only on a false continue flag.
+        /// </summary>
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            bool negate = reader.ReadNativeBoolean();
+            if (negate)
+            {
+                throw new FormatException();
+            }
+
+            while (true)
+            {
+                if (reader.ReadNativeBoolean() == false)
+                {
+                    break;
+                }
+
+                int command = reader.ReadNativeInt32Packed();
+
+                // Seven indexes: name, opening brace, four data fields and closing brace.
+                if (command < 0 || command >= 7)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (command)
+                {
+                    // Indexes 0, 1 and 6 are schema tokens without data.
+                    case 0:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize PetCommandNameInfo");
+                    }
+                    case 1:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize {");
+                    }
+                    case 2:
+                    {
+                        this.Name = reader.ReadValueString(!negate);
+                        break;
+                    }
+                    case 3:
+                    {
+                        this.DisplayName = reader.ReadValueReference(!negate);
+                        break;
+                    }
+                    case 4:
+                    {
+                        this.Icon = reader.ReadValueString(!negate);
+                        break;
+                    }
+                    case 5:
+                    {
+                        this.Hidden = reader.ReadValueByte(!negate);
+                        break;
+                    }
+                    case 6:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize }");
+                    }
+                    default:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize unknown field");
+                    }
+                }
+            }
+        }
+    }
+}

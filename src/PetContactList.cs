@@ -1,0 +1,155 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats.Serialization;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.example/startrekonline")]
+    public partial class PetContactList : IStructure
+    {
+        public PetContactList()
+        {
+        }
+
+        /// <summary>
+        /// An empty list is turned into null before export so the data contract leaves it out.
+        /// </summary>
+        private void ClearLists()
+        {
+            if (this.PetContact != null && this.PetContact.Count == 0) this.PetContact = null;
+        }
+
+        /// <summary>
+        /// Runs before export; OnSerialized then restores an empty list so callers never see null
+        /// afterwards.
+        /// </summary>
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            this.ClearLists();
+        }
+
+        private void ConstructLists()
+        {
+            if (this.PetContact == null) this.PetContact = new System.Collections.Generic.List<PetContact>();
+        }
+
+        /// <summary>
+        /// Ensures the list exists before import, so an export that left it out still yields an
+        /// empty list.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            this.ConstructLists();
+        }
+
+        [OnSerialized]
+        private void OnSerialized(StreamingContext context)
+        {
+            this.ConstructLists();
+        }
+        
+        /// <summary>
+        /// 2400000 is passed as the list argument on both write and read; both sides must use the
+        /// same value.
+        /// </summary>
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            if (writer == null) throw new ArgumentNullException("writer");
+            
+            writer.WriteValueString(this.Name);
+            writer.WriteListStructure<PetContact>(this.PetContact, 2400000);
+            writer.WriteValueReference(this.DefaultCritter);
+            writer.WriteValueCurrentFile(this.FileName);
+        }
+        
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            if (reader == null) throw new ArgumentNullException("reader");
+            
+            this.Name = reader.ReadValueString();
+            this.PetContact = reader.ReadListStructure<PetContact>(2400000);
+            this.DefaultCritter = reader.ReadValueReference();
+            this.FileName = reader.ReadValueCurrentFile();
+        }
+        
+        public override void Serialize(IPacketWriter writer, object state)
+        {
+            throw new NotSupportedException();
+        }
+        
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            bool negate = reader.ReadNativeBoolean();
+            if (negate)
+            {
+                throw new FormatException();
+            }
+
+            while (true)
+            {
+                if (reader.ReadNativeBoolean() == false)
+                {
+                    break;
+                }
+
+                int command = reader.ReadNativeInt32Packed();
+
+                // Nine indexes; Tags and UGCProperties (6 and 7) have no members and throw.
+                if (command < 0 || command >= 9)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (command)
+                {
+                    case 0:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize PetContactList");
+                    }
+                    case 1:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize {");
+                    }
+                    case 2:
+                    {
+                        this.Name = reader.ReadValueString(!negate);
+                        break;
+                    }
+                    case 3:
+                    {
+                        this.PetContact = reader.ReadListStructure<PetContact>(2400000, !negate);
+                        break;
+                    }
+                    case 4:
+                    {
+                        this.DefaultCritter = reader.ReadValueReference(!negate);
+                        break;
+                    }
+                    case 5:
+                    {
+                        this.FileName = reader.ReadValueCurrentFile(!negate);
+                        break;
+                    }
+                    case 6:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize Tags");
+                    }
+                    case 7:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize UGCProperties");
+                    }
+                    case 8:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize }");
+                    }
+                    default:
+                    {
+                        throw new System.InvalidOperationException("cannot serialize unknown field");
+                    }
+                }
+            }
+        }
+    }
+}

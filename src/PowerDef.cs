@@ -1,0 +1,2474 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats;
+using Gibbed.Cryptic.FileFormats.Serialization;
+using Gibbed.StarTrekOnline.Serialization.StaticDefineList;
+
+namespace Gibbed.StarTrekOnline.Serialization
+{
+    [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
+    public partial class PowerDef : IStructure
+    {
+        /// <summary>
+        /// Replaces each empty list with null so the data-contract writer, whose list members all
+        /// use EmitDefaultValue = false, leaves them out of the saved output. Lists that hold items
+        /// are left as they are.
+        /// </summary>
+        private void ClearLists()
+        {
+            if (Categories != null && Categories.Count == 0) Categories = null;
+            if (SecondaryCategories != null && SecondaryCategories.Count == 0) SecondaryCategories = null;
+            if (CategoryList != null && CategoryList.Count == 0) CategoryList = null;
+            if (ConditionalTags != null && ConditionalTags.Count == 0) ConditionalTags = null;
+            if (AdditionalAttribCost != null && AdditionalAttribCost.Count == 0) AdditionalAttribCost = null;
+            if (PowerModesRequired != null && PowerModesRequired.Count == 0) PowerModesRequired = null;
+            if (PowerModesDisallowed != null && PowerModesDisallowed.Count == 0) PowerModesDisallowed = null;
+            if (CombatEvents != null && CombatEvents.Count == 0) CombatEvents = null;
+            if (AttribMod != null && AttribMod.Count == 0) AttribMod = null;
+            if (__unnamed_134 != null && __unnamed_134.Count == 0) __unnamed_134 = null;
+            if (OrderedModsClient != null && OrderedModsClient.Count == 0) OrderedModsClient = null;
+            if (SpecialModsClient != null && SpecialModsClient.Count == 0) SpecialModsClient = null;
+            if (Combo != null && Combo.Count == 0) Combo = null;
+            if (__unnamed_144 != null && __unnamed_144.Count == 0) __unnamed_144 = null;
+            if (AttribIgnore != null && AttribIgnore.Count == 0) AttribIgnore = null;
+            if (AttribDepend != null && AttribDepend.Count == 0) AttribDepend = null;
+            if (SimpleProjectileSpawn != null && SimpleProjectileSpawn.Count == 0) SimpleProjectileSpawn = null;
+            if (AutoQueueCondition != null && AutoQueueCondition.Count == 0) AutoQueueCondition = null;
+        }
+
+        #region Serialization Callbacks
+        /// <summary>
+        /// Runs before the data-contract writer reads any member, so the empty lists are already
+        /// null when the list wrappers and list members are read.
+        /// </summary>
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            // ConstructLists must undo this after the save (see OnSerialized), or the object is
+            // left holding nulls where the binary and packet code expect lists.
+            this.ClearLists();
+        }
+
+        /// <summary>
+        /// Gives every list member an empty list wherever it is null. Lists that already exist are
+        /// kept, so calling this twice does no harm.
+        /// </summary>
+        private void ConstructLists()
+        {
+            if (Categories == null) Categories = new List<PowerCategories>();
+            if (SecondaryCategories == null) SecondaryCategories = new List<PowerCategories>();
+            if (CategoryList == null) CategoryList = new List<Int32>();
+            if (ConditionalTags == null) ConditionalTags = new List<PowerConditionalTags>();
+            if (AdditionalAttribCost == null) AdditionalAttribCost = new List<PowerAttribCost>();
+            if (PowerModesRequired == null) PowerModesRequired = new List<PowerMode>();
+            if (PowerModesDisallowed == null) PowerModesDisallowed = new List<PowerMode>();
+            if (CombatEvents == null) CombatEvents = new List<CombatEvent>();
+            if (AttribMod == null) AttribMod = new List<AttribModDef>();
+            if (__unnamed_134 == null) __unnamed_134 = new List<AttribModDef>();
+            if (OrderedModsClient == null) OrderedModsClient = new List<AttribModDef>();
+            if (SpecialModsClient == null) SpecialModsClient = new List<AttribModDef>();
+            if (Combo == null) Combo = new List<PowerCombo>();
+            if (__unnamed_144 == null) __unnamed_144 = new List<PowerCombo>();
+            if (AttribIgnore == null) AttribIgnore = new List<AttribType>();
+            if (AttribDepend == null) AttribDepend = new List<Int32>();
+            if (SimpleProjectileSpawn == null) SimpleProjectileSpawn = new List<SimpleProjectileCreationInfo>();
+            if (AutoQueueCondition == null) AutoQueueCondition = new List<PowersAutoQueueCondition>();
+        }
+
+        /// <summary>
+        /// Runs before any member is read. A list that is missing from the input, because
+        /// ClearLists dropped it on save, stays an empty list instead of null. A list that is
+        /// present replaces the empty one.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            this.ConstructLists();
+        }
+
+        /// <summary>
+        /// Runs after the object has been written, so it is usable again with no null lists.
+        /// Without it, a later binary Serialize would be handed null where it expects a list.
+        /// </summary>
+        [OnSerialized]
+        private void OnSerialized(StreamingContext context)
+        {
+            this.ConstructLists();
+        }
+        #endregion
+
+        #region Disambiguation Wrappers
+        /// <summary>
+        /// Each wrapper shows an enum member as text in the data-contract form. Its Order value is
+        /// the same number as that field's index in the packet switch further down (Categories 5,
+        /// AttribCost 11, UpdateLocationTime 257), so keep the two in step when adding fields.
+        /// </summary>
+        [DataMember(Name = "Categories", Order = 5, EmitDefaultValue = false)]
+        public List<String> __wrapper_Categories
+        {
+            get
+            {
+                // Turns the enum list into its text names. When ClearLists has set the list to
+                // null, what this returns decides whether the member is left out.
+                return EnumParser<PowerCategories>.ToStringList(this.Categories);
+            }
+            set
+            {
+                // Replaces the whole list. This runs after OnDeserializing, so it overwrites the
+                // empty list built there.
+                this.Categories = EnumParser<PowerCategories>.FromStringList(value);
+            }
+        }
+
+        [DataMember(Name = "SecondaryCategories", Order = 6, EmitDefaultValue = false)]
+        public List<String> __wrapper_SecondaryCategories
+        {
+            get
+            {
+                return EnumParser<PowerCategories>.ToStringList(this.SecondaryCategories);
+            }
+            set
+            {
+                this.SecondaryCategories = EnumParser<PowerCategories>.FromStringList(value);
+            }
+        }
+
+        /// <summary>
+        /// EmitDefaultValue = false leaves the member out when the getter returns null. The
+        /// DefaultValue attribute records the text that counts as this field's default.
+        /// </summary>
+        [DefaultValue(null)]
+        [DataMember(Name = "AttribCost", Order = 11, EmitDefaultValue = false)]
+        public String __wrapper_AttribCost
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.AttribCost);
+            }
+            set
+            {
+                this.AttribCost = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "CostPowerMode", Order = 21, EmitDefaultValue = false)]
+        public String __wrapper_CostPowerMode
+        {
+            get
+            {
+                return EnumParser<PowerMode>.ToStringValue(this.CostPowerMode);
+            }
+            set
+            {
+                this.CostPowerMode = EnumParser<PowerMode>.FromStringValue(value);
+            }
+        }
+
+        [DataMember(Name = "PowerModesRequired", Order = 71, EmitDefaultValue = false)]
+        public List<String> __wrapper_PowerModesRequired
+        {
+            get
+            {
+                return EnumParser<PowerMode>.ToStringList(this.PowerModesRequired);
+            }
+            set
+            {
+                this.PowerModesRequired = EnumParser<PowerMode>.FromStringList(value);
+            }
+        }
+
+        [DataMember(Name = "PowerModesDisallowed", Order = 72, EmitDefaultValue = false)]
+        public List<String> __wrapper_PowerModesDisallowed
+        {
+            get
+            {
+                return EnumParser<PowerMode>.ToStringList(this.PowerModesDisallowed);
+            }
+            set
+            {
+                this.PowerModesDisallowed = EnumParser<PowerMode>.FromStringList(value);
+            }
+        }
+
+        [DataMember(Name = "CombatEvents", Order = 73, EmitDefaultValue = false)]
+        public List<String> __wrapper_CombatEvents
+        {
+            get
+            {
+                return EnumParser<CombatEvent>.ToStringList(this.CombatEvents);
+            }
+            set
+            {
+                this.CombatEvents = EnumParser<CombatEvent>.FromStringList(value);
+            }
+        }
+
+        /// <summary>
+        /// The DefaultValue here is the text of the enum's default member, not null. The names must
+        /// match the enum's members exactly for the text to parse back.
+        /// </summary>
+        [DefaultValue("None")]
+        [DataMember(Name = "ReloadType", Order = 86, EmitDefaultValue = false)]
+        public String __wrapper_ReloadType
+        {
+            get
+            {
+                return EnumParser<PowerReloadType>.ToStringValue(this.ReloadType);
+            }
+            set
+            {
+                this.ReloadType = EnumParser<PowerReloadType>.FromStringValue(value);
+            }
+        }
+
+        [DataMember(Name = "AttribIgnore", Order = 97, EmitDefaultValue = false)]
+        public List<String> __wrapper_AttribIgnore
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringList(this.AttribIgnore);
+            }
+            set
+            {
+                this.AttribIgnore = EnumParser<AttribType>.FromStringList(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "AttribHit", Order = 107, EmitDefaultValue = false)]
+        public String __wrapper_AttribHit
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.AttribHit);
+            }
+            set
+            {
+                this.AttribHit = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "AttribMiss", Order = 108, EmitDefaultValue = false)]
+        public String __wrapper_AttribMiss
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.AttribMiss);
+            }
+            set
+            {
+                this.AttribMiss = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Default")]
+        [DataMember(Name = "CoherentIcon", Order = 117, EmitDefaultValue = false)]
+        public String __wrapper_CoherentIcon
+        {
+            get
+            {
+                return EnumParser<PowerCoherentIcon>.ToStringValue(this.CoherentIcon);
+            }
+            set
+            {
+                this.CoherentIcon = EnumParser<PowerCoherentIcon>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Uncategorized")]
+        [DataMember(Name = "Purpose", Order = 118, EmitDefaultValue = false)]
+        public String __wrapper_Purpose
+        {
+            get
+            {
+                return EnumParser<PowerPurpose>.ToStringValue(this.Purpose);
+            }
+            set
+            {
+                this.Purpose = EnumParser<PowerPurpose>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "AITags", Order = 131, EmitDefaultValue = false)]
+        public String __wrapper_AITags
+        {
+            get
+            {
+                return EnumParser<PowerAITags>.ToStringValue(this.AITags);
+            }
+            set
+            {
+                this.AITags = EnumParser<PowerAITags>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "CriticalChanceAttrib", Order = 144, EmitDefaultValue = false)]
+        public String __wrapper_CriticalChanceAttrib
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.CriticalChanceAttrib);
+            }
+            set
+            {
+                this.CriticalChanceAttrib = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "CriticalSeverityAttrib", Order = 145, EmitDefaultValue = false)]
+        public String __wrapper_CriticalSeverityAttrib
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.CriticalSeverityAttrib);
+            }
+            set
+            {
+                this.CriticalSeverityAttrib = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "CriticalResistAttrib", Order = 146, EmitDefaultValue = false)]
+        public String __wrapper_CriticalResistAttrib
+        {
+            get
+            {
+                return EnumParser<AttribType>.ToStringValue(this.CriticalResistAttrib);
+            }
+            set
+            {
+                this.CriticalResistAttrib = EnumParser<AttribType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue(null)]
+        [DataMember(Name = "Interrupts", Order = 147, EmitDefaultValue = false)]
+        public String __wrapper_Interrupts
+        {
+            get
+            {
+                return EnumParser<PowerInterruption>.ToStringValue(this.Interrupts);
+            }
+            set
+            {
+                this.Interrupts = EnumParser<PowerInterruption>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Combo")]
+        [DataMember(Name = "Type", Order = 151, EmitDefaultValue = false)]
+        public String __wrapper_Type
+        {
+            get
+            {
+                return EnumParser<PowerType>.ToStringValue(this.Type);
+            }
+            set
+            {
+                this.Type = EnumParser<PowerType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("LineOfSight")]
+        [DataMember(Name = "TargetVisibilityMain", Order = 152, EmitDefaultValue = false)]
+        public String __wrapper_TargetVisibilityMain
+        {
+            get
+            {
+                return EnumParser<TargetVisibility>.ToStringValue(this.TargetVisibilityMain);
+            }
+            set
+            {
+                this.TargetVisibilityMain = EnumParser<TargetVisibility>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("LineOfSight")]
+        [DataMember(Name = "TapTargetVisibility", Order = 153, EmitDefaultValue = false)]
+        public String __wrapper_TapTargetVisibility
+        {
+            get
+            {
+                return EnumParser<TargetVisibility>.ToStringValue(this.TapTargetVisibility);
+            }
+            set
+            {
+                this.TapTargetVisibility = EnumParser<TargetVisibility>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("LineOfSight")]
+        [DataMember(Name = "TargetVisibilityAffected", Order = 154, EmitDefaultValue = false)]
+        public String __wrapper_TargetVisibilityAffected
+        {
+            get
+            {
+                return EnumParser<TargetVisibility>.ToStringValue(this.TargetVisibilityAffected);
+            }
+            set
+            {
+                this.TargetVisibilityAffected = EnumParser<TargetVisibility>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Full")]
+        [DataMember(Name = "Tracking", Order = 155, EmitDefaultValue = false)]
+        public String __wrapper_Tracking
+        {
+            get
+            {
+                return EnumParser<TargetTracking>.ToStringValue(this.Tracking);
+            }
+            set
+            {
+                this.Tracking = EnumParser<TargetTracking>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Character")]
+        [DataMember(Name = "EffectArea", Order = 156, EmitDefaultValue = false)]
+        public String __wrapper_EffectArea
+        {
+            get
+            {
+                return EnumParser<EffectArea>.ToStringValue(this.EffectArea);
+            }
+            set
+            {
+                this.EffectArea = EnumParser<EffectArea>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Primary_Dist")]
+        [DataMember(Name = "EffectAreaSort", Order = 157, EmitDefaultValue = false)]
+        public String __wrapper_EffectAreaSort
+        {
+            get
+            {
+                return EnumParser<EffectAreaSort>.ToStringValue(this.EffectAreaSort);
+            }
+            set
+            {
+                this.EffectAreaSort = EnumParser<EffectAreaSort>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Default")]
+        [DataMember(Name = "SourceEnterCombat", Order = 158, EmitDefaultValue = false)]
+        public String __wrapper_SourceEnterCombat
+        {
+            get
+            {
+                return EnumParser<PowerEnterCombatType>.ToStringValue(this.SourceEnterCombat);
+            }
+            set
+            {
+                this.SourceEnterCombat = EnumParser<PowerEnterCombatType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Default")]
+        [DataMember(Name = "RequireValidTarget", Order = 160, EmitDefaultValue = false)]
+        public String __wrapper_RequireValidTarget
+        {
+            get
+            {
+                return EnumParser<PowerRequireValidTarget>.ToStringValue(this.RequireValidTarget);
+            }
+            set
+            {
+                this.RequireValidTarget = EnumParser<PowerRequireValidTarget>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("None")]
+        [DataMember(Name = "ActivateRules", Order = 162, EmitDefaultValue = false)]
+        public String __wrapper_ActivateRules
+        {
+            get
+            {
+                return EnumParser<PowerActivateRules>.ToStringValue(this.ActivateRules);
+            }
+            set
+            {
+                this.ActivateRules = EnumParser<PowerActivateRules>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Never")]
+        [DataMember(Name = "EnhancementAttachUnowned", Order = 164, EmitDefaultValue = false)]
+        public String __wrapper_EnhancementAttachUnowned
+        {
+            get
+            {
+                return EnumParser<EnhancementAttachUnownedType>.ToStringValue(this.EnhancementAttachUnowned);
+            }
+            set
+            {
+                this.EnhancementAttachUnowned = EnumParser<EnhancementAttachUnownedType>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("None")]
+        [DataMember(Name = "PowerSpecialization", Order = 165, EmitDefaultValue = false)]
+        public String __wrapper_PowerSpecialization
+        {
+            get
+            {
+                return EnumParser<PowerSpecialization>.ToStringValue(this.PowerSpecialization);
+            }
+            set
+            {
+                this.PowerSpecialization = EnumParser<PowerSpecialization>.FromStringValue(value);
+            }
+        }
+
+        [DefaultValue("Default")]
+        [DataMember(Name = "UpdateLocationTime", Order = 257, EmitDefaultValue = false)]
+        public String __wrapper_UpdateLocationTime
+        {
+            get
+            {
+                return EnumParser<PowerActivationUpdateLocationTime>.ToStringValue(this.UpdateLocationTime);
+            }
+            set
+            {
+                this.UpdateLocationTime = EnumParser<PowerActivationUpdateLocationTime>.FromStringValue(value);
+            }
+        }
+
+        #endregion
+
+        #region ICSVStructure
+        /// <summary>
+        /// Writes the fields in a fixed order with no field tags, so Deserialize(IFileReader) must
+        /// read exactly the same sequence. Any field added, removed or moved here has to change in
+        /// both methods, or every field after it is misread.
+        /// </summary>
+        public override void Serialize(IFileWriter writer, object state)
+        {
+            // A null writer is rejected before anything is written, so no partial record is
+            // produced.
+            if (writer == null)
+            {
+                throw new ArgumentNullException("writer");
+            }
+
+            // Server-only fields are written only when the writer is in server mode. The reader
+            // skips the same fields under the same test, which keeps the two streams lined up.
+            if (writer.IsServer == true)
+            {
+                writer.WriteValueStructure(this.Inheritance, true);
+            }
+            writer.WriteValueString(this.Name);
+            writer.WriteValueStructure(this.Tags, false);
+            // The 2400000 passed to each list call is handed to the writer as is. The matching
+            // read must pass the same value.
+            writer.WriteListInt32Enum(this.Categories, 2400000);
+            writer.WriteListInt32Enum(this.SecondaryCategories, 2400000);
+            writer.WriteListInt32(this.CategoryList, 2400000);
+            writer.WriteListStructure(this.ConditionalTags, 2400000);
+            writer.WriteValueStructure(this.PowerProp, false);
+            writer.WriteValueInt32Enum(this.AttribCost);
+            writer.WriteValueStructure(this.ExprBlockCost, true);
+            writer.WriteValueStructure(this.ExprBlockCostPeriodic, true);
+            writer.WriteValueReference(this.PayFromAttrib);
+            writer.WriteListStructure(this.AdditionalAttribCost, 2400000);
+            writer.WriteValueStructure(this.ExprBlockCostSecondary, true);
+            writer.WriteValueStructure(this.ExprBlockCostPeriodicSecondary, true);
+            writer.WriteValueInt32Enum(this.CostPowerMode);
+            writer.WriteValueInt32(this.CostSinglePowerMode);
+            writer.WriteValueReference(this.CostRecipe);
+            writer.WriteValueReference(this.TargetMain);
+            writer.WriteValueReference(this.TapTarget);
+            writer.WriteValueReference(this.TargetAffected);
+            writer.WriteValueFloat(this.TargetArc);
+            writer.WriteValueFloat(this.TargetYaw);
+            writer.WriteValueInt32(this.MaxTargetsHit);
+            writer.WriteValueStructure(this.ExprBlockRadius, true);
+            writer.WriteValueStructure(this.ExprBlockInnerRadius, true);
+            writer.WriteValueStructure(this.ExprBlockArc, true);
+            writer.WriteValueStructure(this.ExprBlockAoeTargetFilter, true);
+            writer.WriteValueFloat(this.Yaw);
+            writer.WriteValueFloat(this.Pitch);
+            writer.WriteValueFloat(this.FrontOffset);
+            writer.WriteValueFloat(this.RightOffset);
+            writer.WriteValueFloat(this.UpOffset);
+            writer.WriteValueFloat(this.Range);
+            writer.WriteValueFloat(this.RangeMin);
+            writer.WriteValueFloat(this.RangeSecondary);
+            writer.WriteValueFloat(this.StartingRadius);
+            writer.WriteValueStructure(this.ExprPowerSpeedScale, true);
+            writer.WriteValueFloat(this.TimeCharge);
+            writer.WriteValueFloat(this.TimeActivate);
+            writer.WriteValueFloat(this.TimeActivatePeriod);
+            writer.WriteValueInt32(this.PeriodsMax);
+            writer.WriteValueFloat(this.TimePreactivate);
+            writer.WriteValueFloat(this.TimeMaintain);
+            writer.WriteValueFloat(this.TimeRecharge);
+            writer.WriteValueStructure(this.ExprTimeRechargeSpeed, true);
+            writer.WriteValueFloat(this.TimeOverride);
+            writer.WriteValueFloat(this.TimeOverrideReactivePower);
+            writer.WriteValueFloat(this.TimeAllowQueue);
+            writer.WriteValueFloat(this.TotalCastPeriod);
+            writer.WriteValueFloat(this.TimePostMaintain);
+            writer.WriteValueStructure(this.ExprBlockRequiresQueue, true);
+            writer.WriteValueStructure(this.ExprBlockRequiresCharge, true);
+            writer.WriteValueFloat(this.ChargeRequire);
+            writer.WriteValueFloat(this.ChargeForcedMinimum);
+            writer.WriteListInt32Enum(this.PowerModesRequired, 2400000);
+            writer.WriteListInt32Enum(this.PowerModesDisallowed, 2400000);
+            writer.WriteListInt32Enum(this.CombatEvents, 2400000);
+            writer.WriteValueFloat(this.CombatEventTime);
+            writer.WriteValueStructure(this.ExprBlockRequiresApply, true);
+            writer.WriteValueInt32(this.Charges);
+            writer.WriteValueFloat(this.ChargeRefillInterval);
+            writer.WriteValueStructure(this.ExprChargeRefillSpeed, true);
+            writer.WriteValueFloat(this.LifetimeReal);
+            writer.WriteValueFloat(this.LifetimeGame);
+            writer.WriteValueFloat(this.LifetimeUsage);
+            writer.WriteValueInt32(this.AmmoCapacity);
+            writer.WriteValueInt32(this.AmmoUsePerShot);
+            writer.WriteValueInt32(this.AmmoUsePerShotAtMaxCharge);
+            writer.WriteValueFloat(this.TimeReload);
+            writer.WriteValueInt32Enum(this.ReloadType);
+            writer.WriteValueFloat(this.TimeEnergyReloadDelay);
+            writer.WriteValueByte(this.LimitedAmmo);
+            writer.WriteValueInt32(this.LimitedAmmoCapacity);
+            writer.WriteValueInt32(this.AttribKeyBlock);
+            // AttribMod and __unnamed_134 exist only in the server form. A client stream goes
+            // straight from AttribKeyBlock to OrderedModsClient.
+            if (writer.IsServer == true)
+            {
+                writer.WriteListStructure(this.AttribMod, 2400000);
+                writer.WriteListStructure(this.__unnamed_134, 2400000);
+            }
+            writer.WriteListStructure(this.OrderedModsClient, 2400000);
+            writer.WriteListStructure(this.SpecialModsClient, 2400000);
+            writer.WriteListStructure(this.Combo, 2400000);
+            writer.WriteListStructure(this.__unnamed_144, 2400000);
+            writer.WriteListInt32Enum(this.AttribIgnore, 2400000);
+            // AttribDepend and HasInCombatExpr are also server-only. They sit between AttribIgnore
+            // and ExprBlockEnhanceAttach in the server layout.
+            if (writer.IsServer == true)
+            {
+                writer.WriteListInt32(this.AttribDepend, 2400000);
+                writer.WriteValueByte(this.HasInCombatExpr);
+            }
+            writer.WriteValueStructure(this.ExprBlockEnhanceAttach, true);
+            writer.WriteValueStructure(this.ExprBlockEnhanceApply, true);
+            writer.WriteValueStructure(this.ExprEnhanceEntCreate, true);
+            writer.WriteValueInt32Enum(this.AttribHit);
+            writer.WriteValueInt32Enum(this.AttribMiss);
+            writer.WriteValueReference(this.PreActivatePowerDef);
+            writer.WriteValueInt32(this.ItemLevel);
+            writer.WriteValueReference(this.ItemLevelPTNode);
+            writer.WriteValueStructure(this.ExprItemLevel, true);
+            writer.WriteValueReference(this.AnimFX);
+            writer.WriteValueFloat(this.HueOverride);
+            writer.WriteValueReference(this.EmitOverride);
+            writer.WriteValueString(this.IconName);
+            writer.WriteValueInt32Enum(this.CoherentIcon);
+            writer.WriteValueInt32Enum(this.Purpose);
+            writer.WriteValueInt32(this.PurposeMinLevel);
+            writer.WriteValueFloat(this.CursorLocationTargetRadius);
+            writer.WriteValueStructure(this.msgDisplayName, false);
+            writer.WriteValueStructure(this.msgDescription, false);
+            writer.WriteValueStructure(this.msgDescriptionLong, false);
+            writer.WriteValueStructure(this.msgDescriptionFlavor, false);
+            writer.WriteValueStructure(this.msgAttribOverride, false);
+            writer.WriteValueStructure(this.msgAutoDesc, false);
+            writer.WriteValueStructure(this.msgRankChange, false);
+            writer.WriteValueString(this.RequiresQueueFailMsgKey);
+            writer.WriteValueReference(this.TooltipDamagePowerDef);
+            writer.WriteValueStructure(this.ExprHideAutoDesc, true);
+            // This block of AI, editor and critical-attribute fields is left out of client streams
+            // completely. Interrupts follows ExprHideAutoDesc directly there.
+            if (writer.IsServer == true)
+            {
+                writer.WriteValueInt32Enum(this.AITags);
+                writer.WriteValueInt32(this.AIMinRange);
+                writer.WriteValueInt32(this.AIMaxRange);
+                writer.WriteValueString(this.AIPowerConfigDef);
+                writer.WriteValueStructure(this.AIPowerConfigDefInst, true);
+                writer.WriteValueStructure(this.ExprBlockAICommand, true);
+                writer.WriteValueString(this.Group);
+                writer.WriteValueString(this.IndexTags);
+                writer.WriteValueString(this.Notes);
+                writer.WriteValueCurrentFile(this.File);
+                writer.WriteValueInt32(this.uiVersion);
+                writer.WriteValueInt32Enum(this.CriticalChanceAttrib);
+                writer.WriteValueInt32Enum(this.CriticalSeverityAttrib);
+                writer.WriteValueInt32Enum(this.CriticalResistAttrib);
+            }
+            // Bit-enum and bit fields each take an argument that the reader must receive
+            // unchanged. Interrupts uses 1048576, while most other bit enums use 524288 or smaller
+            // values.
+            writer.WriteValueBitEnum(this.Interrupts, 1048576);
+            writer.WriteValueFloat(this.RequestedInterruptCooldown);
+            writer.WriteValueByte(this.AffectedRequiresPerceivance);
+            writer.WriteValueByte(this.TrackTarget);
+            writer.WriteValueBitEnum(this.Type, 524288);
+            writer.WriteValueBitEnum(this.TargetVisibilityMain, 524288);
+            writer.WriteValueBitEnum(this.TapTargetVisibility, 524288);
+            writer.WriteValueBitEnum(this.TargetVisibilityAffected, 524288);
+            writer.WriteValueBitEnum(this.Tracking, 524288);
+            writer.WriteValueBitEnum(this.EffectArea, 524288);
+            writer.WriteValueBitEnum(this.EffectAreaSort, 327680);
+            writer.WriteValueBitEnum(this.SourceEnterCombat, 196613);
+            writer.WriteValueBitEnum(this.RequireValidTarget, 196608);
+            writer.WriteValueBitEnum(this.ActivateRules, 196611);
+            writer.WriteValueBitEnum(this.EnhancementAttachUnowned, 196608);
+            writer.WriteValueInt32Enum(this.PowerSpecialization);
+            // The bit argument cycles from 65536 to 65543 and then starts again at 65536. Each
+            // flag's value depends on its place in that cycle, so inserting or removing a flag
+            // shifts every argument after it. The server-only flags below take their place in the
+            // cycle, so the client stream keeps the same arguments for the flags around them.
+            writer.WriteValueBit(this.Unpredicted, 65536);
+            writer.WriteValueBit(this.ActivateWhileMundane, 65537);
+            writer.WriteValueBit(this.Overrides, 65538);
+            writer.WriteValueBit(this.InstantDeactivation, 65539);
+            writer.WriteValueBit(this.RechargeDisabled, 65540);
+            writer.WriteValueBit(this.RechargeRequiresHit, 65541);
+            writer.WriteValueBit(this.RechargeRequiresCombat, 65542);
+            writer.WriteValueBit(this.ForceRechargeOnInterrupt, 65543);
+            writer.WriteValueBit(this.CooldownGlobalNotChecked, 65536);
+            writer.WriteValueBit(this.CooldownGlobalNotApplied, 65537);
+            writer.WriteValueBit(this.ChargesSetCooldownWhenEmpty, 65538);
+            writer.WriteValueBit(this.AutoReapply, 65539);
+            // These three flags fill 65540 to 65542 of the cycle only for the server. AlwaysQueue
+            // still uses 65543 in both modes.
+            if (writer.IsServer == true)
+            {
+                writer.WriteValueBit(this.DeactivationLeavesMods, 65540);
+                writer.WriteValueBit(this.DeactivationDisablesMods, 65541);
+                writer.WriteValueBit(this.ModsExpireWithoutPower, 65542);
+            }
+            writer.WriteValueBit(this.AlwaysQueue, 65543);
+            writer.WriteValueBit(this.DisableTargetEnterCombat, 65536);
+            writer.WriteValueBit(this.HitChanceIgnore, 65537);
+            writer.WriteValueBit(this.HitChanceOneTime, 65538);
+            writer.WriteValueBit(this.DoNotAutoSlot, 65539);
+            writer.WriteValueBit(this.PassiveCanCrit, 65540);
+            writer.WriteValueBit(this.HideInUI, 65541);
+            writer.WriteValueBit(this.JailActivator, 65542);
+            writer.WriteValueBit(this.HidePowerNameAndDescription, 65543);
+            writer.WriteValueBit(this.HidePowerRange, 65536);
+            writer.WriteValueBit(this.HidePowerType, 65537);
+            writer.WriteValueBit(this.SimpleProjectileMotion, 65538);
+            writer.WriteValueBit(this.EnhanceCopyLevel, 65539);
+            writer.WriteValueBit(this.EnhancePowerFields, 65540);
+            writer.WriteValueBit(this.AreaEffectOffsetsRootRelative, 65541);
+            writer.WriteValueBit(this.SlottingRequired, 65542);
+            writer.WriteValueBit(this.ToggleExclusive, 65543);
+            writer.WriteValueBit(this.AutoAttackServer, 65536);
+            writer.WriteValueBit(this.AutoAttackEnabler, 65537);
+            writer.WriteValueBit(this.AutoAttackDisabler, 65538);
+            writer.WriteValueBit(this.WeaponBased, 65539);
+            writer.WriteValueBit(this.SelfOnce, 65540);
+            writer.WriteValueBit(this.MissMods, 65541);
+            writer.WriteValueBit(this.ComboToggle, 65542);
+            writer.WriteValueBit(this.ComboTargetRules, 65543);
+            writer.WriteValueBit(this.ApplyObjectDeath, 65536);
+            writer.WriteValueBit(this.LimitedUse, 65537);
+            writer.WriteValueBit(this.EnhancementExtension, 65538);
+            writer.WriteValueBit(this.PerModDamageExtension, 65539);
+            writer.WriteValueBit(this.RequiresCooldown, 65540);
+            writer.WriteValueBit(this.SafeForSelfOnly, 65541);
+            writer.WriteValueBit(this.MultiAttribPower, 65542);
+            writer.WriteValueBit(this.ModsIgnoreStrength, 65543);
+            writer.WriteValueBit(this.HasEffectAreaOffsets, 65536);
+            writer.WriteValueBit(this.HasEffectAreaPositionOffsets, 65537);
+            writer.WriteValueBit(this.HasProjectileCreateAttrib, 65538);
+            writer.WriteValueBit(this.HasTeleportAttrib, 65539);
+            writer.WriteValueBit(this.HasWarpAttrib, 65540);
+            writer.WriteValueBit(this.HasPredictedMods, 65541);
+            writer.WriteValueBit(this.HasAttribApplyUnownedPowers, 65542);
+            writer.WriteValueBit(this.DelayTargetingOnQueuedActivation, 65543);
+            writer.WriteValueBit(this.UseCameraTargetingVecTargetAssist, 65536);
+            writer.WriteValueBit(this.DoNotAllowCancelBeforeHitFrame, 65537);
+            writer.WriteValueBit(this.UpdateChargeTargetOnDeactivate, 65538);
+            writer.WriteValueBit(this.ChargeAllowIndefiniteCharging, 65539);
+            writer.WriteValueBit(this.DisableConfuseTargeting, 65540);
+            writer.WriteValueBit(this.ActivationImmunity, 65541);
+            writer.WriteValueBit(this.ForceHideDamageFloats, 65542);
+            writer.WriteValueBit(this.IgnoreShieldCheck, 65543);
+            writer.WriteValueBit(this.RechargeWhileOffline, 65536);
+            writer.WriteValueBit(this.CancelPreActivatePower, 65537);
+            writer.WriteValueBit(this.EffectAreaCentered, 65538);
+            writer.WriteValueBit(this.EffectAreaIgnoreSourceCapsule, 65539);
+            writer.WriteValueBit(this.DisallowWhileRooted, 65540);
+            writer.WriteValueBit(this.AllowWhileSprinting, 65541);
+            writer.WriteValueBit(this.CheckComboBeforeToggle, 65542);
+            writer.WriteValueBit(this.NoDeactivateOnDeath, 65543);
+            writer.WriteValueBit(this.GenerateUniqueApplyID, 65536);
+            writer.WriteValueBit(this.NeverAttachEnhancements, 65537);
+            writer.WriteValueBit(this.DeactivatesPowerOnDisable, 65538);
+            writer.WriteValueBit(this.DoNotSaveActivationState, 65539);
+            writer.WriteValueBit(this.AutoDescAlwaysShowEnhancement, 65540);
+            writer.WriteValueBit(this.RecordActivationResults, 65541);
+            writer.WriteValueBit(this.UseAllChargesOnActivate, 65542);
+            writer.WriteValueBit(this.MaintainShouldUpdateTargets, 65543);
+            writer.WriteValueBit(this.AnimFXFromSourceItem, 65536);
+            writer.WriteValueBit(this.ChargesRefillOnItemMove, 65537);
+            writer.WriteValueBit(this.RespectChildRechargeTimes, 65538);
+            writer.WriteValueBit(this.DoNotItemLevelScale, 65539);
+            writer.WriteValueBit(this.AllowAutoAttack, 65540);
+            writer.WriteValueBit(this.CanBeProccedFromAttrib, 65541);
+            writer.WriteListStructure(this.SimpleProjectileSpawn, 2400000);
+            writer.WriteListStructure(this.AutoQueueCondition, 2400000);
+            writer.WriteValueInt32Enum(this.UpdateLocationTime);
+            writer.WriteValueStructure(this.GameSpecificPowerDefData, true);
+        }
+
+        /// <summary>
+        /// Reads back the sequence written by Serialize(IFileWriter) in the same order, with the
+        /// same server-only gaps. A mismatch here shifts every later field.
+        /// </summary>
+        public override void Deserialize(IFileReader reader, object state)
+        {
+            // A null reader is rejected before any field is changed.
+            if (reader == null)
+            {
+                throw new ArgumentNullException("reader");
+            }
+
+            // Server-only fields are read only in server mode. In a client stream they keep
+            // whatever value the object already had.
+            if (reader.IsServer == true)
+            {
+                this.Inheritance = reader.ReadValueStructure<InheritanceData>(true);
+            }
+            this.Name = reader.ReadValueString();
+            this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false);
+            this.Categories = reader.ReadListInt32Enum<PowerCategories>(2400000);
+            this.SecondaryCategories = reader.ReadListInt32Enum<PowerCategories>(2400000);
+            this.CategoryList = reader.ReadListInt32(2400000);
+            this.ConditionalTags = reader.ReadListStructure<PowerConditionalTags>(2400000);
+            this.PowerProp = reader.ReadValueStructure<PowerPropDef>(false);
+            this.AttribCost = reader.ReadValueInt32Enum<AttribType>();
+            this.ExprBlockCost = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockCostPeriodic = reader.ReadValueStructure<Expression>(true);
+            this.PayFromAttrib = reader.ReadValueReference();
+            this.AdditionalAttribCost = reader.ReadListStructure<PowerAttribCost>(2400000);
+            this.ExprBlockCostSecondary = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockCostPeriodicSecondary = reader.ReadValueStructure<Expression>(true);
+            this.CostPowerMode = reader.ReadValueInt32Enum<PowerMode>();
+            this.CostSinglePowerMode = reader.ReadValueInt32();
+            this.CostRecipe = reader.ReadValueReference();
+            this.TargetMain = reader.ReadValueReference();
+            this.TapTarget = reader.ReadValueReference();
+            this.TargetAffected = reader.ReadValueReference();
+            this.TargetArc = reader.ReadValueFloat();
+            this.TargetYaw = reader.ReadValueFloat();
+            this.MaxTargetsHit = reader.ReadValueInt32();
+            this.ExprBlockRadius = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockInnerRadius = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockArc = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockAoeTargetFilter = reader.ReadValueStructure<Expression>(true);
+            this.Yaw = reader.ReadValueFloat();
+            this.Pitch = reader.ReadValueFloat();
+            this.FrontOffset = reader.ReadValueFloat();
+            this.RightOffset = reader.ReadValueFloat();
+            this.UpOffset = reader.ReadValueFloat();
+            this.Range = reader.ReadValueFloat();
+            this.RangeMin = reader.ReadValueFloat();
+            this.RangeSecondary = reader.ReadValueFloat();
+            this.StartingRadius = reader.ReadValueFloat();
+            this.ExprPowerSpeedScale = reader.ReadValueStructure<Expression>(true);
+            this.TimeCharge = reader.ReadValueFloat();
+            this.TimeActivate = reader.ReadValueFloat();
+            this.TimeActivatePeriod = reader.ReadValueFloat();
+            this.PeriodsMax = reader.ReadValueInt32();
+            this.TimePreactivate = reader.ReadValueFloat();
+            this.TimeMaintain = reader.ReadValueFloat();
+            this.TimeRecharge = reader.ReadValueFloat();
+            this.ExprTimeRechargeSpeed = reader.ReadValueStructure<Expression>(true);
+            this.TimeOverride = reader.ReadValueFloat();
+            this.TimeOverrideReactivePower = reader.ReadValueFloat();
+            this.TimeAllowQueue = reader.ReadValueFloat();
+            this.TotalCastPeriod = reader.ReadValueFloat();
+            this.TimePostMaintain = reader.ReadValueFloat();
+            this.ExprBlockRequiresQueue = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockRequiresCharge = reader.ReadValueStructure<Expression>(true);
+            this.ChargeRequire = reader.ReadValueFloat();
+            this.ChargeForcedMinimum = reader.ReadValueFloat();
+            this.PowerModesRequired = reader.ReadListInt32Enum<PowerMode>(2400000);
+            this.PowerModesDisallowed = reader.ReadListInt32Enum<PowerMode>(2400000);
+            this.CombatEvents = reader.ReadListInt32Enum<CombatEvent>(2400000);
+            this.CombatEventTime = reader.ReadValueFloat();
+            this.ExprBlockRequiresApply = reader.ReadValueStructure<Expression>(true);
+            this.Charges = reader.ReadValueInt32();
+            this.ChargeRefillInterval = reader.ReadValueFloat();
+            this.ExprChargeRefillSpeed = reader.ReadValueStructure<Expression>(true);
+            this.LifetimeReal = reader.ReadValueFloat();
+            this.LifetimeGame = reader.ReadValueFloat();
+            this.LifetimeUsage = reader.ReadValueFloat();
+            this.AmmoCapacity = reader.ReadValueInt32();
+            this.AmmoUsePerShot = reader.ReadValueInt32();
+            this.AmmoUsePerShotAtMaxCharge = reader.ReadValueInt32();
+            this.TimeReload = reader.ReadValueFloat();
+            this.ReloadType = reader.ReadValueInt32Enum<PowerReloadType>();
+            this.TimeEnergyReloadDelay = reader.ReadValueFloat();
+            this.LimitedAmmo = reader.ReadValueByte();
+            this.LimitedAmmoCapacity = reader.ReadValueInt32();
+            this.AttribKeyBlock = reader.ReadValueInt32();
+            // This must match the IsServer test at the same place in Serialize.
+            if (reader.IsServer == true)
+            {
+                this.AttribMod = reader.ReadListStructure<AttribModDef>(2400000);
+                this.__unnamed_134 = reader.ReadListStructure<AttribModDef>(2400000);
+            }
+            this.OrderedModsClient = reader.ReadListStructure<AttribModDef>(2400000);
+            this.SpecialModsClient = reader.ReadListStructure<AttribModDef>(2400000);
+            this.Combo = reader.ReadListStructure<PowerCombo>(2400000);
+            this.__unnamed_144 = reader.ReadListStructure<PowerCombo>(2400000);
+            this.AttribIgnore = reader.ReadListInt32Enum<AttribType>(2400000);
+            if (reader.IsServer == true)
+            {
+                this.AttribDepend = reader.ReadListInt32(2400000);
+                this.HasInCombatExpr = reader.ReadValueByte();
+            }
+            this.ExprBlockEnhanceAttach = reader.ReadValueStructure<Expression>(true);
+            this.ExprBlockEnhanceApply = reader.ReadValueStructure<Expression>(true);
+            this.ExprEnhanceEntCreate = reader.ReadValueStructure<Expression>(true);
+            this.AttribHit = reader.ReadValueInt32Enum<AttribType>();
+            this.AttribMiss = reader.ReadValueInt32Enum<AttribType>();
+            this.PreActivatePowerDef = reader.ReadValueReference();
+            this.ItemLevel = reader.ReadValueInt32();
+            this.ItemLevelPTNode = reader.ReadValueReference();
+            this.ExprItemLevel = reader.ReadValueStructure<Expression>(true);
+            this.AnimFX = reader.ReadValueReference();
+            this.HueOverride = reader.ReadValueFloat();
+            this.EmitOverride = reader.ReadValueReference();
+            this.IconName = reader.ReadValueString();
+            this.CoherentIcon = reader.ReadValueInt32Enum<PowerCoherentIcon>();
+            this.Purpose = reader.ReadValueInt32Enum<PowerPurpose>();
+            this.PurposeMinLevel = reader.ReadValueInt32();
+            this.CursorLocationTargetRadius = reader.ReadValueFloat();
+            this.msgDisplayName = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgDescription = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgDescriptionLong = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgDescriptionFlavor = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgAttribOverride = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false);
+            this.msgRankChange = reader.ReadValueStructure<DisplayMessage>(false);
+            this.RequiresQueueFailMsgKey = reader.ReadValueString();
+            this.TooltipDamagePowerDef = reader.ReadValueReference();
+            this.ExprHideAutoDesc = reader.ReadValueStructure<Expression>(true);
+            if (reader.IsServer == true)
+            {
+                this.AITags = reader.ReadValueInt32Enum<PowerAITags>();
+                this.AIMinRange = reader.ReadValueInt32();
+                this.AIMaxRange = reader.ReadValueInt32();
+                this.AIPowerConfigDef = reader.ReadValueString();
+                this.AIPowerConfigDefInst = reader.ReadValueStructure<AIPowerConfigDef>(true);
+                this.ExprBlockAICommand = reader.ReadValueStructure<Expression>(true);
+                this.Group = reader.ReadValueString();
+                this.IndexTags = reader.ReadValueString();
+                this.Notes = reader.ReadValueString();
+                this.File = reader.ReadValueCurrentFile();
+                this.uiVersion = reader.ReadValueInt32();
+                this.CriticalChanceAttrib = reader.ReadValueInt32Enum<AttribType>();
+                this.CriticalSeverityAttrib = reader.ReadValueInt32Enum<AttribType>();
+                this.CriticalResistAttrib = reader.ReadValueInt32Enum<AttribType>();
+            }
+            this.Interrupts = reader.ReadValueBitEnum<PowerInterruption>(1048576);
+            this.RequestedInterruptCooldown = reader.ReadValueFloat();
+            this.AffectedRequiresPerceivance = reader.ReadValueByte();
+            this.TrackTarget = reader.ReadValueByte();
+            this.Type = reader.ReadValueBitEnum<PowerType>(524288);
+            this.TargetVisibilityMain = reader.ReadValueBitEnum<TargetVisibility>(524288);
+            this.TapTargetVisibility = reader.ReadValueBitEnum<TargetVisibility>(524288);
+            this.TargetVisibilityAffected = reader.ReadValueBitEnum<TargetVisibility>(524288);
+            this.Tracking = reader.ReadValueBitEnum<TargetTracking>(524288);
+            this.EffectArea = reader.ReadValueBitEnum<EffectArea>(524288);
+            this.EffectAreaSort = reader.ReadValueBitEnum<EffectAreaSort>(327680);
+            this.SourceEnterCombat = reader.ReadValueBitEnum<PowerEnterCombatType>(196613);
+            this.RequireValidTarget = reader.ReadValueBitEnum<PowerRequireValidTarget>(196608);
+            this.ActivateRules = reader.ReadValueBitEnum<PowerActivateRules>(196611);
+            this.EnhancementAttachUnowned = reader.ReadValueBitEnum<EnhancementAttachUnownedType>(196608);
+            this.PowerSpecialization = reader.ReadValueInt32Enum<PowerSpecialization>();
+            // The bit arguments must equal the ones Serialize passes to the same flag, in the same
+            // cycle order.
+            this.Unpredicted = reader.ReadValueBit(65536);
+            this.ActivateWhileMundane = reader.ReadValueBit(65537);
+            this.Overrides = reader.ReadValueBit(65538);
+            this.InstantDeactivation = reader.ReadValueBit(65539);
+            this.RechargeDisabled = reader.ReadValueBit(65540);
+            this.RechargeRequiresHit = reader.ReadValueBit(65541);
+            this.RechargeRequiresCombat = reader.ReadValueBit(65542);
+            this.ForceRechargeOnInterrupt = reader.ReadValueBit(65543);
+            this.CooldownGlobalNotChecked = reader.ReadValueBit(65536);
+            this.CooldownGlobalNotApplied = reader.ReadValueBit(65537);
+            this.ChargesSetCooldownWhenEmpty = reader.ReadValueBit(65538);
+            this.AutoReapply = reader.ReadValueBit(65539);
+            if (reader.IsServer == true)
+            {
+                this.DeactivationLeavesMods = reader.ReadValueBit(65540);
+                this.DeactivationDisablesMods = reader.ReadValueBit(65541);
+                this.ModsExpireWithoutPower = reader.ReadValueBit(65542);
+            }
+            this.AlwaysQueue = reader.ReadValueBit(65543);
+            this.DisableTargetEnterCombat = reader.ReadValueBit(65536);
+            this.HitChanceIgnore = reader.ReadValueBit(65537);
+            this.HitChanceOneTime = reader.ReadValueBit(65538);
+            this.DoNotAutoSlot = reader.ReadValueBit(65539);
+            this.PassiveCanCrit = reader.ReadValueBit(65540);
+            this.HideInUI = reader.ReadValueBit(65541);
+            this.JailActivator = reader.ReadValueBit(65542);
+            this.HidePowerNameAndDescription = reader.ReadValueBit(65543);
+            this.HidePowerRange = reader.ReadValueBit(65536);
+            this.HidePowerType = reader.ReadValueBit(65537);
+            this.SimpleProjectileMotion = reader.ReadValueBit(65538);
+            this.EnhanceCopyLevel = reader.ReadValueBit(65539);
+            this.EnhancePowerFields = reader.ReadValueBit(65540);
+            this.AreaEffectOffsetsRootRelative = reader.ReadValueBit(65541);
+            this.SlottingRequired = reader.ReadValueBit(65542);
+            this.ToggleExclusive = reader.ReadValueBit(65543);
+            this.AutoAttackServer = reader.ReadValueBit(65536);
+            this.AutoAttackEnabler = reader.ReadValueBit(65537);
+            this.AutoAttackDisabler = reader.ReadValueBit(65538);
+            this.WeaponBased = reader.ReadValueBit(65539);
+            this.SelfOnce = reader.ReadValueBit(65540);
+            this.MissMods = reader.ReadValueBit(65541);
+            this.ComboToggle = reader.ReadValueBit(65542);
+            this.ComboTargetRules = reader.ReadValueBit(65543);
+            this.ApplyObjectDeath = reader.ReadValueBit(65536);
+            this.LimitedUse = reader.ReadValueBit(65537);
+            this.EnhancementExtension = reader.ReadValueBit(65538);
+            this.PerModDamageExtension = reader.ReadValueBit(65539);
+            this.RequiresCooldown = reader.ReadValueBit(65540);
+            this.SafeForSelfOnly = reader.ReadValueBit(65541);
+            this.MultiAttribPower = reader.ReadValueBit(65542);
+            this.ModsIgnoreStrength = reader.ReadValueBit(65543);
+            this.HasEffectAreaOffsets = reader.ReadValueBit(65536);
+            this.HasEffectAreaPositionOffsets = reader.ReadValueBit(65537);
+            this.HasProjectileCreateAttrib = reader.ReadValueBit(65538);
+            this.HasTeleportAttrib = reader.ReadValueBit(65539);
+            this.HasWarpAttrib = reader.ReadValueBit(65540);
+            this.HasPredictedMods = reader.ReadValueBit(65541);
+            this.HasAttribApplyUnownedPowers = reader.ReadValueBit(65542);
+            this.DelayTargetingOnQueuedActivation = reader.ReadValueBit(65543);
+            this.UseCameraTargetingVecTargetAssist = reader.ReadValueBit(65536);
+            this.DoNotAllowCancelBeforeHitFrame = reader.ReadValueBit(65537);
+            this.UpdateChargeTargetOnDeactivate = reader.ReadValueBit(65538);
+            this.ChargeAllowIndefiniteCharging = reader.ReadValueBit(65539);
+            this.DisableConfuseTargeting = reader.ReadValueBit(65540);
+            this.ActivationImmunity = reader.ReadValueBit(65541);
+            this.ForceHideDamageFloats = reader.ReadValueBit(65542);
+            this.IgnoreShieldCheck = reader.ReadValueBit(65543);
+            this.RechargeWhileOffline = reader.ReadValueBit(65536);
+            this.CancelPreActivatePower = reader.ReadValueBit(65537);
+            this.EffectAreaCentered = reader.ReadValueBit(65538);
+            this.EffectAreaIgnoreSourceCapsule = reader.ReadValueBit(65539);
+            this.DisallowWhileRooted = reader.ReadValueBit(65540);
+            this.AllowWhileSprinting = reader.ReadValueBit(65541);
+            this.CheckComboBeforeToggle = reader.ReadValueBit(65542);
+            this.NoDeactivateOnDeath = reader.ReadValueBit(65543);
+            this.GenerateUniqueApplyID = reader.ReadValueBit(65536);
+            this.NeverAttachEnhancements = reader.ReadValueBit(65537);
+            this.DeactivatesPowerOnDisable = reader.ReadValueBit(65538);
+            this.DoNotSaveActivationState = reader.ReadValueBit(65539);
+            this.AutoDescAlwaysShowEnhancement = reader.ReadValueBit(65540);
+            this.RecordActivationResults = reader.ReadValueBit(65541);
+            this.UseAllChargesOnActivate = reader.ReadValueBit(65542);
+            this.MaintainShouldUpdateTargets = reader.ReadValueBit(65543);
+            this.AnimFXFromSourceItem = reader.ReadValueBit(65536);
+            this.ChargesRefillOnItemMove = reader.ReadValueBit(65537);
+            this.RespectChildRechargeTimes = reader.ReadValueBit(65538);
+            this.DoNotItemLevelScale = reader.ReadValueBit(65539);
+            this.AllowAutoAttack = reader.ReadValueBit(65540);
+            this.CanBeProccedFromAttrib = reader.ReadValueBit(65541);
+            this.SimpleProjectileSpawn = reader.ReadListStructure<SimpleProjectileCreationInfo>(2400000);
+            this.AutoQueueCondition = reader.ReadListStructure<PowersAutoQueueCondition>(2400000);
+            this.UpdateLocationTime = reader.ReadValueInt32Enum<PowerActivationUpdateLocationTime>();
+            this.GameSpecificPowerDefData = reader.ReadValueStructure<GameSpecificPowerDefData>(true);
+        }
+
+        /// <summary>
+        /// Packet form: a leading boolean, then a series of entries, each a presence boolean
+        /// followed by a packed field index and that field's value. Unlike the file form, fields
+        /// may come in any order or be missing. Fields not sent keep their current values.
+        /// </summary>
+        public override void Deserialize(IPacketReader reader, object state)
+        {
+            // A leading value of true is rejected as a format error. Past this check success is
+            // always false, so every !success passed below is true.
+            var success = reader.ReadNativeBoolean();
+            if (success == true)
+            {
+                throw new FormatException();
+            }
+
+            // Reads entries until a presence boolean of false is met. The loop has no other way
+            // out except an exception.
+            while (true)
+            {
+                var hasField = reader.ReadNativeBoolean();
+                if (hasField == false)
+                {
+                    break;
+                }
+
+                var field = reader.ReadNativeInt32Packed();
+
+                // Valid indices run from 0 to 266. Anything outside that range is treated as
+                // corrupt input before the switch is reached.
+                if (field < 0 || field >= 267)
+                {
+                    throw new FormatException("invalid field index");
+                }
+
+                switch (field)
+                {
+                    // Indices 0, 1 and 266 are the record's own name and its opening and closing
+                    // brace. They are not data fields, so receiving one is an error.
+                    case 0: throw new InvalidOperationException("cannot serialize PowerDef");
+                    case 1: throw new InvalidOperationException("cannot serialize {");
+                    // Server-only fields are refused when the reader is not in server mode. This
+                    // mirrors the IsServer tests in the file-form methods.
+                    case 2:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field Inheritance, but reader is not a server");
+                            }
+                            
+                            this.Inheritance = reader.ReadValueStructure<InheritanceData>(true, !success);
+                            break;
+                        }
+                    case 3:
+                        {
+                            this.Name = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 4:
+                        {
+                            this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false, !success);
+                            break;
+                        }
+                    case 5:
+                        {
+                            this.Categories = reader.ReadListInt32Enum<PowerCategories>(2400000, !success);
+                            break;
+                        }
+                    case 6:
+                        {
+                            this.SecondaryCategories = reader.ReadListInt32Enum<PowerCategories>(2400000, !success);
+                            break;
+                        }
+                    case 7:
+                        {
+                            this.CategoryList = reader.ReadListInt32(2400000, !success);
+                            break;
+                        }
+                    case 8:
+                        {
+                            this.ConditionalTags = reader.ReadListStructure<PowerConditionalTags>(2400000, !success);
+                            break;
+                        }
+                    case 9:
+                        {
+                            this.PowerProp = reader.ReadValueStructure<PowerPropDef>(false, !success);
+                            break;
+                        }
+                    // Indices that have no member in this class throw rather than skip, because
+                    // the size of their value is unknown here and the rest of the packet could not
+                    // be read.
+                    case 10: throw new InvalidOperationException("cannot serialize StandardAttribCost");
+                    case 11:
+                        {
+                            this.AttribCost = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 12:
+                        {
+                            this.ExprBlockCost = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 13: throw new InvalidOperationException("cannot serialize ExprCostBlock");
+                    case 14: throw new InvalidOperationException("cannot serialize ExprCost");
+                    case 15:
+                        {
+                            this.ExprBlockCostPeriodic = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 16: throw new InvalidOperationException("cannot serialize ExprCostPeriodic");
+                    case 17:
+                        {
+                            this.PayFromAttrib = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 18:
+                        {
+                            this.AdditionalAttribCost = reader.ReadListStructure<PowerAttribCost>(2400000, !success);
+                            break;
+                        }
+                    case 19:
+                        {
+                            this.ExprBlockCostSecondary = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 20:
+                        {
+                            this.ExprBlockCostPeriodicSecondary = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 21:
+                        {
+                            // Field indices match the data-contract Order numbers on the wrappers.
+                            // For example, CostPowerMode is index 21 and Order 21.
+                            this.CostPowerMode = reader.ReadValueInt32Enum<PowerMode>(!success);
+                            break;
+                        }
+                    case 22:
+                        {
+                            this.CostSinglePowerMode = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 23:
+                        {
+                            this.CostRecipe = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 24:
+                        {
+                            this.TargetMain = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 25:
+                        {
+                            this.TapTarget = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 26:
+                        {
+                            this.TargetAffected = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 27:
+                        {
+                            this.TargetArc = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 28:
+                        {
+                            this.TargetYaw = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 29:
+                        {
+                            this.MaxTargetsHit = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 30:
+                        {
+                            this.ExprBlockRadius = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 31: throw new InvalidOperationException("cannot serialize ExprRadiusBlock");
+                    case 32: throw new InvalidOperationException("cannot serialize ExprRadius");
+                    case 33:
+                        {
+                            this.ExprBlockInnerRadius = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 34: throw new InvalidOperationException("cannot serialize ExprInnerRadiusBlock");
+                    case 35: throw new InvalidOperationException("cannot serialize ExprInnerRadius");
+                    case 36:
+                        {
+                            this.ExprBlockArc = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 37: throw new InvalidOperationException("cannot serialize ArcBlock");
+                    case 38: throw new InvalidOperationException("cannot serialize ExprArcBlock");
+                    case 39: throw new InvalidOperationException("cannot serialize ExprArc");
+                    case 40: throw new InvalidOperationException("cannot serialize Arc");
+                    case 41:
+                        {
+                            this.ExprBlockAoeTargetFilter = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 42:
+                        {
+                            this.Yaw = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 43:
+                        {
+                            this.Pitch = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 44:
+                        {
+                            this.FrontOffset = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 45:
+                        {
+                            this.RightOffset = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 46:
+                        {
+                            this.UpOffset = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 47:
+                        {
+                            this.Range = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 48:
+                        {
+                            this.RangeMin = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 49:
+                        {
+                            this.RangeSecondary = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 50:
+                        {
+                            this.StartingRadius = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 51:
+                        {
+                            this.ExprPowerSpeedScale = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 52:
+                        {
+                            this.TimeCharge = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 53:
+                        {
+                            this.TimeActivate = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 54:
+                        {
+                            this.TimeActivatePeriod = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 55:
+                        {
+                            this.PeriodsMax = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 56:
+                        {
+                            this.TimePreactivate = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 57:
+                        {
+                            this.TimeMaintain = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 58:
+                        {
+                            this.TimeRecharge = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 59:
+                        {
+                            this.ExprTimeRechargeSpeed = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 60:
+                        {
+                            this.TimeOverride = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 61:
+                        {
+                            this.TimeOverrideReactivePower = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 62:
+                        {
+                            this.TimeAllowQueue = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 63:
+                        {
+                            this.TotalCastPeriod = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 64:
+                        {
+                            this.TimePostMaintain = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 65:
+                        {
+                            this.ExprBlockRequiresQueue = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 66:
+                        {
+                            this.ExprBlockRequiresCharge = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 67: throw new InvalidOperationException("cannot serialize ExprRequiresChargeBlock");
+                    case 68: throw new InvalidOperationException("cannot serialize ExprRequiresCharge");
+                    case 69:
+                        {
+                            this.ChargeRequire = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 70:
+                        {
+                            this.ChargeForcedMinimum = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 71:
+                        {
+                            this.PowerModesRequired = reader.ReadListInt32Enum<PowerMode>(2400000, !success);
+                            break;
+                        }
+                    case 72:
+                        {
+                            this.PowerModesDisallowed = reader.ReadListInt32Enum<PowerMode>(2400000, !success);
+                            break;
+                        }
+                    case 73:
+                        {
+                            this.CombatEvents = reader.ReadListInt32Enum<CombatEvent>(2400000, !success);
+                            break;
+                        }
+                    case 74:
+                        {
+                            this.CombatEventTime = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 75:
+                        {
+                            this.ExprBlockRequiresApply = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 76:
+                        {
+                            this.Charges = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 77:
+                        {
+                            this.ChargeRefillInterval = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 78:
+                        {
+                            this.ExprChargeRefillSpeed = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 79:
+                        {
+                            this.LifetimeReal = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 80:
+                        {
+                            this.LifetimeGame = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 81:
+                        {
+                            this.LifetimeUsage = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 82:
+                        {
+                            this.AmmoCapacity = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 83:
+                        {
+                            this.AmmoUsePerShot = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 84:
+                        {
+                            this.AmmoUsePerShotAtMaxCharge = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 85:
+                        {
+                            this.TimeReload = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 86:
+                        {
+                            this.ReloadType = reader.ReadValueInt32Enum<PowerReloadType>(!success);
+                            break;
+                        }
+                    case 87:
+                        {
+                            this.TimeEnergyReloadDelay = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 88:
+                        {
+                            this.LimitedAmmo = reader.ReadValueByte(!success);
+                            break;
+                        }
+                    case 89:
+                        {
+                            this.LimitedAmmoCapacity = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 90:
+                        {
+                            this.AttribKeyBlock = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 91:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AttribMod, but reader is not a server");
+                            }
+                            
+                            this.AttribMod = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            break;
+                        }
+                    case 92:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field __unnamed_134, but reader is not a server");
+                            }
+                            
+                            this.__unnamed_134 = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            break;
+                        }
+                    case 93:
+                        {
+                            this.OrderedModsClient = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            break;
+                        }
+                    case 94:
+                        {
+                            this.SpecialModsClient = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            break;
+                        }
+                    case 95:
+                        {
+                            this.Combo = reader.ReadListStructure<PowerCombo>(2400000, !success);
+                            break;
+                        }
+                    case 96:
+                        {
+                            this.__unnamed_144 = reader.ReadListStructure<PowerCombo>(2400000, !success);
+                            break;
+                        }
+                    case 97:
+                        {
+                            this.AttribIgnore = reader.ReadListInt32Enum<AttribType>(2400000, !success);
+                            break;
+                        }
+                    case 98:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AttribDepend, but reader is not a server");
+                            }
+                            
+                            this.AttribDepend = reader.ReadListInt32(2400000, !success);
+                            break;
+                        }
+                    case 99:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field HasInCombatExpr, but reader is not a server");
+                            }
+                            
+                            this.HasInCombatExpr = reader.ReadValueByte(!success);
+                            break;
+                        }
+                    case 100:
+                        {
+                            this.ExprBlockEnhanceAttach = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 101: throw new InvalidOperationException("cannot serialize ExprEnhanceBlock");
+                    case 102: throw new InvalidOperationException("cannot serialize ExprEnhance");
+                    case 103:
+                        {
+                            this.ExprBlockEnhanceApply = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 104: throw new InvalidOperationException("cannot serialize ExprEnhanceApplyBlock");
+                    case 105:
+                        {
+                            this.ExprEnhanceEntCreate = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 106: throw new InvalidOperationException("cannot serialize ExprEnhanceEntCreateBlock");
+                    case 107:
+                        {
+                            this.AttribHit = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 108:
+                        {
+                            this.AttribMiss = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 109:
+                        {
+                            this.PreActivatePowerDef = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 110:
+                        {
+                            this.ItemLevel = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 111:
+                        {
+                            this.ItemLevelPTNode = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 112:
+                        {
+                            this.ExprItemLevel = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 113:
+                        {
+                            this.AnimFX = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 114:
+                        {
+                            this.HueOverride = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 115:
+                        {
+                            this.EmitOverride = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 116:
+                        {
+                            this.IconName = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 117:
+                        {
+                            this.CoherentIcon = reader.ReadValueInt32Enum<PowerCoherentIcon>(!success);
+                            break;
+                        }
+                    case 118:
+                        {
+                            this.Purpose = reader.ReadValueInt32Enum<PowerPurpose>(!success);
+                            break;
+                        }
+                    case 119:
+                        {
+                            this.PurposeMinLevel = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 120:
+                        {
+                            this.CursorLocationTargetRadius = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 121:
+                        {
+                            this.msgDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 122:
+                        {
+                            this.msgDescription = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 123:
+                        {
+                            this.msgDescriptionLong = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 124:
+                        {
+                            this.msgDescriptionFlavor = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 125:
+                        {
+                            this.msgAttribOverride = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 126:
+                        {
+                            this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 127:
+                        {
+                            this.msgRankChange = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            break;
+                        }
+                    case 128:
+                        {
+                            this.RequiresQueueFailMsgKey = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 129:
+                        {
+                            this.TooltipDamagePowerDef = reader.ReadValueReference(!success);
+                            break;
+                        }
+                    case 130:
+                        {
+                            this.ExprHideAutoDesc = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    case 131:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AITags, but reader is not a server");
+                            }
+                            
+                            this.AITags = reader.ReadValueInt32Enum<PowerAITags>(!success);
+                            break;
+                        }
+                    case 132:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AIMinRange, but reader is not a server");
+                            }
+                            
+                            this.AIMinRange = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 133:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AIMaxRange, but reader is not a server");
+                            }
+                            
+                            this.AIMaxRange = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 134:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AIPowerConfigDef, but reader is not a server");
+                            }
+                            
+                            this.AIPowerConfigDef = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 135:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field AIPowerConfigDefInst, but reader is not a server");
+                            }
+                            
+                            this.AIPowerConfigDefInst = reader.ReadValueStructure<AIPowerConfigDef>(true, !success);
+                            break;
+                        }
+                    case 136:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field ExprBlockAICommand, but reader is not a server");
+                            }
+                            
+                            this.ExprBlockAICommand = reader.ReadValueStructure<Expression>(true, !success);
+                            break;
+                        }
+                    // The server test comes first, so a client reader gets the FormatException. A
+                    // server reader still fails, because this field has no member.
+                    case 137:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field ExprAICommand, but reader is not a server");
+                            }
+                            
+                            throw new InvalidOperationException("cannot serialize ExprAICommand");
+                        }
+                    case 138:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field Group, but reader is not a server");
+                            }
+                            
+                            this.Group = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 139:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field IndexTags, but reader is not a server");
+                            }
+                            
+                            this.IndexTags = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 140:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field Notes, but reader is not a server");
+                            }
+                            
+                            this.Notes = reader.ReadValueString(!success);
+                            break;
+                        }
+                    case 141:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field File, but reader is not a server");
+                            }
+                            
+                            this.File = reader.ReadValueCurrentFile(!success);
+                            break;
+                        }
+                    case 142:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field uiVersion, but reader is not a server");
+                            }
+                            
+                            this.uiVersion = reader.ReadValueInt32(!success);
+                            break;
+                        }
+                    case 143:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field ForceBinningAgain, but reader is not a server");
+                            }
+                            
+                            throw new InvalidOperationException("cannot serialize ForceBinningAgain");
+                        }
+                    case 144:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field CriticalChanceAttrib, but reader is not a server");
+                            }
+                            
+                            this.CriticalChanceAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 145:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field CriticalSeverityAttrib, but reader is not a server");
+                            }
+                            
+                            this.CriticalSeverityAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 146:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field CriticalResistAttrib, but reader is not a server");
+                            }
+                            
+                            this.CriticalResistAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            break;
+                        }
+                    case 147:
+                        {
+                            this.Interrupts = reader.ReadValueBitEnum<PowerInterruption>(1048576, !success);
+                            break;
+                        }
+                    case 148:
+                        {
+                            this.RequestedInterruptCooldown = reader.ReadValueFloat(!success);
+                            break;
+                        }
+                    case 149:
+                        {
+                            this.AffectedRequiresPerceivance = reader.ReadValueByte(!success);
+                            break;
+                        }
+                    case 150:
+                        {
+                            this.TrackTarget = reader.ReadValueByte(!success);
+                            break;
+                        }
+                    case 151:
+                        {
+                            this.Type = reader.ReadValueBitEnum<PowerType>(524288, !success);
+                            break;
+                        }
+                    case 152:
+                        {
+                            this.TargetVisibilityMain = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            break;
+                        }
+                    case 153:
+                        {
+                            this.TapTargetVisibility = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            break;
+                        }
+                    case 154:
+                        {
+                            this.TargetVisibilityAffected = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            break;
+                        }
+                    case 155:
+                        {
+                            this.Tracking = reader.ReadValueBitEnum<TargetTracking>(524288, !success);
+                            break;
+                        }
+                    case 156:
+                        {
+                            this.EffectArea = reader.ReadValueBitEnum<EffectArea>(524288, !success);
+                            break;
+                        }
+                    case 157:
+                        {
+                            this.EffectAreaSort = reader.ReadValueBitEnum<EffectAreaSort>(327680, !success);
+                            break;
+                        }
+                    case 158:
+                        {
+                            this.SourceEnterCombat = reader.ReadValueBitEnum<PowerEnterCombatType>(196613, !success);
+                            break;
+                        }
+                    case 159: throw new InvalidOperationException("cannot serialize SetsCombat");
+                    case 160:
+                        {
+                            this.RequireValidTarget = reader.ReadValueBitEnum<PowerRequireValidTarget>(196608, !success);
+                            break;
+                        }
+                    case 161: throw new InvalidOperationException("cannot serialize UnrestrictedTargeting");
+                    case 162:
+                        {
+                            this.ActivateRules = reader.ReadValueBitEnum<PowerActivateRules>(196611, !success);
+                            break;
+                        }
+                    case 163: throw new InvalidOperationException("cannot serialize ActivateWhileDead");
+                    case 164:
+                        {
+                            this.EnhancementAttachUnowned = reader.ReadValueBitEnum<EnhancementAttachUnownedType>(196608, !success);
+                            break;
+                        }
+                    case 165:
+                        {
+                            this.PowerSpecialization = reader.ReadValueInt32Enum<PowerSpecialization>(!success);
+                            break;
+                        }
+                    case 166:
+                        {
+                            // The bit arguments here are the same as in the file-form reader and
+                            // writer for each flag.
+                            this.Unpredicted = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 167:
+                        {
+                            this.ActivateWhileMundane = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 168:
+                        {
+                            this.Overrides = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 169:
+                        {
+                            this.InstantDeactivation = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 170:
+                        {
+                            this.RechargeDisabled = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 171:
+                        {
+                            this.RechargeRequiresHit = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 172:
+                        {
+                            this.RechargeRequiresCombat = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 173:
+                        {
+                            this.ForceRechargeOnInterrupt = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 174:
+                        {
+                            this.CooldownGlobalNotChecked = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 175:
+                        {
+                            this.CooldownGlobalNotApplied = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 176:
+                        {
+                            this.ChargesSetCooldownWhenEmpty = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 177:
+                        {
+                            this.AutoReapply = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 178:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field DeactivationLeavesMods, but reader is not a server");
+                            }
+                            
+                            this.DeactivationLeavesMods = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 179:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field DeactivationDisablesMods, but reader is not a server");
+                            }
+                            
+                            this.DeactivationDisablesMods = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 180:
+                        {
+                            if (reader.IsServer == false)
+                            {
+                                throw new FormatException("got field ModsExpireWithoutPower, but reader is not a server");
+                            }
+                            
+                            this.ModsExpireWithoutPower = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 181:
+                        {
+                            this.AlwaysQueue = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 182:
+                        {
+                            this.DisableTargetEnterCombat = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 183:
+                        {
+                            this.HitChanceIgnore = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    // Gaps like this one (IgnoreAccuracy) sit between real flags. The index moves
+                    // on by one, but the bit argument cycle does not: HitChanceOneTime keeps
+                    // 65538.
+                    case 184: throw new InvalidOperationException("cannot serialize IgnoreAccuracy");
+                    case 185:
+                        {
+                            this.HitChanceOneTime = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 186:
+                        {
+                            this.DoNotAutoSlot = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 187:
+                        {
+                            this.PassiveCanCrit = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 188:
+                        {
+                            this.HideInUI = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 189:
+                        {
+                            this.JailActivator = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 190:
+                        {
+                            this.HidePowerNameAndDescription = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 191:
+                        {
+                            this.HidePowerRange = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 192:
+                        {
+                            this.HidePowerType = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 193:
+                        {
+                            this.SimpleProjectileMotion = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 194: throw new InvalidOperationException("cannot serialize AlwaysHitGround");
+                    case 195:
+                        {
+                            this.EnhanceCopyLevel = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 196:
+                        {
+                            this.EnhancePowerFields = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 197:
+                        {
+                            this.AreaEffectOffsetsRootRelative = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 198:
+                        {
+                            this.SlottingRequired = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 199:
+                        {
+                            this.ToggleExclusive = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 200:
+                        {
+                            this.AutoAttackServer = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 201:
+                        {
+                            this.AutoAttackEnabler = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 202:
+                        {
+                            this.AutoAttackDisabler = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 203:
+                        {
+                            this.WeaponBased = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 204:
+                        {
+                            this.SelfOnce = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 205:
+                        {
+                            this.MissMods = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 206:
+                        {
+                            this.ComboToggle = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 207:
+                        {
+                            this.ComboTargetRules = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 208:
+                        {
+                            this.ApplyObjectDeath = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 209:
+                        {
+                            this.LimitedUse = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 210:
+                        {
+                            this.EnhancementExtension = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 211: throw new InvalidOperationException("cannot serialize EnhanceExtend");
+                    case 212:
+                        {
+                            this.PerModDamageExtension = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 213:
+                        {
+                            this.RequiresCooldown = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 214:
+                        {
+                            this.SafeForSelfOnly = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 215:
+                        {
+                            this.MultiAttribPower = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 216:
+                        {
+                            this.ModsIgnoreStrength = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 217:
+                        {
+                            this.HasEffectAreaOffsets = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 218:
+                        {
+                            this.HasEffectAreaPositionOffsets = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 219:
+                        {
+                            this.HasProjectileCreateAttrib = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 220:
+                        {
+                            this.HasTeleportAttrib = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 221:
+                        {
+                            this.HasWarpAttrib = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 222:
+                        {
+                            this.HasPredictedMods = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 223:
+                        {
+                            this.HasAttribApplyUnownedPowers = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 224:
+                        {
+                            this.DelayTargetingOnQueuedActivation = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 225:
+                        {
+                            this.UseCameraTargetingVecTargetAssist = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 226:
+                        {
+                            this.DoNotAllowCancelBeforeHitFrame = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 227:
+                        {
+                            this.UpdateChargeTargetOnDeactivate = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 228:
+                        {
+                            this.ChargeAllowIndefiniteCharging = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 229:
+                        {
+                            this.DisableConfuseTargeting = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 230:
+                        {
+                            this.ActivationImmunity = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 231:
+                        {
+                            this.ForceHideDamageFloats = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 232:
+                        {
+                            this.IgnoreShieldCheck = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 233:
+                        {
+                            this.RechargeWhileOffline = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 234:
+                        {
+                            this.CancelPreActivatePower = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 235:
+                        {
+                            this.EffectAreaCentered = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 236:
+                        {
+                            this.EffectAreaIgnoreSourceCapsule = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 237:
+                        {
+                            this.DisallowWhileRooted = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 238:
+                        {
+                            this.AllowWhileSprinting = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 239:
+                        {
+                            this.CheckComboBeforeToggle = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 240:
+                        {
+                            this.NoDeactivateOnDeath = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 241:
+                        {
+                            this.GenerateUniqueApplyID = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 242:
+                        {
+                            this.NeverAttachEnhancements = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 243:
+                        {
+                            this.DeactivatesPowerOnDisable = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 244:
+                        {
+                            this.DoNotSaveActivationState = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 245:
+                        {
+                            this.AutoDescAlwaysShowEnhancement = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 246:
+                        {
+                            this.RecordActivationResults = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 247:
+                        {
+                            this.UseAllChargesOnActivate = reader.ReadValueBit(65542, !success);
+                            break;
+                        }
+                    case 248:
+                        {
+                            this.MaintainShouldUpdateTargets = reader.ReadValueBit(65543, !success);
+                            break;
+                        }
+                    case 249:
+                        {
+                            this.AnimFXFromSourceItem = reader.ReadValueBit(65536, !success);
+                            break;
+                        }
+                    case 250:
+                        {
+                            this.ChargesRefillOnItemMove = reader.ReadValueBit(65537, !success);
+                            break;
+                        }
+                    case 251:
+                        {
+                            this.RespectChildRechargeTimes = reader.ReadValueBit(65538, !success);
+                            break;
+                        }
+                    case 252:
+                        {
+                            this.DoNotItemLevelScale = reader.ReadValueBit(65539, !success);
+                            break;
+                        }
+                    case 253:
+                        {
+                            this.AllowAutoAttack = reader.ReadValueBit(65540, !success);
+                            break;
+                        }
+                    case 254:
+                        {
+                            this.CanBeProccedFromAttrib = reader.ReadValueBit(65541, !success);
+                            break;
+                        }
+                    case 255:
+                        {
+                            this.SimpleProjectileSpawn = reader.ReadListStructure<SimpleProjectileCreationInfo>(2400000, !success);
+                            break;
+                        }
+                    case 256:
+                        {
+                            this.AutoQueueCondition = reader.ReadListStructure<PowersAutoQueueCondition>(2400000, !success);
+                            break;
+                        }
+                    case 257:
+                        {
+                            this.UpdateLocationTime = reader.ReadValueInt32Enum<PowerActivationUpdateLocationTime>(!success);
+                            break;
+                        }
+                    case 258:
+                        {
+                            this.GameSpecificPowerDefData = reader.ReadValueStructure<GameSpecificPowerDefData>(true, !success);
+                            break;
+                        }
+                    case 259: throw new InvalidOperationException("cannot serialize msgActivateSource");
+                    case 260: throw new InvalidOperationException("cannot serialize msgActivateBroadcast");
+                    case 261: throw new InvalidOperationException("cannot serialize msgHitSource");
+                    case 262: throw new InvalidOperationException("cannot serialize msgHitTarget");
+                    case 263: throw new InvalidOperationException("cannot serialize ModSubtargetAccuracy");
+                    case 264: throw new InvalidOperationException("cannot serialize bUnrestrictedTargeting_GetTarget");
+                    case 265: throw new InvalidOperationException("cannot serialize DeactivateMaintainOnFailedApplication");
+                    case 266: throw new InvalidOperationException("cannot serialize }");
+                    // Unreachable for indices inside the range check. It only fires if the check
+                    // and the case list fall out of step.
+                    default: throw new InvalidOperationException("cannot serialize unknown field");
+                }
+            }
+        }
+        #endregion
+    }
+}

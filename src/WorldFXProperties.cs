@@ -1,0 +1,104 @@
+using System;
+using System.Runtime.Serialization;
+using Gibbed.Cryptic.FileFormats.Packets;
+using Gibbed.Cryptic.FileFormats.Serialization;
+using Gibbed.Cryptic.FileFormats.Structures;
+using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
+using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
+
+
+namespace Gibbed.StarTrekOnline.Serialization {
+	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
+	public partial class WorldFXProperties : IStructure {
+		/// <summary>
+		/// Effect properties as strings, a hue, two flag bits and two 3-float vectors.
+		/// </summary>
+		public WorldFXProperties() {
+		}
+
+		public override void Serialize(IFileWriter writer, object state) {
+			if (writer == null) throw new ArgumentNullException("writer");
+			writer.WriteValueString(this.Name, null);
+			writer.WriteValueString(this.Condition, null);
+			writer.WriteValueString(this.Params, null);
+			writer.WriteValueString(this.Faction, null);
+			writer.WriteValueFloat(this.Hue, null);
+			// HasTarget and TargetNoAnim use bit indices 65536 and 65537; Deserialize must use the
+			// same numbers.
+			writer.WriteValueBit(this.HasTarget, 65536, null);
+			writer.WriteValueBit(this.TargetNoAnim, 65537, null);
+			writer.WriteArrayFloat(this.targetPos, 3, null);
+			writer.WriteArrayFloat(this.TargetPYR, 3, null);
+		}
+
+		/// <summary>
+		/// Reads the nine fields in Serialize order; strings come first, so a length error there
+		/// shifts everything after.
+		/// </summary>
+		public override void Deserialize(IFileReader reader, object state) {
+			if (reader == null) throw new ArgumentNullException("reader");
+			this.Name = reader.ReadValueString(null);
+			this.Condition = reader.ReadValueString(null);
+			this.Params = reader.ReadValueString(null);
+			this.Faction = reader.ReadValueString(null);
+			this.Hue = reader.ReadValueFloat(null);
+			this.HasTarget = reader.ReadValueBit(65536, null);
+			this.TargetNoAnim = reader.ReadValueBit(65537, null);
+			this.targetPos = reader.ReadArrayFloat(3, null);
+			this.TargetPYR = reader.ReadArrayFloat(3, null);
+		}
+
+		/// <summary>
+		/// Packet fields come in as an index loop ended by a false boolean; a true leading flag is
+		/// refused.
+		/// </summary>
+		public override void Deserialize(PacketBaseReader reader, object state) {
+			bool hasBits = reader.ReadNativeBoolean();
+			if (hasBits == true) {
+				throw new FormatException();
+			}
+			while (reader.ReadNativeBoolean() == true) {
+				int n = reader.ReadNativeInt32Packed();
+				// Indices 2 to 10 are data in file order; 0, 1 and 11 are markers and throw.
+				if (n < 0 || n >= 12) throw new FormatException("invalid field index");
+				switch (n) {
+					case 0:
+						throw new InvalidOperationException("cannot serialize WorldFXProperties");
+					case 1:
+						throw new InvalidOperationException("cannot serialize {");
+					case 2:
+						this.Name = reader.ReadValueString(hasBits == false);
+						break;
+					case 3:
+						this.Condition = reader.ReadValueString(hasBits == false);
+						break;
+					case 4:
+						this.Params = reader.ReadValueString(hasBits == false);
+						break;
+					case 5:
+						this.Faction = reader.ReadValueString(hasBits == false);
+						break;
+					case 6:
+						this.Hue = reader.ReadValueFloat(hasBits == false);
+						break;
+					case 7:
+						this.HasTarget = reader.ReadValueBit(65536, hasBits == false);
+						break;
+					case 8:
+						this.TargetNoAnim = reader.ReadValueBit(65537, hasBits == false);
+						break;
+					case 9:
+						this.targetPos = reader.ReadArrayFloat(3, hasBits == false);
+						break;
+					case 10:
+						this.TargetPYR = reader.ReadArrayFloat(3, hasBits == false);
+						break;
+					case 11:
+						throw new InvalidOperationException("cannot serialize }");
+					default:
+						throw new InvalidOperationException("cannot serialize unknown field");
+				}
+			}
+		}
+	}
+}
