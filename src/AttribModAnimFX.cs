@@ -8,6 +8,30 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class AttribModAnimFX : IStructure
     {
+        [DataMember(Name = "ContinuingBits", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ContinuingBits;
+
+        [DataMember(Name = "ContinuingFX", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ContinuingFX;
+
+        [DataMember(Name = "StanceWord", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> StanceWord;
+
+        [DataMember(Name = "AnimKeyword", Order = 5, EmitDefaultValue = false)]
+        public System.String AnimKeyword;
+
+        [DataMember(Name = "ContinuingFXParamBlock", Order = 6, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerFXParam> ContinuingFXParamBlock;
+
+        [DataMember(Name = "ConditionalBits", Order = 8, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ConditionalBits;
+
+        [DataMember(Name = "ConditionalFX", Order = 9, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ConditionalFX;
+
+        [DataMember(Name = "ConditionalFXParamBlock", Order = 10, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerFXParam> ConditionalFXParamBlock;
+
         public AttribModAnimFX()
         {
         }

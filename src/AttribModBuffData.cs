@@ -8,6 +8,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class AttribModBuffData : IStructure
     {
+        [DataMember(Name = "ModNetIdx", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> ModNetIdx;
+
         public AttribModBuffData()
         {
         }

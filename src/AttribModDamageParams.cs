@@ -11,6 +11,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class AttribModDamageParams : IStructure
     {
+        public StaticDefineList.AttribType Type;
+
+        public StaticDefineList.AttribType DamageType;
+
+        public System.Collections.Generic.List<StaticDefineList.AttribType> Affects;
+
         /// <summary>
         /// The enum is stored typed, but in XML it appears as a name string. A null string is the
         /// default, and with EmitDefaultValue off it is not written.

@@ -12,6 +12,292 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.tools.example/startrekonline")]
     public partial class AttribModDef : IStructure
     {
+        [DataMember(Name = "Notes", Order = 2, EmitDefaultValue = false)]
+        public System.String Notes;
+
+        public StaticDefineList.AttribType Attrib;
+
+        public StaticDefineList.DamageAlias DamageAlias;
+
+        public StaticDefineList.AttribAspect Aspect;
+
+        [DataMember(Name = "Params", Order = 6, EmitDefaultValue = false)]
+        public System.Object Params;
+
+        [DataMember(Name = "Tags", Order = 7, EmitDefaultValue = false)]
+        public PowerTagsStruct Tags;
+
+        [DefaultValue(0), DataMember(Name = "_", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 _;
+
+        [DefaultValue(0), DataMember(Name = "ApplyPriority", Order = 9, EmitDefaultValue = false)]
+        public System.Single ApplyPriority;
+
+        [DefaultValue(0), DataMember(Name = "Key", Order = 10, EmitDefaultValue = false)]
+        public System.Int32 Key;
+
+        [DataMember(Name = "ExprBlockDuration", Order = 11, EmitDefaultValue = false)]
+        public Expression ExprBlockDuration;
+
+        [DataMember(Name = "ExprBlockMagnitude", Order = 14, EmitDefaultValue = false)]
+        public Expression ExprBlockMagnitude;
+
+        [DataMember(Name = "TableDefault", Order = 17, EmitDefaultValue = false)]
+        public System.String TableDefault;
+
+        [DataMember(Name = "ExprBlockAttribVar0", Order = 18, EmitDefaultValue = false)]
+        public Expression ExprBlockAttribVar0;
+
+        [DataMember(Name = "ExprBlockAttribVar1", Order = 20, EmitDefaultValue = false)]
+        public Expression ExprBlockAttribVar1;
+
+        [DataMember(Name = "ExprBlockAttribVar2", Order = 22, EmitDefaultValue = false)]
+        public Expression ExprBlockAttribVar2;
+
+        [DefaultValue(0), DataMember(Name = "Variance", Order = 24, EmitDefaultValue = false)]
+        public System.Single Variance;
+
+        [DefaultValue(0), DataMember(Name = "ThreatBonus", Order = 25, EmitDefaultValue = false)]
+        public System.Single ThreatBonus;
+
+        [DataMember(Name = "Fragility", Order = 26, EmitDefaultValue = false)]
+        public ModDefFragility Fragility;
+
+        public System.Collections.Generic.List<StaticDefineList.Sensitivity> Sensitivity;
+
+        [DefaultValue(0), DataMember(Name = "SensitivityStrength", Order = 28, EmitDefaultValue = false)]
+        public System.Single SensitivityStrength;
+
+        [DefaultValue(0), DataMember(Name = "SensitivityResistance", Order = 29, EmitDefaultValue = false)]
+        public System.Single SensitivityResistance;
+
+        [DefaultValue(0), DataMember(Name = "SensitivityImmune", Order = 30, EmitDefaultValue = false)]
+        public System.Single SensitivityImmune;
+
+        [DefaultValue(0), DataMember(Name = "Delay", Order = 31, EmitDefaultValue = false)]
+        public System.Single Delay;
+
+        [DefaultValue(0), DataMember(Name = "Period", Order = 32, EmitDefaultValue = false)]
+        public System.Single Period;
+
+        [DefaultValue(0), DataMember(Name = "InternalCooldown", Order = 33, EmitDefaultValue = false)]
+        public System.Single InternalCooldown;
+
+        [DataMember(Name = "ExprBlockRequires", Order = 34, EmitDefaultValue = false)]
+        public Expression ExprBlockRequires;
+
+        [DataMember(Name = "ExprBlockAffects", Order = 37, EmitDefaultValue = false)]
+        public Expression ExprBlockAffects;
+
+        [DataMember(Name = "ExprBlockIgnores", Order = 40, EmitDefaultValue = false)]
+        public Expression ExprBlockIgnores;
+
+        [DataMember(Name = "AffectsTags", Order = 43, EmitDefaultValue = false)]
+        public PowerTagsStruct AffectsTags;
+
+        [DataMember(Name = "IgnoresTags", Order = 44, EmitDefaultValue = false)]
+        public PowerTagsStruct IgnoresTags;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerCategories> AffectsPowerCategories;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerCategories> IgnoresPowerCategories;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerMode> AffectsTargetsWithModes;
+
+        [DataMember(Name = "AffectsTargetsAffectedByTags", Order = 48, EmitDefaultValue = false)]
+        public PowerTagsStruct AffectsTargetsAffectedByTags;
+
+        [DefaultValue(0), DataMember(Name = "ArcAffects", Order = 49, EmitDefaultValue = false)]
+        public System.Single ArcAffects;
+
+        [DefaultValue(0), DataMember(Name = "Yaw", Order = 50, EmitDefaultValue = false)]
+        public System.Single Yaw;
+
+        [DataMember(Name = "ExprChanceBlock", Order = 51, EmitDefaultValue = false)]
+        public Expression ExprChanceBlock;
+
+        public System.Collections.Generic.List<StaticDefineList.CombatEvent> CombatEvents;
+
+        [DefaultValue(0), DataMember(Name = "CombatEventTime", Order = 54, EmitDefaultValue = false)]
+        public System.Single CombatEventTime;
+
+        [DataMember(Name = "Expiration", Order = 55, EmitDefaultValue = false)]
+        public ModExpiration Expiration;
+
+        [DefaultValue(0), DataMember(Name = "StackLimit", Order = 56, EmitDefaultValue = false)]
+        public System.Int32 StackLimit;
+
+        [DefaultValue(0), DataMember(Name = "InternalStackLimit", Order = 57, EmitDefaultValue = false)]
+        public System.Int32 InternalStackLimit;
+
+        [DataMember(Name = "AnimFX", Order = 58, EmitDefaultValue = false)]
+        public AttribModAnimFX AnimFX;
+
+        [DataMember(Name = "ContinuingBits", Order = 59, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ContinuingBits;
+
+        [DataMember(Name = "StanceWord", Order = 60, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> StanceWord;
+
+        [DataMember(Name = "AnimKeyword", Order = 61, EmitDefaultValue = false)]
+        public System.String AnimKeyword;
+
+        [DataMember(Name = "ContinuingFX", Order = 62, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ContinuingFX;
+
+        [DataMember(Name = "ContinuingFXParamBlock", Order = 63, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerFXParam> ContinuingFXParamBlock;
+
+        [DataMember(Name = "ConditionalBits", Order = 65, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ConditionalBits;
+
+        [DataMember(Name = "ConditionalStanceWord", Order = 66, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ConditionalStanceWord;
+
+        [DataMember(Name = "ConditionalFX", Order = 67, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ConditionalFX;
+
+        [DataMember(Name = "ConditionalFXParamBlock", Order = 68, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerFXParam> ConditionalFXParamBlock;
+
+        [DataMember(Name = "msgDisableMessageOverride", Order = 70, EmitDefaultValue = false)]
+        public DisplayMessage msgDisableMessageOverride;
+
+        [DataMember(Name = "msgAutoDesc", Order = 71, EmitDefaultValue = false)]
+        public DisplayMessage msgAutoDesc;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescPriority", Order = 72, EmitDefaultValue = false)]
+        public System.Int32 AutoDescPriority;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescOrder", Order = 73, EmitDefaultValue = false)]
+        public System.Int32 AutoDescOrder;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescKey", Order = 74, EmitDefaultValue = false)]
+        public System.UInt32 AutoDescKey;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescMagnitudeScale", Order = 75, EmitDefaultValue = false)]
+        public System.Single AutoDescMagnitudeScale;
+
+        public StaticDefineList.ModTarget Target;
+
+        public StaticDefineList.ModType Type;
+
+        public StaticDefineList.ModHitTest HitTest;
+
+        public StaticDefineList.CombatTrackerFlag Flags;
+
+        [DataMember(Name = "ProcPowers", Order = 80, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ProcPowers;
+
+        public StaticDefineList.CombatEventResponse CombatEventResponse;
+
+        public StaticDefineList.StackEntity StackEntity;
+
+        public StaticDefineList.StackType Stack;
+
+        public StaticDefineList.ModStackGroup StackGroup;
+
+        public StaticDefineList.ModStackGroup StackGroupPending;
+
+        [DefaultValue(0), DataMember(Name = "ContinuingFXAsLocation", Order = 86, EmitDefaultValue = false)]
+        public System.UInt32 ContinuingFXAsLocation;
+
+        [DefaultValue(0), DataMember(Name = "Personal", Order = 87, EmitDefaultValue = false)]
+        public System.UInt32 Personal;
+
+        [DefaultValue(0), DataMember(Name = "EnhancementExtension", Order = 88, EmitDefaultValue = false)]
+        public System.UInt32 EnhancementExtension;
+
+        [DefaultValue(0), DataMember(Name = "PerModDamageExtension", Order = 90, EmitDefaultValue = false)]
+        public System.UInt32 PerModDamageExtension;
+
+        [DefaultValue(0), DataMember(Name = "IgnoreFirstTick", Order = 91, EmitDefaultValue = false)]
+        public System.UInt32 IgnoreFirstTick;
+
+        [DefaultValue(0), DataMember(Name = "ReplaceKeepsTimer", Order = 92, EmitDefaultValue = false)]
+        public System.UInt32 ReplaceKeepsTimer;
+
+        [DefaultValue(0), DataMember(Name = "ChanceNormalized", Order = 93, EmitDefaultValue = false)]
+        public System.UInt32 ChanceNormalized;
+
+        [DefaultValue(0), DataMember(Name = "CancelOnChance", Order = 94, EmitDefaultValue = false)]
+        public System.UInt32 CancelOnChance;
+
+        [DefaultValue(0), DataMember(Name = "SurviveTargetDeath", Order = 95, EmitDefaultValue = false)]
+        public System.UInt32 SurviveTargetDeath;
+
+        [DefaultValue(0), DataMember(Name = "KeepWhenImmune", Order = 96, EmitDefaultValue = false)]
+        public System.UInt32 KeepWhenImmune;
+
+        [DefaultValue(0), DataMember(Name = "IgnoreAttribModExpire", Order = 97, EmitDefaultValue = false)]
+        public System.UInt32 IgnoreAttribModExpire;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescDisabled", Order = 98, EmitDefaultValue = false)]
+        public System.UInt32 AutoDescDisabled;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescMessageOnly", Order = 99, EmitDefaultValue = false)]
+        public System.UInt32 AutoDescMessageOnly;
+
+        [DefaultValue(0), DataMember(Name = "IgnoredDuringPVP", Order = 100, EmitDefaultValue = false)]
+        public System.UInt32 IgnoredDuringPVP;
+
+        [DefaultValue(0), DataMember(Name = "PowerInstanceStacking", Order = 101, EmitDefaultValue = false)]
+        public System.UInt32 PowerInstanceStacking;
+
+        [DefaultValue(0), DataMember(Name = "ProcessOfflineTimeOnLogin", Order = 102, EmitDefaultValue = false)]
+        public System.UInt32 ProcessOfflineTimeOnLogin;
+
+        [DefaultValue(0), DataMember(Name = "UIShowSpecial", Order = 103, EmitDefaultValue = false)]
+        public System.UInt32 UIShowSpecial;
+
+        [DefaultValue(0), DataMember(Name = "NotifyGameEventOnApplication", Order = 104, EmitDefaultValue = false)]
+        public System.UInt32 NotifyGameEventOnApplication;
+
+        [DefaultValue(0), DataMember(Name = "IncludeInEstimatedDamage", Order = 105, EmitDefaultValue = false)]
+        public System.UInt32 IncludeInEstimatedDamage;
+
+        [DefaultValue(0), DataMember(Name = "Forever", Order = 106, EmitDefaultValue = false)]
+        public System.UInt32 Forever;
+
+        [DefaultValue(0), DataMember(Name = "HasContinuingFX", Order = 107, EmitDefaultValue = false)]
+        public System.UInt32 HasContinuingFX;
+
+        [DefaultValue(0), DataMember(Name = "HasAnimFX", Order = 108, EmitDefaultValue = false)]
+        public System.UInt32 HasAnimFX;
+
+        [DefaultValue(0), DataMember(Name = "SaveApplyStrengths", Order = 109, EmitDefaultValue = false)]
+        public System.UInt32 SaveApplyStrengths;
+
+        [DefaultValue(0), DataMember(Name = "EntCreateSaveApplyStrengths", Order = 110, EmitDefaultValue = false)]
+        public System.UInt32 EntCreateSaveApplyStrengths;
+
+        [DefaultValue(0), DataMember(Name = "SaveSourceDetails", Order = 111, EmitDefaultValue = false)]
+        public System.UInt32 SaveSourceDetails;
+
+        [DefaultValue(0), DataMember(Name = "SaveHue", Order = 112, EmitDefaultValue = false)]
+        public System.UInt32 SaveHue;
+
+        [DefaultValue(0), DataMember(Name = "PowerIconCFX", Order = 113, EmitDefaultValue = false)]
+        public System.UInt32 PowerIconCFX;
+
+        [DefaultValue(0), DataMember(Name = "AttribLinkToSource", Order = 114, EmitDefaultValue = false)]
+        public System.UInt32 AttribLinkToSource;
+
+        [DefaultValue(0), DataMember(Name = "AffectsOnlyOnFirstModTick", Order = 115, EmitDefaultValue = false)]
+        public System.UInt32 AffectsOnlyOnFirstModTick;
+
+        [DefaultValue(0), DataMember(Name = "DeactivationLeavesMod", Order = 116, EmitDefaultValue = false)]
+        public System.UInt32 DeactivationLeavesMod;
+
+        [DefaultValue(0), DataMember(Name = "AllowDuplicateAnimFXStart", Order = 117, EmitDefaultValue = false)]
+        public System.UInt32 AllowDuplicateAnimFXStart;
+
+        [DefaultValue(0), DataMember(Name = "RefreshAndAddMagnitudeDurationIsAveraged", Order = 118, EmitDefaultValue = false)]
+        public System.UInt32 RefreshAndAddMagnitudeDurationIsAveraged;
+
+        [DefaultValue(0), DataMember(Name = "OnlyApplyDamageToShields", Order = 119, EmitDefaultValue = false)]
+        public System.UInt32 OnlyApplyDamageToShields;
+
         /// <summary>
         /// This exposes the enum as its name for the data-contract form. Order 3 matches the packet
         /// field index for Attrib.

@@ -8,6 +8,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class C2TextureLib : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "FileName", Order = 3, EmitDefaultValue = false)]
+        public System.String FileName;
+
+        [DataMember(Name = "C2TextureChannelConfig", Order = 4, EmitDefaultValue = false)]
+        public System.String C2TextureChannelConfig;
+
+        [DataMember(Name = "TextureSet", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<C2TextureSet> TextureSet;
+
         /// <summary>
         /// An empty TextureSet becomes null for XML writing, so an empty list and a missing one are
         /// written the same way.

@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class C2TextureSetRef : IStructure
     {
+        [DataMember(Name = "C2TextureLib", Order = 2, EmitDefaultValue = false)]
+        public System.String C2TextureLib;
+
+        [DataMember(Name = "TextureSet", Order = 4, EmitDefaultValue = false)]
+        public System.String TextureSet;
+
         /// <summary>
         /// Writes only the library reference and the set name, and the file Deserialize must read
         /// them in this same order.

@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class C2TextureValue : IStructure
     {
+        [DataMember(Name = "TextureInput", Order = 2, EmitDefaultValue = false)]
+        public System.String TextureInput;
+
+        [DataMember(Name = "TextureName", Order = 4, EmitDefaultValue = false)]
+        public System.String TextureName;
+
         /// <summary>
         /// Both fields are plain strings, TextureInput first and then TextureName, matching the
         /// file Deserialize.

@@ -10,6 +10,26 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolsmith.example/startrekonline", Name = "CSVColumn")]
     public partial class CSVColumn : IStructure
     {
+        [DataMember(Name = "Title", Order = 2, EmitDefaultValue = false)]
+        public System.String Title;
+
+        [DataMember(Name = "ObjPath", Order = 3, EmitDefaultValue = false)]
+        public System.String ObjPath;
+
+        [DataMember(Name = "ppchFixes", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ppchFixes;
+
+        public StaticDefineList.CSVColumnType Type;
+
+        [DefaultValue(0), DataMember(Name = "RemoveWhitespace", Order = 6, EmitDefaultValue = false)]
+        public System.UInt32 RemoveWhitespace;
+
+        [DefaultValue(0), DataMember(Name = "Prefix", Order = 7, EmitDefaultValue = false)]
+        public System.UInt32 Prefix;
+
+        [DefaultValue(0), DataMember(Name = "Tokens", Order = 8, EmitDefaultValue = false)]
+        public System.UInt32 Tokens;
+
         public CSVColumn()
         {
         }

@@ -9,6 +9,30 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolsmith.example/startrekonline", Name = "CSVConfig")]
     public partial class CSVConfig : IStructure
     {
+        [DataMember(Name = "Columns", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CSVColumn> Columns;
+
+        [DataMember(Name = "RefList", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> RefList;
+
+        [DataMember(Name = "StructName", Order = 4, EmitDefaultValue = false)]
+        public System.String StructName;
+
+        [DataMember(Name = "Scope", Order = 5, EmitDefaultValue = false)]
+        public System.String Scope;
+
+        [DataMember(Name = "ScopeColumnName", Order = 6, EmitDefaultValue = false)]
+        public System.String ScopeColumnName;
+
+        [DataMember(Name = "FileName", Order = 7, EmitDefaultValue = false)]
+        public System.String FileName;
+
+        [DataMember(Name = "Dictionary", Order = 8, EmitDefaultValue = false)]
+        public System.String Dictionary;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "MicrotransactionExport", Order = 9, EmitDefaultValue = false)]
+        public System.Byte MicrotransactionExport;
+
         public CSVConfig()
         {
         }

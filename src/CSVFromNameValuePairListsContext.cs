@@ -9,6 +9,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolsmith.example/startrekonline", Name = "CSVFromNameValuePairListsContext")]
     public partial class CSVFromNameValuePairListsContext : IStructure
     {
+        [DataMember(Name = "ColumnsInOrder", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CSVFromNameValuePairLists_Column> ColumnsInOrder;
+
+        [DataMember(Name = "sColumnsByName", Order = 3, EmitDefaultValue = false)]
+        public System.Collections.Generic.Dictionary<System.String, System.Int32> sColumnsByName;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "NumElements", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 NumElements;
+
         public CSVFromNameValuePairListsContext()
         {
         }

@@ -9,6 +9,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolsmith.example/startrekonline", Name = "CSVFromNameValuePairLists_Column")]
     public partial class CSVFromNameValuePairLists_Column : IStructure
     {
+        [DataMember(Name = "ColumnName", Order = 2, EmitDefaultValue = false)]
+        public System.String ColumnName;
+
+        [DataMember(Name = "Entries", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CSVFromNameValuePairLists_ColumnEntry> Entries;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "ReadPointer", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 ReadPointer;
+
         public CSVFromNameValuePairLists_Column()
         {
         }

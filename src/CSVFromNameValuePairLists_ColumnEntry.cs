@@ -8,6 +8,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolsmith.example/startrekonline", Name = "CSVFromNameValuePairLists_ColumnEntry")]
     public partial class CSVFromNameValuePairLists_ColumnEntry : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "RowIndex", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 RowIndex;
+
+        [DataMember(Name = "Value", Order = 3, EmitDefaultValue = false)]
+        public System.String Value;
+
         public CSVFromNameValuePairLists_ColumnEntry()
         {
         }

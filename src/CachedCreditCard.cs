@@ -7,6 +7,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedCreditCard : IStructure
     {
+        [DataMember(Name = "bin", Order = 2, EmitDefaultValue = false)]
+        public System.String bin;
+
+        [DataMember(Name = "lastDigits", Order = 3, EmitDefaultValue = false)]
+        public System.String lastDigits;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "numDigits", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 numDigits;
+
+        [DataMember(Name = "expireDate", Order = 5, EmitDefaultValue = false)]
+        public System.String expireDate;
+
         /// <summary>
         /// Four values go out in a fixed order. numDigits is the only non-string and is written as
         /// a 32-bit integer. The file Deserialize must mirror this order.

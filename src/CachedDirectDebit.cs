@@ -7,6 +7,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedDirectDebit : IStructure
     {
+        [DataMember(Name = "Account", Order = 2, EmitDefaultValue = false)]
+        public System.String Account;
+
+        [DataMember(Name = "bankSortCode", Order = 3, EmitDefaultValue = false)]
+        public System.String bankSortCode;
+
+        [DataMember(Name = "ribCode", Order = 4, EmitDefaultValue = false)]
+        public System.String ribCode;
+
         /// <summary>
         /// Three strings are written in a fixed order and the file Deserialize reads them back in
         /// that order, so reordering either side shifts every field.

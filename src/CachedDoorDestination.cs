@@ -7,6 +7,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedDoorDestination : IStructure
     {
+        [DataMember(Name = "Entry", Order = 2, EmitDefaultValue = false)]
+        public WorldInteractionPropertyEntry Entry;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "uiExpireTime", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 uiExpireTime;
+
+        [DataMember(Name = "DoorKey", Order = 4, EmitDefaultValue = false)]
+        public System.String DoorKey;
+
         /// <summary>
         /// Entry is a nested WorldInteractionPropertyEntry. The true flag passed with it must match
         /// on the reading side, both here and in the packet path.

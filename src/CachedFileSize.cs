@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedFileSize : IStructure
     {
+        [DataMember(Name = "FileName", Order = 2, EmitDefaultValue = false)]
+        public System.String FileName;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Size", Order = 3, EmitDefaultValue = false)]
+        public System.Int64 Size;
+
         /// <summary>
         /// FileName is written first, then Size. Size is a 64-bit integer, so sizes beyond the
         /// 32-bit range round-trip.

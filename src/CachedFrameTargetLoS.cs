@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedFrameTargetLoS : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Camera", Order = 4, EmitDefaultValue = false)]
+        public System.Byte Camera;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "LoS", Order = 5, EmitDefaultValue = false)]
+        public System.Byte LoS;
+
         /// <summary>
         /// Only Camera and LoS, one byte each, are written, and Entity and Node never reach the
         /// file.

@@ -7,6 +7,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CachedFrameTargetNode : IStructure
     {
+        [DataMember(Name = "Near", Order = 3, EmitDefaultValue = false)]
+        public System.Single[] Near;
+
         /// <summary>
         /// Near is a fixed run of three floats, and the count 3 must match in both Deserialize
         /// methods.

@@ -10,6 +10,20 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CommandReturnValue : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "CommandRequestID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 CommandRequestID;
+
+        [DefaultValue(0), DataMember(Name = "ClientID", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 ClientID;
+
+        [DataMember(Name = "ResultString", Order = 4, EmitDefaultValue = false)]
+        public System.String ResultString;
+
+        [DefaultValue(0), DataMember(Name = "ObsoletionTime", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 ObsoletionTime;
+
+        public StaticDefineList.CommandServingFlags Flags;
+
         /// <summary>
         /// Flags is stored in XML as its enum-name string, not as a number. Because
         /// EmitDefaultValue is false, a null string is left out of the XML.

@@ -10,6 +10,33 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CommandSchema : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "CanBeExecutedThroughPrettyPage", Order = 2, EmitDefaultValue = false)]
+        public System.Byte CanBeExecutedThroughPrettyPage;
+
+        [DataMember(Name = "CommandName", Order = 3, EmitDefaultValue = false)]
+        public System.String CommandName;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "AccessLevel", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 AccessLevel;
+
+        [DataMember(Name = "SourceFile", Order = 5, EmitDefaultValue = false)]
+        public System.String SourceFile;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "SourceLineNum", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 SourceLineNum;
+
+        [DataMember(Name = "Category", Order = 7, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> Category;
+
+        [DataMember(Name = "Comment", Order = 8, EmitDefaultValue = false)]
+        public System.String Comment;
+
+        [DataMember(Name = "ReturnType", Order = 9, EmitDefaultValue = false)]
+        public CommandSchemaArg ReturnType;
+
+        [DataMember(Name = "Args", Order = 10, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CommandSchemaArg> Args;
+
         /// <summary>
         /// Turns empty lists into null just before XML writing. OnSerialized builds empty lists
         /// again afterwards, so the object is left with non-null lists.

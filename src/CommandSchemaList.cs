@@ -9,6 +9,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CommandSchemaList : IStructure
     {
+        [DataMember(Name = "Command", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CommandSchema> Command;
+
         /// <summary>
         /// An empty Command list becomes null before XML writing and is rebuilt as an empty list by
         /// OnSerialized.

@@ -7,6 +7,14 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
 	public partial class ContainerRefMapping : Gibbed.Cryptic.FileFormats.Serialization.IStructure
 	{
+		public StaticDefineList.GlobalType Type;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "oldID", Order = 3, EmitDefaultValue = false)]
+		public System.Int32 oldID;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "newID", Order = 4, EmitDefaultValue = false)]
+		public System.Int32 newID;
+
 		/// <summary>
 		/// The data contract carries the enum as its name string so XML stays readable;
 		/// EmitDefaultValue false with default "NONE" leaves the element out when the type is NONE.

@@ -7,6 +7,33 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
 	public partial class ContainerRepositoryInfo : Gibbed.Cryptic.FileFormats.Serialization.IStructure
 	{
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "LastSequenceNumber", Order = 2, EmitDefaultValue = false)]
+		public System.Int64 LastSequenceNumber;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "FirstSequenceNumber", Order = 3, EmitDefaultValue = false)]
+		public System.Int64 FirstSequenceNumber;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "LastTimeStamp", Order = 4, EmitDefaultValue = false)]
+		public System.Int32 LastTimeStamp;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CurrentSequenceNumber", Order = 5, EmitDefaultValue = false)]
+		public System.Int64 CurrentSequenceNumber;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CurrentTimeStamp", Order = 6, EmitDefaultValue = false)]
+		public System.Int32 CurrentTimeStamp;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "BaseContainerID", Order = 7, EmitDefaultValue = false)]
+		public System.Int32 BaseContainerID;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "MaxContainerID", Order = 8, EmitDefaultValue = false)]
+		public System.Int32 MaxContainerID;
+
+		[System.Runtime.Serialization.DataMember(Name = "RepositoryTypeInfo", Order = 9, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<ContainerRepositoryTypeInfo> RepositoryTypeInfo;
+
+		[System.Runtime.Serialization.DataMember(Name = "OfflineKey", Order = 10, EmitDefaultValue = false)]
+		public UUID_t OfflineKey;
+
 		public ContainerRepositoryInfo()
 		{
 		}

@@ -7,6 +7,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
 	public partial class ContainerRepositoryTypeInfo : Gibbed.Cryptic.FileFormats.Serialization.IStructure
 	{
+		public StaticDefineList.GlobalType GlobalType;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "MaxContainerID", Order = 3, EmitDefaultValue = false)]
+		public System.Int32 MaxContainerID;
+
 		/// <summary>
 		/// String view of the enum for the data contract; a GlobalType of NONE is omitted from XML
 		/// output.

@@ -7,6 +7,15 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
 	public partial class ContainerRestoreState : Gibbed.Cryptic.FileFormats.Serialization.IStructure
 	{
+		[System.Runtime.Serialization.DataMember(Name = "hog_file", Order = 2, EmitDefaultValue = false)]
+		public System.String hog_file;
+
+		[System.Runtime.Serialization.DataMember(Name = "FileName", Order = 3, EmitDefaultValue = false)]
+		public System.String FileName;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "isSnap", Order = 4, EmitDefaultValue = false)]
+		public System.Byte isSnap;
+
 		public ContainerRestoreState()
 		{
 		}

@@ -6,6 +6,48 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CostumeCameraSettings : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "DesiredOffset", Order = 2, EmitDefaultValue = false)]
+        public System.Single[] DesiredOffset;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "f2TanFOVy", Order = 3, EmitDefaultValue = false)]
+        public System.Single f2TanFOVy;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "f2TanFOVx", Order = 4, EmitDefaultValue = false)]
+        public System.Single f2TanFOVx;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CamDistMin", Order = 5, EmitDefaultValue = false)]
+        public System.Single CamDistMin;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CamDistMax", Order = 6, EmitDefaultValue = false)]
+        public System.Single CamDistMax;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "Aspect", Order = 7, EmitDefaultValue = false)]
+        public System.Single Aspect;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "FOV", Order = 8, EmitDefaultValue = false)]
+        public System.Single FOV;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CurrentCostumeHeight", Order = 9, EmitDefaultValue = false)]
+        public System.Single CurrentCostumeHeight;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CurrentTargetHeight", Order = 10, EmitDefaultValue = false)]
+        public System.Single CurrentTargetHeight;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CameraSpeed", Order = 11, EmitDefaultValue = false)]
+        public System.Single CameraSpeed;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "MaxCameraSpeed", Order = 12, EmitDefaultValue = false)]
+        public System.Single MaxCameraSpeed;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "ResetCamera", Order = 13, EmitDefaultValue = false)]
+        public System.UInt32 ResetCamera;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "FOVSet", Order = 14, EmitDefaultValue = false)]
+        public System.UInt32 FOVSet;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "UseHorizontalFOV", Order = 15, EmitDefaultValue = false)]
+        public System.UInt32 UseHorizontalFOV;
+
         /// <summary>
         /// Camera settings record; the file layout is a fixed sequence with no field tags, so
         /// Serialize and both Deserialize methods must list the fields in the same order.

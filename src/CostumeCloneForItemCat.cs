@@ -6,6 +6,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CostumeCloneForItemCat : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "CostumeData", Order = 2, EmitDefaultValue = false)]
+        public PlayerCostume CostumeData;
+
+        [System.Runtime.Serialization.DataMember(Name = "Name", Order = 3, EmitDefaultValue = false)]
+        public System.String Name;
+
         /// <summary>
         /// Pairs a costume structure with a name; the file order is costume first, then name.
         /// </summary>

@@ -6,6 +6,48 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CostumeConfig : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "ChangeCooldown", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 ChangeCooldown;
+
+        [System.Runtime.Serialization.DataMember(Name = "Prices", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CostumePrices> Prices;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "MountRiderScaleBlend", Order = 4, EmitDefaultValue = false)]
+        public System.Single MountRiderScaleBlend;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "DisablePlayerActiveChange", Order = 5, EmitDefaultValue = false)]
+        public System.UInt32 DisablePlayerActiveChange;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "InvalidCostumesAreFreeToChange", Order = 6, EmitDefaultValue = false)]
+        public System.UInt32 InvalidCostumesAreFreeToChange;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "EnableItemCategoryAddedBones", Order = 7, EmitDefaultValue = false)]
+        public System.UInt32 EnableItemCategoryAddedBones;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "AllowEmptyPlayerCreatedCostumes", Order = 8, EmitDefaultValue = false)]
+        public System.UInt32 AllowEmptyPlayerCreatedCostumes;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "RejectCostumeParts", Order = 9, EmitDefaultValue = false)]
+        public System.UInt32 RejectCostumeParts;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "AllowCostume2Parts", Order = 10, EmitDefaultValue = false)]
+        public System.UInt32 AllowCostume2Parts;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "AllowAnyCostumeScales", Order = 11, EmitDefaultValue = false)]
+        public System.UInt32 AllowAnyCostumeScales;
+
+        [System.Runtime.Serialization.DataMember(Name = "Gender", Order = 12, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CostumeGenderConfig> Gender;
+
+        [System.Runtime.Serialization.DataMember(Name = "LinkGroup", Order = 13, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<CostumeLinkGroup> LinkGroup;
+
+        [System.Runtime.Serialization.DataMember(Name = "AdditionalColorLinkConst", Order = 14, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> AdditionalColorLinkConst;
+
+        [System.Runtime.Serialization.DataMember(Name = "bfParamsSpecified", Order = 15, EmitDefaultValue = false)]
+        public System.Int32[] bfParamsSpecified;
+
         /// <summary>
         /// Global costume rules; four list fields are kept non-null in memory but set to null while
         /// data-contract export runs so that empty lists are omitted.

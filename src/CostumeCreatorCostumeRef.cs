@@ -6,6 +6,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CostumeCreatorCostumeRef : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "Costume", Order = 2, EmitDefaultValue = false)]
+        public System.String Costume;
+
+        [System.Runtime.Serialization.DataMember(Name = "WLCostume", Order = 3, EmitDefaultValue = false)]
+        public System.String WLCostume;
+
         /// <summary>
         /// Holds two references, Costume then WLCostume, and this order is the file layout.
         /// </summary>

@@ -6,6 +6,8 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class CostumeEditColorLink : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        public StaticDefineList.PCColorLink ColorLink;
+
         /// <summary>
         /// Data-contract export goes through this string wrapper so the enum appears by name; the
         /// default "None" together with EmitDefaultValue false lets that value be left out.

@@ -10,6 +10,44 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
     public partial class CutsceneUIGenPoint : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "Time", Order = 3, EmitDefaultValue = false)]
+        public System.Single Time;
+
+        [DefaultValue(0), DataMember(Name = "Length", Order = 4, EmitDefaultValue = false)]
+        public System.Single Length;
+
+        [DefaultValue(0), DataMember(Name = "FixedLength", Order = 5, EmitDefaultValue = false)]
+        public System.Byte FixedLength;
+
+        [DefaultValue(0), DataMember(Name = "UniqueMessageIndex", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 UniqueMessageIndex;
+
+        public StaticDefineList.CutsceneUIGenActionType ActionType;
+
+        [DataMember(Name = "Message", Order = 8, EmitDefaultValue = false)]
+        public System.String Message;
+
+        [DataMember(Name = "Variable", Order = 9, EmitDefaultValue = false)]
+        public System.String Variable;
+
+        [DataMember(Name = "StringValue", Order = 10, EmitDefaultValue = false)]
+        public System.String StringValue;
+
+        [DataMember(Name = "MissionName", Order = 11, EmitDefaultValue = false)]
+        public System.String MissionName;
+
+        [DefaultValue(0), DataMember(Name = "FloatValue", Order = 12, EmitDefaultValue = false)]
+        public System.Single FloatValue;
+
+        [DataMember(Name = "MessageValue", Order = 13, EmitDefaultValue = false)]
+        public DisplayMessage MessageValue;
+
+        [DataMember(Name = "MessageValueVariable", Order = 14, EmitDefaultValue = false)]
+        public System.String MessageValueVariable;
+
+        [DataMember(Name = "TranslatedMessage", Order = 15, EmitDefaultValue = false)]
+        public System.String TranslatedMessage;
+
         [DataMember(Name = "ActionType", Order = 7, EmitDefaultValue = false)]
         [DefaultValue("MessageAndVariable")]
         public string __wrapper_ActionType { get { return EnumParser<StaticDefineList.CutsceneUIGenActionType>.ToStringValue(this.ActionType); } set { this.ActionType = EnumParser<StaticDefineList.CutsceneUIGenActionType>.FromStringValue(value); } }

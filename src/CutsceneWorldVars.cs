@@ -10,6 +10,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
     public partial class CutsceneWorldVars : IStructure
     {
+        [DataMember(Name = "WorldVars", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldVariable> WorldVars;
+
         /// <summary>
         /// An empty WorldVars becomes null so the data contract serializer leaves it out of the
         /// XML.

@@ -11,6 +11,48 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
     public partial class CxError : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "Key", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 Key;
+
+        public StaticDefineList.CxErrorCategory Category;
+
+        [DefaultValue(0), DataMember(Name = "TimeStamp", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 TimeStamp;
+
+        [DataMember(Name = "ErrorString", Order = 5, EmitDefaultValue = false)]
+        public System.String ErrorString;
+
+        public StaticDefineList.CxErrorFlags Flags;
+
+        [DataMember(Name = "SourceFileName", Order = 7, EmitDefaultValue = false)]
+        public System.String SourceFileName;
+
+        [DefaultValue(0), DataMember(Name = "SourceLineNum", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 SourceLineNum;
+
+        [DataMember(Name = "DataFileName", Order = 9, EmitDefaultValue = false)]
+        public System.String DataFileName;
+
+        [DefaultValue(0), DataMember(Name = "DataLineNum", Order = 10, EmitDefaultValue = false)]
+        public System.Int32 DataLineNum;
+
+        [DataMember(Name = "DataFileName_FullPath", Order = 11, EmitDefaultValue = false)]
+        public System.String DataFileName_FullPath;
+
+        public StaticDefineList.CxErrorBlameStatus BlameStatus;
+
+        [DataMember(Name = "Blamee", Order = 13, EmitDefaultValue = false)]
+        public System.String Blamee;
+
+        [DefaultValue(0), DataMember(Name = "CRC", Order = 14, EmitDefaultValue = false)]
+        public System.Int32 CRC;
+
+        [DataMember(Name = "ErrorArgs", Order = 15, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<NameValuePair> ErrorArgs;
+
+        [DataMember(Name = "Trivia", Order = 16, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<NameValuePair> Trivia;
+
         /// <summary>
         /// Empty lists become null so the data contract serializer omits them from the XML rather
         /// than writing empty elements.

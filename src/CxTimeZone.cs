@@ -10,6 +10,29 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
     public partial class CxTimeZone : IStructure
     {
+        [DataMember(Name = "standardName", Order = 2, EmitDefaultValue = false)]
+        public System.String standardName;
+
+        [DataMember(Name = "daylightName", Order = 3, EmitDefaultValue = false)]
+        public System.String daylightName;
+
+        [DefaultValue(0), DataMember(Name = "standardBiasMinutes", Order = 5, EmitDefaultValue = false)]
+        public System.Int16 standardBiasMinutes;
+
+        [DefaultValue(0), DataMember(Name = "daylightBiasMinutes", Order = 6, EmitDefaultValue = false)]
+        public System.Int16 daylightBiasMinutes;
+
+        [DataMember(Name = "standard", Order = 7, EmitDefaultValue = false)]
+        public CxTimeZoneDateBegin standard;
+
+        [DataMember(Name = "daylight", Order = 8, EmitDefaultValue = false)]
+        public CxTimeZoneDateBegin daylight;
+
+        public StaticDefineList.CxTimeZoneKind Kind;
+
+        [DefaultValue(0), DataMember(Name = "SouthernHemisphere", Order = 10, EmitDefaultValue = false)]
+        public System.UInt32 SouthernHemisphere;
+
         [DataMember(Name = "Kind", Order = 9, EmitDefaultValue = false)]
         [DefaultValue("NONE")]
         public string __wrapper_Kind { get { return EnumParser<StaticDefineList.CxTimeZoneKind>.ToStringValue(this.Kind); } set { this.Kind = EnumParser<StaticDefineList.CxTimeZoneKind>.FromStringValue(value); } }

@@ -3,6 +3,154 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class EncounterActorProperties : Gibbed.Cryptic.FileFormats.Serialization.IStructure
 	{
+		[System.Runtime.Serialization.DataMember(Name = "Name", Order = 1, EmitDefaultValue = false)]
+		public System.String Name;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideCritterGroupDisplayName", Order = 2, EmitDefaultValue = false)]
+		public System.Byte OverrideCritterGroupDisplayName;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideDisplayName", Order = 3, EmitDefaultValue = false)]
+		public System.Byte OverrideDisplayName;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideDisplaySubName", Order = 4, EmitDefaultValue = false)]
+		public System.Byte OverrideDisplaySubName;
+
+		public StaticDefineList.EncounterCritterOverrideType CritterGroupDisplayNameType;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterGroupDisplayName", Order = 7, EmitDefaultValue = false)]
+		public DisplayMessage CritterGroupDisplayName;
+
+		public StaticDefineList.EncounterCritterOverrideType DisplayNameType;
+
+		[System.Runtime.Serialization.DataMember(Name = "DisplayName", Order = 9, EmitDefaultValue = false)]
+		public DisplayMessage DisplayName;
+
+		public StaticDefineList.EncounterCritterOverrideType DisplaySubNameType;
+
+		[System.Runtime.Serialization.DataMember(Name = "DisplaySubName", Order = 11, EmitDefaultValue = false)]
+		public DisplayMessage DisplaySubName;
+
+		[System.Runtime.Serialization.DataMember(Name = "Comments", Order = 12, EmitDefaultValue = false)]
+		public System.String Comments;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideSpawnConditions", Order = 14, EmitDefaultValue = false)]
+		public System.Byte OverrideSpawnConditions;
+
+		[System.Runtime.Serialization.DataMember(Name = "SpawnAtTeamSize", Order = 15, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<EncounterActorSpawnProperties> SpawnAtTeamSize;
+
+		[System.Runtime.Serialization.DataMember(Name = "BossAtTeamSize", Order = 16, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<EncounterActorSpawnProperties> BossAtTeamSize;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideCritterType", Order = 17, EmitDefaultValue = false)]
+		public System.Byte OverrideCritterType;
+
+		public StaticDefineList.ActorCritterType CritterType;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterDef", Order = 20, EmitDefaultValue = false)]
+		public System.String CritterDef;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterGroup", Order = 21, EmitDefaultValue = false)]
+		public System.String CritterGroup;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterRank", Order = 22, EmitDefaultValue = false)]
+		public System.String CritterRank;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterSubRank", Order = 23, EmitDefaultValue = false)]
+		public System.String CritterSubRank;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "LevelOffset", Order = 24, EmitDefaultValue = false)]
+		public System.Int32 LevelOffset;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "BossBarDistance", Order = 25, EmitDefaultValue = false)]
+		public System.Single BossBarDistance;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "BossBarViewOrder", Order = 26, EmitDefaultValue = false)]
+		public System.Int32 BossBarViewOrder;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "BossBarNonCombat", Order = 27, EmitDefaultValue = false)]
+		public System.Int32 BossBarNonCombat;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterMapVariable", Order = 28, EmitDefaultValue = false)]
+		public System.String CritterMapVariable;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "NemesisLeaderTeam", Order = 29, EmitDefaultValue = false)]
+		public System.Byte NemesisLeaderTeam;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "NemesisTeamIndex", Order = 30, EmitDefaultValue = false)]
+		public System.Int32 NemesisTeamIndex;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideFaction", Order = 31, EmitDefaultValue = false)]
+		public System.Byte OverrideFaction;
+
+		public StaticDefineList.EncounterTemplateOverrideType CritterFactionType;
+
+		[System.Runtime.Serialization.DataMember(Name = "CritterFaction", Order = 34, EmitDefaultValue = false)]
+		public System.String CritterFaction;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CritterGang", Order = 35, EmitDefaultValue = false)]
+		public System.Int32 CritterGang;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideCritterSpawnInfo", Order = 36, EmitDefaultValue = false)]
+		public System.Byte OverrideCritterSpawnInfo;
+
+		public StaticDefineList.EncounterTemplateOverrideType SpawnAnimType;
+
+		[System.Runtime.Serialization.DataMember(Name = "SpawnAnim", Order = 39, EmitDefaultValue = false)]
+		public System.String SpawnAnim;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "SpawnLockdownTime", Order = 40, EmitDefaultValue = false)]
+		public System.Single SpawnLockdownTime;
+
+		public System.Collections.Generic.List<StaticDefineList.CritterWorldSpawnAnimType> SupportedWorldSpawnTypes;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideMisc", Order = 42, EmitDefaultValue = false)]
+		public System.Byte OverrideMisc;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "IsNonCombatant", Order = 44, EmitDefaultValue = false)]
+		public System.Byte IsNonCombatant;
+
+		[System.Runtime.Serialization.DataMember(Name = "PetContactList", Order = 45, EmitDefaultValue = false)]
+		public System.String PetContactList;
+
+		[System.Runtime.Serialization.DataMember(Name = "CombatRole", Order = 46, EmitDefaultValue = false)]
+		public System.String CombatRole;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideFSMInfo", Order = 47, EmitDefaultValue = false)]
+		public System.Byte OverrideFSMInfo;
+
+		public StaticDefineList.EncounterTemplateOverrideType FSMType;
+
+		[System.Runtime.Serialization.DataMember(Name = "FSM", Order = 50, EmitDefaultValue = false)]
+		public System.String FSM;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideAimBotInfo", Order = 51, EmitDefaultValue = false)]
+		public System.Byte OverrideAimBotInfo;
+
+		public StaticDefineList.EncounterTemplateOverrideType BehaviorTreeType;
+
+		[System.Runtime.Serialization.DataMember(Name = "BehaviorTree", Order = 54, EmitDefaultValue = false)]
+		public System.String BehaviorTree;
+
+		public StaticDefineList.EncounterTemplateOverrideType BlackboardConfigType;
+
+		[System.Runtime.Serialization.DataMember(Name = "BlackboardConfig", Order = 56, EmitDefaultValue = false)]
+		public System.String BlackboardConfig;
+
+		[System.Runtime.Serialization.DataMember(Name = "VariableDef", Order = 57, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<WorldVariableDef> VariableDef;
+
+		[System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OverrideInteractionInfo", Order = 58, EmitDefaultValue = false)]
+		public System.Byte OverrideInteractionInfo;
+
+		[System.Runtime.Serialization.DataMember(Name = "GameSpecificProperties", Order = 59, EmitDefaultValue = false)]
+		public GameSpecificEncounterActorProperties GameSpecificProperties;
+
+		public StaticDefineList.EncounterCritterOverrideType InteractionType;
+
+		[System.Runtime.Serialization.DataMember(Name = "InteractionProperties", Order = 61, EmitDefaultValue = false)]
+		public WorldInteractionProperties InteractionProperties;
+
 		public EncounterActorProperties()
 		{
 		}

@@ -5,6 +5,27 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class FX2EmitterEvent : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [System.Runtime.Serialization.DataMember(Name = "Module", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<FX2Module> Module;
+
+        [System.Runtime.Serialization.DataMember(Name = "TempProperty", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<FX2Property> TempProperty;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uUidInDoc", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 uUidInDoc;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CustomEmitterEvent", Order = 7, EmitDefaultValue = false)]
+        public System.Byte CustomEmitterEvent;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "CustomParticleEvent", Order = 8, EmitDefaultValue = false)]
+        public System.Byte CustomParticleEvent;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "PreviewDirty", Order = 9, EmitDefaultValue = false)]
+        public System.Byte PreviewDirty;
+
         #region Fields
 
         #endregion

@@ -3,6 +3,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [System.Runtime.Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class FX2EmitterEventTrigger : Gibbed.Cryptic.FileFormats.Serialization.IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "Time", Order = 3, EmitDefaultValue = false)]
+        public System.Single Time;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uUidInDoc", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 uUidInDoc;
+
         #region Fields
 
         #endregion

@@ -11,6 +11,146 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class FX2EmitterParticle : IStructure
 	{
+		[DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+		public System.String Name;
+
+		public StaticDefineList.FX2EmitterType Type;
+
+		[DataMember(Name = "EmitterUserProperty", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<FX2Property> EmitterUserProperty;
+
+		[DataMember(Name = "Event", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<FX2EmitterEvent> Event;
+
+		[DataMember(Name = "State", Order = 7, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<FX2EmitterState> State;
+
+		[DefaultValue(0), DataMember(Name = "UidInParent", Order = 9, EmitDefaultValue = false)]
+		public System.Int32 UidInParent;
+
+		[DefaultValue(0), DataMember(Name = "uUidInDoc", Order = 11, EmitDefaultValue = false)]
+		public System.Int32 uUidInDoc;
+
+		[DefaultValue(0), DataMember(Name = "PreviewState", Order = 12, EmitDefaultValue = false)]
+		public System.Int32 PreviewState;
+
+		[DefaultValue(0), DataMember(Name = "PreviewHidden", Order = 13, EmitDefaultValue = false)]
+		public System.Byte PreviewHidden;
+
+		[DefaultValue(0), DataMember(Name = "PreviewSolo", Order = 14, EmitDefaultValue = false)]
+		public System.Byte PreviewSolo;
+
+		[DefaultValue(0), DataMember(Name = "PreviewDirty", Order = 15, EmitDefaultValue = false)]
+		public System.Byte PreviewDirty;
+
+		[DataMember(Name = "ParticleUserProperty", Order = 16, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<FX2Property> ParticleUserProperty;
+
+		[DataMember(Name = "Fx2Model", Order = 17, EmitDefaultValue = false)]
+		public System.String Fx2Model;
+
+		[DataMember(Name = "Fx2MorphModel", Order = 18, EmitDefaultValue = false)]
+		public System.String Fx2MorphModel;
+
+		public StaticDefineList.FX2ParameterMode ModelMode;
+
+		[DataMember(Name = "ModelBindValue", Order = 20, EmitDefaultValue = false)]
+		public System.String ModelBindValue;
+
+		[DataMember(Name = "Fx2MaterialRender", Order = 21, EmitDefaultValue = false)]
+		public System.String Fx2MaterialRender;
+
+		public StaticDefineList.FX2ParameterMode MaterialRenderMode;
+
+		[DataMember(Name = "MaterialRenderBindValue", Order = 23, EmitDefaultValue = false)]
+		public System.String MaterialRenderBindValue;
+
+		[DataMember(Name = "Fx2MaterialRender2", Order = 24, EmitDefaultValue = false)]
+		public System.String Fx2MaterialRender2;
+
+		public StaticDefineList.FX2ParameterMode MaterialRender2Mode;
+
+		[DataMember(Name = "MaterialRender2BindValue", Order = 26, EmitDefaultValue = false)]
+		public System.String MaterialRender2BindValue;
+
+		[DataMember(Name = "Fx2MaterialGeoDissolve", Order = 27, EmitDefaultValue = false)]
+		public System.String Fx2MaterialGeoDissolve;
+
+		public StaticDefineList.FX2ParameterMode MaterialGeoDissolveMode;
+
+		[DataMember(Name = "MaterialGeoDissolveBindValue", Order = 29, EmitDefaultValue = false)]
+		public System.String MaterialGeoDissolveBindValue;
+
+		[DataMember(Name = "Fx2MaterialRenderTexture", Order = 30, EmitDefaultValue = false)]
+		public System.String Fx2MaterialRenderTexture;
+
+		public StaticDefineList.FX2ParameterMode MaterialRenderTextureMode;
+
+		[DataMember(Name = "MaterialRenderTextureBindValue", Order = 32, EmitDefaultValue = false)]
+		public System.String MaterialRenderTextureBindValue;
+
+		[DataMember(Name = "Fx2MaterialRenderTexture2", Order = 33, EmitDefaultValue = false)]
+		public System.String Fx2MaterialRenderTexture2;
+
+		public StaticDefineList.FX2ParameterMode MaterialRenderTexture2Mode;
+
+		[DataMember(Name = "MaterialRenderTexture2BindValue", Order = 35, EmitDefaultValue = false)]
+		public System.String MaterialRenderTexture2BindValue;
+
+		[DataMember(Name = "Fx2MaterialsGeoAdd", Order = 36, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<System.String> Fx2MaterialsGeoAdd;
+
+		[DefaultValue(0), DataMember(Name = "Fx2MaxParticleAge", Order = 37, EmitDefaultValue = false)]
+		public System.Single Fx2MaxParticleAge;
+
+		[DefaultValue(0), DataMember(Name = "Fx2MaxParticleCount", Order = 38, EmitDefaultValue = false)]
+		public System.Int32 Fx2MaxParticleCount;
+
+		public StaticDefineList.Fx2RenderMode Fx2RenderMode;
+
+		public StaticDefineList.Fx2MaterialTimerSource MaterialTimerSource;
+
+		public StaticDefineList.Fx2SortMode SortMode;
+
+		public StaticDefineList.Fx2RibbonMode RibbonMode;
+
+		[DefaultValue(0), DataMember(Name = "RibbonCount", Order = 43, EmitDefaultValue = false)]
+		public System.Int32 RibbonCount;
+
+		public StaticDefineList.Fx2BoundsCenterType BoundsCenterType;
+
+		[DataMember(Name = "BoundsUserNode", Order = 45, EmitDefaultValue = false)]
+		public System.String BoundsUserNode;
+
+		public StaticDefineList.Fx2BoundsShapeType BoundsShapeType;
+
+		[DefaultValue(0), DataMember(Name = "BoundsRadius", Order = 47, EmitDefaultValue = false)]
+		public System.Single BoundsRadius;
+
+		[DefaultValue(0), DataMember(Name = "BoundsWidth", Order = 48, EmitDefaultValue = false)]
+		public System.Single BoundsWidth;
+
+		[DefaultValue(0), DataMember(Name = "BoundsHeight", Order = 49, EmitDefaultValue = false)]
+		public System.Single BoundsHeight;
+
+		[DefaultValue(0), DataMember(Name = "BoundsDepth", Order = 50, EmitDefaultValue = false)]
+		public System.Single BoundsDepth;
+
+		public StaticDefineList.Fx2SplatType Fx2SplatType;
+
+		[DataMember(Name = "Fx2Gravity", Order = 52, EmitDefaultValue = false)]
+		public System.Single[] Fx2Gravity;
+
+		[DefaultValue(0), DataMember(Name = "ZBias", Order = 53, EmitDefaultValue = false)]
+		public System.Single ZBias;
+
+		[DefaultValue(0), DataMember(Name = "Fx2ScreenSpace", Order = 54, EmitDefaultValue = false)]
+		public System.UInt32 Fx2ScreenSpace;
+
+		public StaticDefineList.FX2FilterType SourceFilterType;
+
+		public StaticDefineList.FX2FilterType TargetFilterType;
+
 		/// <summary>
 		/// This wrapper exposes the enum to the data contract as its text name and parses the name
 		/// back on set. Because the member is a string, EmitDefaultValue = false leaves it out only

@@ -10,13 +10,34 @@ using IPacketWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 using IStructure = Gibbed.Cryptic.FileFormats.Serialization.IStructure;
 using NotImplementedException = System.NotImplementedException;
 using Runtime = System.Runtime;
-using Serialization = System.Runtime.Serialization;
 
 namespace Gibbed.StarTrekOnline.Serialization
 {
+    using Serialization = System.Runtime.Serialization;
+
     [Serialization.DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class FX2ModuleParameterValue_ColorRGBA : IStructure
     {
+        public StaticDefineList.FX2ModuleParameterType Type;
+
+        [Serialization.DataMember(Name = "BindValue", Order = 3, EmitDefaultValue = false)]
+        public System.String BindValue;
+
+        [Serialization.DataMember(Name = "ModuleDef", Order = 4, EmitDefaultValue = false)]
+        public System.String ModuleDef;
+
+        [Serialization.DataMember(Name = "Parameter", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<FX2ParameterKeyValue> Parameter;
+
+        [ComponentModel.DefaultValue(0), Serialization.DataMember(Name = "UseBindingValue", Order = 6, EmitDefaultValue = false)]
+        public System.Byte UseBindingValue;
+
+        [ComponentModel.DefaultValue(0), Serialization.DataMember(Name = "UseDynamicInput", Order = 7, EmitDefaultValue = false)]
+        public System.Byte UseDynamicInput;
+
+        [Serialization.DataMember(Name = "ColorRGBA", Order = 8, EmitDefaultValue = false)]
+        public System.Single[] ColorRGBA;
+
         [Serialization.DataMember(Name = "Type", Order = 2, EmitDefaultValue = false)]
         [ComponentModel.DefaultValue("Float")]
         public string __wrapper_Type

@@ -11,6 +11,26 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class FX2ModuleParameterValue_Curve4 : IStructure
     {
+        public StaticDefineList.FX2ModuleParameterType Type;
+
+        [DataMember(Name = "BindValue", Order = 3, EmitDefaultValue = false)]
+        public System.String BindValue;
+
+        [DataMember(Name = "ModuleDef", Order = 4, EmitDefaultValue = false)]
+        public System.String ModuleDef;
+
+        [DataMember(Name = "Parameter", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<FX2ParameterKeyValue> Parameter;
+
+        [DefaultValue(0), DataMember(Name = "UseBindingValue", Order = 6, EmitDefaultValue = false)]
+        public System.Byte UseBindingValue;
+
+        [DefaultValue(0), DataMember(Name = "UseDynamicInput", Order = 7, EmitDefaultValue = false)]
+        public System.Byte UseDynamicInput;
+
+        [DataMember(Name = "curveData", Order = 8, EmitDefaultValue = false)]
+        public TUICurveData curveData;
+
         /// <summary>
         /// Type is exposed to data contracts as its enum name. The setter parses that text back
         /// into the enum.

@@ -9,6 +9,252 @@ namespace Gibbed.StarTrekOnline.Serialization
         Namespace = "http://datacontract.example/startrekonline")]
     public partial class GroupDef : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "nameuid", Order = 1, EmitDefaultValue = false)]
+        public System.Int32 nameuid;
+
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "FN", Order = 3, EmitDefaultValue = false)]
+        public System.String FN;
+
+        [DataMember(Name = "Scope", Order = 4, EmitDefaultValue = false)]
+        public System.String Scope;
+
+        [DataMember(Name = "Tags", Order = 5, EmitDefaultValue = false)]
+        public System.String Tags;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Version", Order = 6, EmitDefaultValue = false)]
+        public System.Byte Version;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "RootID", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 RootID;
+
+        [DataMember(Name = "Group", Order = 8, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<GroupChild> Group;
+
+        [DataMember(Name = "ReplaceMaterial", Order = 9, EmitDefaultValue = false)]
+        public System.String ReplaceMaterial;
+
+        [DataMember(Name = "MaterialProperty", Order = 10, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MaterialNamedConstant> MaterialProperty;
+
+        [DataMember(Name = "ModelScale", Order = 11, EmitDefaultValue = false)]
+        public System.Single[] ModelScale;
+
+        [DataMember(Name = "WindParams", Order = 12, EmitDefaultValue = false)]
+        public System.Single[] WindParams;
+
+        [DataMember(Name = "LogicalGroup", Order = 13, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<LogicalGroup> LogicalGroup;
+
+        [DataMember(Name = "ActionVolume", Order = 16, EmitDefaultValue = false)]
+        public WorldActionVolumeProperties ActionVolume;
+
+        [DataMember(Name = "PowerVolume", Order = 17, EmitDefaultValue = false)]
+        public WorldPowerVolumeProperties PowerVolume;
+
+        [DataMember(Name = "WarpVolume", Order = 18, EmitDefaultValue = false)]
+        public WorldWarpVolumeProperties WarpVolume;
+
+        [DataMember(Name = "LandmarkVolume", Order = 19, EmitDefaultValue = false)]
+        public WorldLandmarkVolumeProperties LandmarkVolume;
+
+        [DataMember(Name = "NeighborhoodVolume", Order = 20, EmitDefaultValue = false)]
+        public WorldNeighborhoodVolumeProperties NeighborhoodVolume;
+
+        [DataMember(Name = "InteractionVolume", Order = 21, EmitDefaultValue = false)]
+        public WorldInteractionProperties InteractionVolume;
+
+        [DataMember(Name = "OptionalActionVolume", Order = 22, EmitDefaultValue = false)]
+        public WorldOptionalActionVolumeProperties OptionalActionVolume;
+
+        [DataMember(Name = "AIVolume", Order = 23, EmitDefaultValue = false)]
+        public WorldAIVolumeProperties AIVolume;
+
+        [DataMember(Name = "BcnVolume", Order = 24, EmitDefaultValue = false)]
+        public WorldBeaconVolumeProperties BcnVolume;
+
+        [DataMember(Name = "EventVolume", Order = 25, EmitDefaultValue = false)]
+        public WorldEventVolumeProperties EventVolume;
+
+        [DataMember(Name = "CivilianVolume", Order = 26, EmitDefaultValue = false)]
+        public WorldCivilianVolumeProperties CivilianVolume;
+
+        [DataMember(Name = "MastermindVolume", Order = 27, EmitDefaultValue = false)]
+        public WorldMastermindVolumeProperties MastermindVolume;
+
+        [DataMember(Name = "MapLevelVolume", Order = 28, EmitDefaultValue = false)]
+        public WorldMapLevelOverrideVolumeProperties MapLevelVolume;
+
+        [DataMember(Name = "DirectorVolume", Order = 29, EmitDefaultValue = false)]
+        public WorldDirectorVolumeProperties DirectorVolume;
+
+        [DataMember(Name = "SkyVolume", Order = 31, EmitDefaultValue = false)]
+        public WorldSkyVolumeProperties SkyVolume;
+
+        [DataMember(Name = "WaterVolume", Order = 32, EmitDefaultValue = false)]
+        public WorldWaterVolumeProperties WaterVolume;
+
+        [DataMember(Name = "IndoorVolume", Order = 33, EmitDefaultValue = false)]
+        public WorldIndoorVolumeProperties IndoorVolume;
+
+        [DataMember(Name = "SoundVolume", Order = 34, EmitDefaultValue = false)]
+        public WorldSoundVolumeProperties SoundVolume;
+
+        [DataMember(Name = "FXVolume", Order = 35, EmitDefaultValue = false)]
+        public WorldFXVolumeProperties FXVolume;
+
+        [DataMember(Name = "CameraVolumePreset", Order = 36, EmitDefaultValue = false)]
+        public System.String CameraVolumePreset;
+
+        [DataMember(Name = "CameraVolume", Order = 37, EmitDefaultValue = false)]
+        public WorldCameraOverrideProperties CameraVolume;
+
+        [DataMember(Name = "Volume", Order = 38, EmitDefaultValue = false)]
+        public GroupVolumeProperties Volume;
+
+        [DataMember(Name = "HullProperties", Order = 39, EmitDefaultValue = false)]
+        public GroupHullProperties HullProperties;
+
+        [DataMember(Name = "RoomProperties", Order = 40, EmitDefaultValue = false)]
+        public WorldRoomProperties RoomProperties;
+
+        [DataMember(Name = "WindSource", Order = 41, EmitDefaultValue = false)]
+        public WorldWindSourceProperties WindSource;
+
+        [DataMember(Name = "Animation", Order = 42, EmitDefaultValue = false)]
+        public WorldAnimationProperties Animation;
+
+        [DataMember(Name = "SoundConn", Order = 43, EmitDefaultValue = false)]
+        public WorldSoundConnProperties SoundConn;
+
+        [DataMember(Name = "SoundSphere", Order = 44, EmitDefaultValue = false)]
+        public WorldSoundSphereProperties SoundSphere;
+
+        [DataMember(Name = "FXProperties", Order = 45, EmitDefaultValue = false)]
+        public WorldFXProperties FXProperties;
+
+        [DataMember(Name = "LightProperties", Order = 46, EmitDefaultValue = false)]
+        public WorldLightProperties LightProperties;
+
+        [DataMember(Name = "LightProbeProperties", Order = 47, EmitDefaultValue = false)]
+        public WorldLightProbeProperties LightProbeProperties;
+
+        [DataMember(Name = "InteractLocation", Order = 48, EmitDefaultValue = false)]
+        public WorldInteractLocationProperties InteractLocation;
+
+        [DataMember(Name = "DistanceFieldProperties", Order = 50, EmitDefaultValue = false)]
+        public WorldDistanceFieldProperties DistanceFieldProperties;
+
+        [DataMember(Name = "Curve", Order = 51, EmitDefaultValue = false)]
+        public WorldCurve Curve;
+
+        [DataMember(Name = "CuveGaps", Order = 52, EmitDefaultValue = false)]
+        public WorldCurveGaps CuveGaps;
+
+        [DataMember(Name = "ChildCurve", Order = 53, EmitDefaultValue = false)]
+        public WorldChildCurve ChildCurve;
+
+        [DataMember(Name = "LODOverride", Order = 54, EmitDefaultValue = false)]
+        public WorldLODOverride LODOverride;
+
+        [DataMember(Name = "Planet", Order = 55, EmitDefaultValue = false)]
+        public WorldPlanetProperties Planet;
+
+        [DataMember(Name = "Building", Order = 56, EmitDefaultValue = false)]
+        public WorldBuildingProperties Building;
+
+        [DataMember(Name = "DebrisField", Order = 57, EmitDefaultValue = false)]
+        public WorldDebrisFieldProperties DebrisField;
+
+        [DataMember(Name = "EncounterLayer", Order = 58, EmitDefaultValue = false)]
+        public WorldEncounterLayerProperties EncounterLayer;
+
+        [DataMember(Name = "EncounterDef", Order = 59, EmitDefaultValue = false)]
+        public EncounterInstanceProperties EncounterDef;
+
+        [DataMember(Name = "Encounter", Order = 60, EmitDefaultValue = false)]
+        public WorldEncounterHackProperties Encounter;
+
+        [DataMember(Name = "SpawnPoint", Order = 61, EmitDefaultValue = false)]
+        public WorldSpawnProperties SpawnPoint;
+
+        [DataMember(Name = "PatrolRoute", Order = 62, EmitDefaultValue = false)]
+        public WorldPatrolProperties PatrolRoute;
+
+        [DataMember(Name = "TriggerCondition", Order = 63, EmitDefaultValue = false)]
+        public WorldTriggerConditionProperties TriggerCondition;
+
+        [DataMember(Name = "LayerFSM", Order = 64, EmitDefaultValue = false)]
+        public WorldLayerFSMProperties LayerFSM;
+
+        [DataMember(Name = "AutoPlacement", Order = 65, EmitDefaultValue = false)]
+        public WorldAutoPlacementProperties AutoPlacement;
+
+        [DataMember(Name = "PathNode", Order = 66, EmitDefaultValue = false)]
+        public WorldPathNodeProperties PathNode;
+
+        [DataMember(Name = "NavMeshMarker", Order = 67, EmitDefaultValue = false)]
+        public WorldNavMeshMarkerProperties NavMeshMarker;
+
+        [DataMember(Name = "DirectorMarker", Order = 68, EmitDefaultValue = false)]
+        public WorldDirectorMarkerProperties DirectorMarker;
+
+        [DataMember(Name = "InteractProperties", Order = 69, EmitDefaultValue = false)]
+        public WorldInteractionProperties InteractProperties;
+
+        [DataMember(Name = "GenesisProperties", Order = 70, EmitDefaultValue = false)]
+        public WorldGenesisProperties GenesisProperties;
+
+        [DataMember(Name = "GenesisChallenge", Order = 71, EmitDefaultValue = false)]
+        public WorldGenesisChallengeProperties GenesisChallenge;
+
+        [DataMember(Name = "Terrain", Order = 72, EmitDefaultValue = false)]
+        public WorldTerrainProperties Terrain;
+
+        [DataMember(Name = "TerrainExclusion", Order = 73, EmitDefaultValue = false)]
+        public WorldTerrainExclusionProperties TerrainExclusion;
+
+        [DataMember(Name = "UGCRoomObjectProperties", Order = 74, EmitDefaultValue = false)]
+        public WorldUGCRoomObjectProperties UGCRoomObjectProperties;
+
+        [DataMember(Name = "Wind", Order = 75, EmitDefaultValue = false)]
+        public WorldWindProperties Wind;
+
+        [DataMember(Name = "Physical", Order = 76, EmitDefaultValue = false)]
+        public WorldPhysicalProperties Physical;
+
+        [DataMember(Name = "Model", Order = 77, EmitDefaultValue = false)]
+        public System.String Model;
+
+        [DataMember(Name = "Property", Order = 78, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PropertyLoad> Property;
+
+        [DataMember(Name = "TexSwap", Order = 79, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<TexSwapLoad> TexSwap;
+
+        [DataMember(Name = "ScopeEntry", Order = 80, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<ScopeTableLoad> ScopeEntry;
+
+        [DataMember(Name = "InstanceData", Order = 81, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<InstanceDataLoad> InstanceData;
+
+        [System.ComponentModel.DefaultValue(false), DataMember(Name = "HasTint0", Order = 82, EmitDefaultValue = false)]
+        public System.Boolean HasTint0;
+
+        [DataMember(Name = "TintColorHSV0", Order = 83, EmitDefaultValue = false)]
+        public System.Single[] TintColorHSV0;
+
+        [System.ComponentModel.DefaultValue(false), DataMember(Name = "HasTintOffset0", Order = 84, EmitDefaultValue = false)]
+        public System.Boolean HasTintOffset0;
+
+        [DataMember(Name = "TintColorOffsetHSV0", Order = 85, EmitDefaultValue = false)]
+        public System.Single[] TintColorOffsetHSV0;
+
+        [DataMember(Name = "bfParamsSpecified", Order = 86, EmitDefaultValue = false)]
+        public System.Int32[] bfParamsSpecified;
+
         public GroupDef()
         {
         }

@@ -9,6 +9,183 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class GroupProperties : IStructure
     {
+        [DataMember(Name = "ActionVolume", Order = 3, EmitDefaultValue = false)]
+        public WorldActionVolumeProperties ActionVolume;
+
+        [DataMember(Name = "PowerVolume", Order = 4, EmitDefaultValue = false)]
+        public WorldPowerVolumeProperties PowerVolume;
+
+        [DataMember(Name = "WarpVolume", Order = 5, EmitDefaultValue = false)]
+        public WorldWarpVolumeProperties WarpVolume;
+
+        [DataMember(Name = "LandmarkVolume", Order = 6, EmitDefaultValue = false)]
+        public WorldLandmarkVolumeProperties LandmarkVolume;
+
+        [DataMember(Name = "NeighborhoodVolume", Order = 7, EmitDefaultValue = false)]
+        public WorldNeighborhoodVolumeProperties NeighborhoodVolume;
+
+        [DataMember(Name = "InteractionVolume", Order = 8, EmitDefaultValue = false)]
+        public WorldInteractionProperties InteractionVolume;
+
+        [DataMember(Name = "OptionalActionVolume", Order = 9, EmitDefaultValue = false)]
+        public WorldOptionalActionVolumeProperties OptionalActionVolume;
+
+        [DataMember(Name = "AIVolume", Order = 10, EmitDefaultValue = false)]
+        public WorldAIVolumeProperties AIVolume;
+
+        [DataMember(Name = "BcnVolume", Order = 11, EmitDefaultValue = false)]
+        public WorldBeaconVolumeProperties BcnVolume;
+
+        [DataMember(Name = "EventVolume", Order = 12, EmitDefaultValue = false)]
+        public WorldEventVolumeProperties EventVolume;
+
+        [DataMember(Name = "CivilianVolume", Order = 13, EmitDefaultValue = false)]
+        public WorldCivilianVolumeProperties CivilianVolume;
+
+        [DataMember(Name = "MastermindVolume", Order = 14, EmitDefaultValue = false)]
+        public WorldMastermindVolumeProperties MastermindVolume;
+
+        [DataMember(Name = "MapLevelVolume", Order = 15, EmitDefaultValue = false)]
+        public WorldMapLevelOverrideVolumeProperties MapLevelVolume;
+
+        [DataMember(Name = "DirectorVolume", Order = 16, EmitDefaultValue = false)]
+        public WorldDirectorVolumeProperties DirectorVolume;
+
+        [DataMember(Name = "SkyVolume", Order = 18, EmitDefaultValue = false)]
+        public WorldSkyVolumeProperties SkyVolume;
+
+        [DataMember(Name = "WaterVolume", Order = 19, EmitDefaultValue = false)]
+        public WorldWaterVolumeProperties WaterVolume;
+
+        [DataMember(Name = "IndoorVolume", Order = 20, EmitDefaultValue = false)]
+        public WorldIndoorVolumeProperties IndoorVolume;
+
+        [DataMember(Name = "SoundVolume", Order = 21, EmitDefaultValue = false)]
+        public WorldSoundVolumeProperties SoundVolume;
+
+        [DataMember(Name = "FXVolume", Order = 22, EmitDefaultValue = false)]
+        public WorldFXVolumeProperties FXVolume;
+
+        [DataMember(Name = "CameraVolumePreset", Order = 23, EmitDefaultValue = false)]
+        public System.String CameraVolumePreset;
+
+        [DataMember(Name = "CameraVolume", Order = 24, EmitDefaultValue = false)]
+        public WorldCameraOverrideProperties CameraVolume;
+
+        [DataMember(Name = "Volume", Order = 25, EmitDefaultValue = false)]
+        public GroupVolumeProperties Volume;
+
+        [DataMember(Name = "HullProperties", Order = 26, EmitDefaultValue = false)]
+        public GroupHullProperties HullProperties;
+
+        [DataMember(Name = "RoomProperties", Order = 27, EmitDefaultValue = false)]
+        public WorldRoomProperties RoomProperties;
+
+        [DataMember(Name = "WindSource", Order = 28, EmitDefaultValue = false)]
+        public WorldWindSourceProperties WindSource;
+
+        [DataMember(Name = "Animation", Order = 29, EmitDefaultValue = false)]
+        public WorldAnimationProperties Animation;
+
+        [DataMember(Name = "SoundConn", Order = 30, EmitDefaultValue = false)]
+        public WorldSoundConnProperties SoundConn;
+
+        [DataMember(Name = "SoundSphere", Order = 31, EmitDefaultValue = false)]
+        public WorldSoundSphereProperties SoundSphere;
+
+        [DataMember(Name = "FXProperties", Order = 32, EmitDefaultValue = false)]
+        public WorldFXProperties FXProperties;
+
+        [DataMember(Name = "LightProperties", Order = 33, EmitDefaultValue = false)]
+        public WorldLightProperties LightProperties;
+
+        [DataMember(Name = "LightProbeProperties", Order = 34, EmitDefaultValue = false)]
+        public WorldLightProbeProperties LightProbeProperties;
+
+        [DataMember(Name = "InteractLocation", Order = 35, EmitDefaultValue = false)]
+        public WorldInteractLocationProperties InteractLocation;
+
+        [DataMember(Name = "DistanceFieldProperties", Order = 37, EmitDefaultValue = false)]
+        public WorldDistanceFieldProperties DistanceFieldProperties;
+
+        [DataMember(Name = "Curve", Order = 38, EmitDefaultValue = false)]
+        public WorldCurve Curve;
+
+        [DataMember(Name = "CuveGaps", Order = 39, EmitDefaultValue = false)]
+        public WorldCurveGaps CuveGaps;
+
+        [DataMember(Name = "ChildCurve", Order = 40, EmitDefaultValue = false)]
+        public WorldChildCurve ChildCurve;
+
+        [DataMember(Name = "LODOverride", Order = 41, EmitDefaultValue = false)]
+        public WorldLODOverride LODOverride;
+
+        [DataMember(Name = "Planet", Order = 42, EmitDefaultValue = false)]
+        public WorldPlanetProperties Planet;
+
+        [DataMember(Name = "Building", Order = 43, EmitDefaultValue = false)]
+        public WorldBuildingProperties Building;
+
+        [DataMember(Name = "DebrisField", Order = 44, EmitDefaultValue = false)]
+        public WorldDebrisFieldProperties DebrisField;
+
+        [DataMember(Name = "EncounterLayer", Order = 45, EmitDefaultValue = false)]
+        public WorldEncounterLayerProperties EncounterLayer;
+
+        [DataMember(Name = "EncounterDef", Order = 46, EmitDefaultValue = false)]
+        public EncounterInstanceProperties EncounterDef;
+
+        [DataMember(Name = "Encounter", Order = 47, EmitDefaultValue = false)]
+        public WorldEncounterHackProperties Encounter;
+
+        [DataMember(Name = "SpawnPoint", Order = 48, EmitDefaultValue = false)]
+        public WorldSpawnProperties SpawnPoint;
+
+        [DataMember(Name = "PatrolRoute", Order = 49, EmitDefaultValue = false)]
+        public WorldPatrolProperties PatrolRoute;
+
+        [DataMember(Name = "TriggerCondition", Order = 50, EmitDefaultValue = false)]
+        public WorldTriggerConditionProperties TriggerCondition;
+
+        [DataMember(Name = "LayerFSM", Order = 51, EmitDefaultValue = false)]
+        public WorldLayerFSMProperties LayerFSM;
+
+        [DataMember(Name = "AutoPlacement", Order = 52, EmitDefaultValue = false)]
+        public WorldAutoPlacementProperties AutoPlacement;
+
+        [DataMember(Name = "PathNode", Order = 53, EmitDefaultValue = false)]
+        public WorldPathNodeProperties PathNode;
+
+        [DataMember(Name = "NavMeshMarker", Order = 54, EmitDefaultValue = false)]
+        public WorldNavMeshMarkerProperties NavMeshMarker;
+
+        [DataMember(Name = "DirectorMarker", Order = 55, EmitDefaultValue = false)]
+        public WorldDirectorMarkerProperties DirectorMarker;
+
+        [DataMember(Name = "InteractProperties", Order = 56, EmitDefaultValue = false)]
+        public WorldInteractionProperties InteractProperties;
+
+        [DataMember(Name = "GenesisProperties", Order = 57, EmitDefaultValue = false)]
+        public WorldGenesisProperties GenesisProperties;
+
+        [DataMember(Name = "GenesisChallenge", Order = 58, EmitDefaultValue = false)]
+        public WorldGenesisChallengeProperties GenesisChallenge;
+
+        [DataMember(Name = "Terrain", Order = 59, EmitDefaultValue = false)]
+        public WorldTerrainProperties Terrain;
+
+        [DataMember(Name = "TerrainExclusion", Order = 60, EmitDefaultValue = false)]
+        public WorldTerrainExclusionProperties TerrainExclusion;
+
+        [DataMember(Name = "UGCRoomObjectProperties", Order = 61, EmitDefaultValue = false)]
+        public WorldUGCRoomObjectProperties UGCRoomObjectProperties;
+
+        [DataMember(Name = "Wind", Order = 62, EmitDefaultValue = false)]
+        public WorldWindProperties Wind;
+
+        [DataMember(Name = "Physical", Order = 63, EmitDefaultValue = false)]
+        public WorldPhysicalProperties Physical;
+
         public GroupProperties()
         {
         }

@@ -9,6 +9,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HogSpec : IStructure
     {
+        [DataMember(Name = "FileName", Order = 2, EmitDefaultValue = false)]
+        public System.String FileName;
+
+        [DataMember(Name = "strip", Order = 3, EmitDefaultValue = false)]
+        public System.String strip;
+
+        [DataMember(Name = "FileSpecs", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<Spec> FileSpecs;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "mirror_stripped", Order = 5, EmitDefaultValue = false)]
+        public System.Byte mirror_stripped;
+
         public HogSpec()
         {
         }

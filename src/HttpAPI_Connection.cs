@@ -10,6 +10,11 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HttpAPI_Connection : IStructure
     {
+        public StaticDefineList.HttpAPI_ConnectionType Type;
+
+        [DataMember(Name = "Info", Order = 3, EmitDefaultValue = false)]
+        public HttpAPI_ConnectionInfo Info;
+
         [DefaultValue("NONE")]
         [DataMember(Name = "Type", Order = 2, EmitDefaultValue = false)]
         public string __wrapper_Type

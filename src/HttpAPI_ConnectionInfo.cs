@@ -10,6 +10,44 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HttpAPI_ConnectionInfo : IStructure
     {
+        [DataMember(Name = "hostURL", Order = 2, EmitDefaultValue = false)]
+        public System.String hostURL;
+
+        [DataMember(Name = "linkURL", Order = 3, EmitDefaultValue = false)]
+        public System.String linkURL;
+
+        [DefaultValue(0), DataMember(Name = "linkPort", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 linkPort;
+
+        [DataMember(Name = "secretKey", Order = 5, EmitDefaultValue = false)]
+        public System.String secretKey;
+
+        [DataMember(Name = "customData", Order = 6, EmitDefaultValue = false)]
+        public System.String customData;
+
+        [DefaultValue(0), DataMember(Name = "MaxConcurrentLinks", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 MaxConcurrentLinks;
+
+        [DefaultValue(0), DataMember(Name = "maxLinkCreationsPerSecond", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 maxLinkCreationsPerSecond;
+
+        [DefaultValue(0), DataMember(Name = "MaxRequestsPerLink", Order = 9, EmitDefaultValue = false)]
+        public System.Int32 MaxRequestsPerLink;
+
+        [DefaultValue(0), DataMember(Name = "MaxLinkLifespan", Order = 10, EmitDefaultValue = false)]
+        public System.Int32 MaxLinkLifespan;
+
+        [DefaultValue(0), DataMember(Name = "LinkInactivityTimeout", Order = 11, EmitDefaultValue = false)]
+        public System.Int32 LinkInactivityTimeout;
+
+        [DefaultValue(0), DataMember(Name = "UseSSL", Order = 12, EmitDefaultValue = false)]
+        public System.Byte UseSSL;
+
+        public StaticDefineList.HttpClientFlags ClientFlags;
+
+        [DataMember(Name = "Group", Order = 14, EmitDefaultValue = false)]
+        public System.String Group;
+
         [DefaultValue("NONE")]
         [DataMember(Name = "ClientFlags", Order = 13, EmitDefaultValue = false)]
         public string __wrapper_ClientFlags

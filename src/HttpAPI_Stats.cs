@@ -9,6 +9,21 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HttpAPI_Stats : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "All", Order = 3, EmitDefaultValue = false)]
+        public WrappedEventCounter All;
+
+        [DataMember(Name = "failed", Order = 4, EmitDefaultValue = false)]
+        public WrappedEventCounter failed;
+
+        [DataMember(Name = "CountsByResponse", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<EventCountsByCode> CountsByResponse;
+
+        [DataMember(Name = "timeCounter", Order = 6, EmitDefaultValue = false)]
+        public PacketTimeCounters timeCounter;
+
         public HttpAPI_Stats()
         {
         }

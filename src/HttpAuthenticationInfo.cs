@@ -9,6 +9,27 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HttpAuthenticationInfo : IStructure
     {
+        [DataMember(Name = "AuthUserName", Order = 2, EmitDefaultValue = false)]
+        public System.String AuthUserName;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "AuthStringCRC", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 AuthStringCRC;
+
+        [DataMember(Name = "Ticket", Order = 4, EmitDefaultValue = false)]
+        public System.String Ticket;
+
+        [DataMember(Name = "SessionStructs", Order = 5, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<HttpSessionStruct> SessionStructs;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "port", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 port;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "access_level", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 access_level;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "time_last_used", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 time_last_used;
+
         public HttpAuthenticationInfo()
         {
         }

@@ -8,6 +8,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class HttpClientHeader : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "Value", Order = 3, EmitDefaultValue = false)]
+        public System.String Value;
+
         public HttpClientHeader()
         {
         }

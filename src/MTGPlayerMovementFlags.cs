@@ -7,6 +7,42 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementFlags : IStructure
 	{
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "inputDirIsCurrent", Order = 2, EmitDefaultValue = false)]
+		public System.UInt32 inputDirIsCurrent;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "hasOverrideMaxSpeed", Order = 3, EmitDefaultValue = false)]
+		public System.UInt32 hasOverrideMaxSpeed;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "hasInput", Order = 4, EmitDefaultValue = false)]
+		public System.UInt32 hasInput;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "isSettled", Order = 5, EmitDefaultValue = false)]
+		public System.UInt32 isSettled;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "knockStart", Order = 6, EmitDefaultValue = false)]
+		public System.UInt32 knockStart;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "knockActive", Order = 7, EmitDefaultValue = false)]
+		public System.UInt32 knockActive;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "impact", Order = 8, EmitDefaultValue = false)]
+		public System.UInt32 impact;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "prone", Order = 9, EmitDefaultValue = false)]
+		public System.UInt32 prone;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "gettingUp", Order = 10, EmitDefaultValue = false)]
+		public System.UInt32 gettingUp;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "needsNavmeshPing", Order = 11, EmitDefaultValue = false)]
+		public System.UInt32 needsNavmeshPing;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "releaseAnimBit", Order = 12, EmitDefaultValue = false)]
+		public System.UInt32 releaseAnimBit;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "hasStanceMask", Order = 13, EmitDefaultValue = false)]
+		public System.UInt32 hasStanceMask;
+
 		/// <summary>
 		/// Fields are written in a fixed order that Deserialize reads back one for one, so
 		/// reordering, adding or removing a field on one side only breaks every stored file.

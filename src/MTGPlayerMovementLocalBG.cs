@@ -7,6 +7,33 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementLocalBG : IStructure
 	{
+		[DataMember(Name = "inputDir", Order = 2, EmitDefaultValue = false)]
+		public System.Single[] inputDir;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "maxSpeedOverride", Order = 3, EmitDefaultValue = false)]
+		public System.Single maxSpeedOverride;
+
+		[DataMember(Name = "knockTarget", Order = 4, EmitDefaultValue = false)]
+		public System.Single[] knockTarget;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "StartTime", Order = 5, EmitDefaultValue = false)]
+		public System.Int32 StartTime;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "InstantFacePlant", Order = 6, EmitDefaultValue = false)]
+		public System.Byte InstantFacePlant;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "proneAtEnd", Order = 7, EmitDefaultValue = false)]
+		public System.Byte proneAtEnd;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "proneTimer", Order = 8, EmitDefaultValue = false)]
+		public System.Single proneTimer;
+
+		[DataMember(Name = "speedAdjust", Order = 9, EmitDefaultValue = false)]
+		public RequesterSpeedAdjustLocalBG speedAdjust;
+
+		[DataMember(Name = "flagsMutable", Order = 10, EmitDefaultValue = false)]
+		public MTGPlayerMovementFlags flagsMutable;
+
 		/// <summary>
 		/// The three-element arrays are written at a fixed length of 3, and the nested structures
 		/// come last, in the same order that Deserialize reads them.

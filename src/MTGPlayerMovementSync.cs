@@ -7,6 +7,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementSync : IStructure
 	{
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "uiUnused", Order = 2, EmitDefaultValue = false)]
+		public System.Int32 uiUnused;
+
 		/// <summary>
 		/// The record holds a single Int32, which both the file and the packet paths read and write
 		/// as is.

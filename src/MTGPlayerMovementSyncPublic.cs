@@ -7,6 +7,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementSyncPublic : IStructure
 	{
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Speed", Order = 2, EmitDefaultValue = false)]
+		public System.Single Speed;
+
 		/// <summary>
 		/// The record holds a single float speed, stored with no scaling.
 		/// </summary>

@@ -8,6 +8,30 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementToBG : IStructure
 	{
+		[DataMember(Name = "speedPenalties", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+		public System.Collections.Generic.List<RequesterSpeedAdjust> speedPenalties;
+
+		[DataMember(Name = "knockTarget", Order = 3, EmitDefaultValue = false)]
+		public System.Single[] knockTarget;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "StartTime", Order = 4, EmitDefaultValue = false)]
+		public System.Int32 StartTime;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "InstantFacePlant", Order = 5, EmitDefaultValue = false)]
+		public System.Byte InstantFacePlant;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "proneAtEnd", Order = 6, EmitDefaultValue = false)]
+		public System.Byte proneAtEnd;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "proneTimer", Order = 7, EmitDefaultValue = false)]
+		public System.Single proneTimer;
+
+		[DataMember(Name = "Updated", Order = 8, EmitDefaultValue = false)]
+		public MTGPlayerMovementUpdate Updated;
+
+		[DataMember(Name = "flagsMutable", Order = 9, EmitDefaultValue = false)]
+		public MTGPlayerMovementFlags flagsMutable;
+
 		/// <summary>
 		/// An empty list is written as null before DataContract serialization, and OnSerialized
 		/// constructs it again afterwards, so callers see a list both before and after the call.

@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementToFG : IStructure
 	{
+		[DataMember(Name = "Updated", Order = 2, EmitDefaultValue = false)]
+		public MTGPlayerMovementUpdate Updated;
+
+		[DataMember(Name = "flagsMutable", Order = 3, EmitDefaultValue = false)]
+		public MTGPlayerMovementFlags flagsMutable;
+
 		/// <summary>
 		/// Both nested structures are written in full. The same MTGPlayerMovementUpdate and
 		/// MTGPlayerMovementFlags layouts are shared with MTGPlayerMovementToBG.

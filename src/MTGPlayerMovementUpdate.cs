@@ -7,6 +7,27 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class MTGPlayerMovementUpdate : IStructure
 	{
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Pos", Order = 2, EmitDefaultValue = false)]
+		public System.UInt32 Pos;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Rotation", Order = 3, EmitDefaultValue = false)]
+		public System.UInt32 Rotation;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Speed", Order = 4, EmitDefaultValue = false)]
+		public System.UInt32 Speed;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Input", Order = 5, EmitDefaultValue = false)]
+		public System.UInt32 Input;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "knock", Order = 6, EmitDefaultValue = false)]
+		public System.UInt32 knock;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "combat", Order = 7, EmitDefaultValue = false)]
+		public System.UInt32 combat;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "navmeshPing", Order = 8, EmitDefaultValue = false)]
+		public System.UInt32 navmeshPing;
+
 		/// <summary>
 		/// Seven single-bit fields are written with arguments from 65536 to 65542, in the order
 		/// they are declared. Deserialize depends on that same order and those same arguments.

@@ -11,6 +11,493 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class MissionDef : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "Scope", Order = 3, EmitDefaultValue = false)]
+        public System.String Scope;
+
+        [DataMember(Name = "FileName", Order = 4, EmitDefaultValue = false)]
+        public System.String FileName;
+
+        [DefaultValue(0), DataMember(Name = "Version", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 Version;
+
+        [DataMember(Name = "editorPos", Order = 6, EmitDefaultValue = false)]
+        public System.Single[] editorPos;
+
+        [DataMember(Name = "parentDef", Order = 7, EmitDefaultValue = false)]
+        public System.String parentDef;
+
+        [DataMember(Name = "genesisZonemap", Order = 8, EmitDefaultValue = false)]
+        public System.String genesisZonemap;
+
+        public StaticDefineList.MissionType missionType;
+
+        [DataMember(Name = "ObjectiveMap", Order = 10, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionMap> ObjectiveMap;
+
+        [DataMember(Name = "JournalMap", Order = 11, EmitDefaultValue = false)]
+        public System.String JournalMap;
+
+        [DefaultValue(0), DataMember(Name = "ObjecitveMapsIncludesAllStaticMaps", Order = 12, EmitDefaultValue = false)]
+        public System.Byte ObjecitveMapsIncludesAllStaticMaps;
+
+        [DataMember(Name = "ReturnMap", Order = 13, EmitDefaultValue = false)]
+        public System.String ReturnMap;
+
+        [DataMember(Name = "WarpToMissionDoor", Order = 14, EmitDefaultValue = false)]
+        public MissionMapWarpData WarpToMissionDoor;
+
+        [DataMember(Name = "Category", Order = 15, EmitDefaultValue = false)]
+        public System.String Category;
+
+        [DataMember(Name = "OpenMissionVolume", Order = 16, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> OpenMissionVolume;
+
+        [DataMember(Name = "OpenMissionVolumeWaypointPositionOverride", Order = 17, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> OpenMissionVolumeWaypointPositionOverride;
+
+        [DefaultValue(0), DataMember(Name = "OpenMission_IsHotspot", Order = 18, EmitDefaultValue = false)]
+        public System.Byte OpenMission_IsHotspot;
+
+        [DefaultValue(0), DataMember(Name = "OpenMission_ShowHotspotInNeighborhood", Order = 19, EmitDefaultValue = false)]
+        public System.Byte OpenMission_ShowHotspotInNeighborhood;
+
+        public StaticDefineList.MissionWaypointUIStyle HotspotUIStyle;
+
+        [DataMember(Name = "HotspotMapSymbolTexName", Order = 21, EmitDefaultValue = false)]
+        public System.String HotspotMapSymbolTexName;
+
+        [DataMember(Name = "HotspotTrackerIconTexName", Order = 22, EmitDefaultValue = false)]
+        public System.String HotspotTrackerIconTexName;
+
+        [DataMember(Name = "TeamUpName", Order = 23, EmitDefaultValue = false)]
+        public System.String TeamUpName;
+
+        [DataMember(Name = "TeamUpDisplayName", Order = 24, EmitDefaultValue = false)]
+        public DisplayMessage TeamUpDisplayName;
+
+        [DataMember(Name = "MissionTemplate", Order = 25, EmitDefaultValue = false)]
+        public MissionTemplate MissionTemplate;
+
+        [DataMember(Name = "Comments", Order = 26, EmitDefaultValue = false)]
+        public System.String Comments;
+
+        [DataMember(Name = "SoundOnContactOffer", Order = 28, EmitDefaultValue = false)]
+        public System.String SoundOnContactOffer;
+
+        [DataMember(Name = "SoundOnStart", Order = 29, EmitDefaultValue = false)]
+        public System.String SoundOnStart;
+
+        [DataMember(Name = "SoundCombat", Order = 30, EmitDefaultValue = false)]
+        public System.String SoundCombat;
+
+        [DataMember(Name = "SoundAmbient", Order = 31, EmitDefaultValue = false)]
+        public System.String SoundAmbient;
+
+        [DataMember(Name = "SoundOnComplete", Order = 32, EmitDefaultValue = false)]
+        public System.String SoundOnComplete;
+
+        [DataMember(Name = "DisplayNameMsg", Order = 33, EmitDefaultValue = false)]
+        public DisplayMessage DisplayNameMsg;
+
+        [DataMember(Name = "uiStringMsg", Order = 34, EmitDefaultValue = false)]
+        public DisplayMessage uiStringMsg;
+
+        [DataMember(Name = "detailStringMsg", Order = 35, EmitDefaultValue = false)]
+        public DisplayMessageWithVO detailStringMsg;
+
+        [DataMember(Name = "summaryMsg", Order = 36, EmitDefaultValue = false)]
+        public DisplayMessage summaryMsg;
+
+        [DataMember(Name = "failureMsg", Order = 37, EmitDefaultValue = false)]
+        public DisplayMessage failureMsg;
+
+        [DataMember(Name = "failReturnMsg", Order = 38, EmitDefaultValue = false)]
+        public DisplayMessage failReturnMsg;
+
+        [DataMember(Name = "splatDisplayMsg", Order = 39, EmitDefaultValue = false)]
+        public DisplayMessage splatDisplayMsg;
+
+        [DataMember(Name = "ContactForOfferVO", Order = 40, EmitDefaultValue = false)]
+        public System.String ContactForOfferVO;
+
+        [DataMember(Name = "MiniContactForUI", Order = 41, EmitDefaultValue = false)]
+        public System.String MiniContactForUI;
+
+        [DataMember(Name = "SplatFX", Order = 42, EmitDefaultValue = false)]
+        public System.String SplatFX;
+
+        [DataMember(Name = "MissionDisplayOverride", Order = 43, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionDisplayOverride> MissionDisplayOverride;
+
+        [DataMember(Name = "MapVariableDisplay", Order = 44, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionMapVariableDisplay> MapVariableDisplay;
+
+        [DataMember(Name = "IconName", Order = 45, EmitDefaultValue = false)]
+        public System.String IconName;
+
+        public StaticDefineList.MissionLevelType LevelType;
+
+        [DefaultValue(0), DataMember(Name = "Level", Order = 49, EmitDefaultValue = false)]
+        public System.Int32 Level;
+
+        [DataMember(Name = "MapVariableForLevel", Order = 51, EmitDefaultValue = false)]
+        public System.String MapVariableForLevel;
+
+        [DataMember(Name = "LevelClamp", Order = 52, EmitDefaultValue = false)]
+        public MissionLevelClamp LevelClamp;
+
+        [DataMember(Name = "EventName", Order = 53, EmitDefaultValue = false)]
+        public System.String EventName;
+
+        [DefaultValue(0), DataMember(Name = "MinLevelOverride", Order = 54, EmitDefaultValue = false)]
+        public System.Int32 MinLevelOverride;
+
+        [DefaultValue(0), DataMember(Name = "SuggestedTeamSize", Order = 55, EmitDefaultValue = false)]
+        public System.Int32 SuggestedTeamSize;
+
+        [DefaultValue(0), DataMember(Name = "ScalesForTeamSize", Order = 56, EmitDefaultValue = false)]
+        public System.Byte ScalesForTeamSize;
+
+        [DefaultValue(0), DataMember(Name = "TimeToComplete", Order = 57, EmitDefaultValue = false)]
+        public System.Int32 TimeToComplete;
+
+        public StaticDefineList.ShardIntervalTimingMode IntervalModeTimeout;
+
+        [DataMember(Name = "GrantOnMap", Order = 60, EmitDefaultValue = false)]
+        public System.String GrantOnMap;
+
+        [DataMember(Name = "OpenMissionGrants", Order = 62, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> OpenMissionGrants;
+
+        [DataMember(Name = "RequiresBlock", Order = 63, EmitDefaultValue = false)]
+        public Expression RequiresBlock;
+
+        [DataMember(Name = "DisableInteractionBlock", Order = 65, EmitDefaultValue = false)]
+        public Expression DisableInteractionBlock;
+
+        [DataMember(Name = "disableInteractionMsg", Order = 67, EmitDefaultValue = false)]
+        public DisplayMessage disableInteractionMsg;
+
+        [DataMember(Name = "MapRequiresBlock", Order = 68, EmitDefaultValue = false)]
+        public Expression MapRequiresBlock;
+
+        [DataMember(Name = "MapSuccessBlock", Order = 69, EmitDefaultValue = false)]
+        public Expression MapSuccessBlock;
+
+        [DataMember(Name = "MapFailureBlock", Order = 70, EmitDefaultValue = false)]
+        public Expression MapFailureBlock;
+
+        [DataMember(Name = "RequiresActivityAnd", Order = 71, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> RequiresActivityAnd;
+
+        [DataMember(Name = "RequiresActivityOr", Order = 72, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> RequiresActivityOr;
+
+        [DataMember(Name = "RelatedEvent", Order = 73, EmitDefaultValue = false)]
+        public System.String RelatedEvent;
+
+        [DefaultValue(0), DataMember(Name = "GearRatingMin", Order = 74, EmitDefaultValue = false)]
+        public System.Int32 GearRatingMin;
+
+        [DefaultValue(0), DataMember(Name = "GearRatingMax", Order = 76, EmitDefaultValue = false)]
+        public System.Int32 GearRatingMax;
+
+        [DefaultValue(0), DataMember(Name = "CanRepeat", Order = 78, EmitDefaultValue = false)]
+        public System.Byte CanRepeat;
+
+        public StaticDefineList.ShardIntervalTimingMode IntervalMode;
+
+        [DefaultValue(0), DataMember(Name = "IntervalSequenceCount", Order = 81, EmitDefaultValue = false)]
+        public System.Int32 IntervalSequenceCount;
+
+        [DefaultValue(0), DataMember(Name = "IntervalSequenceNumber", Order = 82, EmitDefaultValue = false)]
+        public System.Int32 IntervalSequenceNumber;
+
+        [DataMember(Name = "IntervalRandomSeed", Order = 83, EmitDefaultValue = false)]
+        public System.String IntervalRandomSeed;
+
+        [DefaultValue(0), DataMember(Name = "RepeatCooldownHours", Order = 84, EmitDefaultValue = false)]
+        public System.Single RepeatCooldownHours;
+
+        [DefaultValue(0), DataMember(Name = "RepeatCooldownHoursFromStart", Order = 85, EmitDefaultValue = false)]
+        public System.Single RepeatCooldownHoursFromStart;
+
+        [DefaultValue(0), DataMember(Name = "RepeatCooldownBlockTime", Order = 86, EmitDefaultValue = false)]
+        public System.Byte RepeatCooldownBlockTime;
+
+        [DefaultValue(0), DataMember(Name = "RepeatCooldownCount", Order = 87, EmitDefaultValue = false)]
+        public System.Int32 RepeatCooldownCount;
+
+        [DefaultValue(0), DataMember(Name = "CooldownOnlyOnSuccess", Order = 88, EmitDefaultValue = false)]
+        public System.Byte CooldownOnlyOnSuccess;
+
+        [DefaultValue(0), DataMember(Name = "NeedsReturn", Order = 89, EmitDefaultValue = false)]
+        public System.Byte NeedsReturn;
+
+        public StaticDefineList.MissionLockoutType lockoutType;
+
+        [DataMember(Name = "Parameters", Order = 92, EmitDefaultValue = false)]
+        public MissionDefParams Parameters;
+
+        [DataMember(Name = "SuccessWhen", Order = 94, EmitDefaultValue = false)]
+        public MissionEditCond SuccessWhen;
+
+        [DataMember(Name = "FailureWhen", Order = 95, EmitDefaultValue = false)]
+        public MissionEditCond FailureWhen;
+
+        [DataMember(Name = "ResetWhen", Order = 96, EmitDefaultValue = false)]
+        public MissionEditCond ResetWhen;
+
+        [DataMember(Name = "OnStartAction", Order = 97, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldGameActionProperties> OnStartAction;
+
+        [DataMember(Name = "OnSuccessAction", Order = 98, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldGameActionProperties> OnSuccessAction;
+
+        [DataMember(Name = "OnFailureAction", Order = 99, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldGameActionProperties> OnFailureAction;
+
+        [DataMember(Name = "OnReturnAction", Order = 100, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldGameActionProperties> OnReturnAction;
+
+        [DataMember(Name = "OnDropAction", Order = 101, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldGameActionProperties> OnDropAction;
+
+        [DataMember(Name = "OpenMissionAcquiredCustomNotification", Order = 102, EmitDefaultValue = false)]
+        public WorldSendNotificationActionProperties OpenMissionAcquiredCustomNotification;
+
+        [DataMember(Name = "InteractableOverrides", Order = 103, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<InteractableOverride> InteractableOverrides;
+
+        [DataMember(Name = "SpecialDialogOverrides", Order = 104, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SpecialDialogOverride> SpecialDialogOverrides;
+
+        [DataMember(Name = "SpecialActionBlockOverrides", Order = 105, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<ActionBlockOverride> SpecialActionBlockOverrides;
+
+        [DataMember(Name = "MissionOfferOverrides", Order = 106, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionOfferOverride> MissionOfferOverrides;
+
+        [DataMember(Name = "ImageMenuItemOverrides", Order = 107, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<ImageMenuItemOverride> ImageMenuItemOverrides;
+
+        [DataMember(Name = "SubMission", Order = 108, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionDef> SubMission;
+
+        [DataMember(Name = "Waypoint", Order = 110, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionWaypoint> Waypoint;
+
+        public StaticDefineList.MissionReturnType ReturnType;
+
+        [DataMember(Name = "msgReturnStringMsg", Order = 112, EmitDefaultValue = false)]
+        public DisplayMessage msgReturnStringMsg;
+
+        [DataMember(Name = "DiscoverCond", Order = 113, EmitDefaultValue = false)]
+        public Expression DiscoverCond;
+
+        [DataMember(Name = "TrackedEvents", Order = 114, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<GameEvent> TrackedEvents;
+
+        [DataMember(Name = "OpenMissionScoreEvents", Order = 115, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<OpenMissionScoreEvent> OpenMissionScoreEvents;
+
+        [DataMember(Name = "ppchProgressionNodes", Order = 116, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> ppchProgressionNodes;
+
+        [DefaultValue(0), DataMember(Name = "MinLevel", Order = 117, EmitDefaultValue = false)]
+        public System.Int32 MinLevel;
+
+        [DataMember(Name = "RequiredAllegiance", Order = 118, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<AllegianceRef> RequiredAllegiance;
+
+        [DefaultValue(0), DataMember(Name = "RequireAllAllegiances", Order = 119, EmitDefaultValue = false)]
+        public System.Byte RequireAllAllegiances;
+
+        [DataMember(Name = "RelatedMission", Order = 120, EmitDefaultValue = false)]
+        public System.String RelatedMission;
+
+        [DataMember(Name = "Requests", Order = 122, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<MissionDefRequest> Requests;
+
+        [DefaultValue(0), DataMember(Name = "PerkPoints", Order = 123, EmitDefaultValue = false)]
+        public System.Int32 PerkPoints;
+
+        [DefaultValue(0), DataMember(Name = "SortPriority", Order = 124, EmitDefaultValue = false)]
+        public System.Int32 SortPriority;
+
+        [DefaultValue(0), DataMember(Name = "IsHandoff", Order = 125, EmitDefaultValue = false)]
+        public System.Byte IsHandoff;
+
+        [DefaultValue(0), DataMember(Name = "doNotUncomplete", Order = 126, EmitDefaultValue = false)]
+        public System.Byte doNotUncomplete;
+
+        [DefaultValue(0), DataMember(Name = "doNotAllowDrop", Order = 127, EmitDefaultValue = false)]
+        public System.Byte doNotAllowDrop;
+
+        public StaticDefineList.MissionShareableType Shareable;
+
+        public StaticDefineList.MissionRequestGrantType RequestGrantType;
+
+        [DataMember(Name = "VariableDefs", Order = 130, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<WorldVariableDef> VariableDefs;
+
+        public StaticDefineList.ContentAuthorSource AuthorSource;
+
+        public StaticDefineList.MissionPlayType PlayType;
+
+        [DefaultValue(0), DataMember(Name = "UGCProjectID", Order = 133, EmitDefaultValue = false)]
+        public System.Int32 UGCProjectID;
+
+        [DataMember(Name = "RefString", Order = 134, EmitDefaultValue = false)]
+        public System.String RefString;
+
+        [DataMember(Name = "varMessageList", Order = 135, EmitDefaultValue = false)]
+        public DisplayMessageList varMessageList;
+
+        [DataMember(Name = "successCount", Order = 136, EmitDefaultValue = false)]
+        public Expression successCount;
+
+        [DataMember(Name = "successTarget", Order = 137, EmitDefaultValue = false)]
+        public Expression successTarget;
+
+        public StaticDefineList.MDEShowCount ShowCount;
+
+        [DefaultValue(0), DataMember(Name = "NotifyCountEveryMultiple", Order = 139, EmitDefaultValue = false)]
+        public System.Int32 NotifyCountEveryMultiple;
+
+        public StaticDefineList.MissionCountUpdateNotify NotifyOnFirstCount;
+
+        public StaticDefineList.MissionCountUpdateNotify NotifyOnLastCount;
+
+        [DefaultValue(0), DataMember(Name = "isRequired", Order = 142, EmitDefaultValue = false)]
+        public System.UInt32 isRequired;
+
+        [DataMember(Name = "TrackedEventsNoSave", Order = 143, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<GameEvent> TrackedEventsNoSave;
+
+        [DataMember(Name = "TrackedStats", Order = 144, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> TrackedStats;
+
+        [DataMember(Name = "TrackedMission", Order = 145, EmitDefaultValue = false)]
+        public System.String TrackedMission;
+
+        [DefaultValue(0), DataMember(Name = "RefreshCharacterPowersOnComplete", Order = 146, EmitDefaultValue = false)]
+        public System.Byte RefreshCharacterPowersOnComplete;
+
+        [DefaultValue(0), DataMember(Name = "OmitFromMissionTracker", Order = 147, EmitDefaultValue = false)]
+        public System.Byte OmitFromMissionTracker;
+
+        [DefaultValue(0), DataMember(Name = "SendStateChangeNotify", Order = 148, EmitDefaultValue = false)]
+        public System.Byte SendStateChangeNotify;
+
+        public System.Collections.Generic.List<StaticDefineList.MissionTag> MissionTag;
+
+        public System.Collections.Generic.List<StaticDefineList.MissionObjectiveTag> ObjectiveTag;
+
+        public StaticDefineList.MissionUIType missionUIType;
+
+        [DefaultValue(0), DataMember(Name = "IsTutorialPerk", Order = 153, EmitDefaultValue = false)]
+        public System.Byte IsTutorialPerk;
+
+        [DefaultValue(0), DataMember(Name = "OnlyRewardIfScored", Order = 154, EmitDefaultValue = false)]
+        public System.Byte OnlyRewardIfScored;
+
+        [DefaultValue(0), DataMember(Name = "OpenMissionScores", Order = 155, EmitDefaultValue = false)]
+        public System.Byte OpenMissionScores;
+
+        [DefaultValue(0), DataMember(Name = "uFirstPlaceScore", Order = 156, EmitDefaultValue = false)]
+        public System.Single uFirstPlaceScore;
+
+        [DefaultValue(0), DataMember(Name = "uSecondPlaceScore", Order = 157, EmitDefaultValue = false)]
+        public System.Single uSecondPlaceScore;
+
+        [DefaultValue(0), DataMember(Name = "uThirdPlaceScore", Order = 158, EmitDefaultValue = false)]
+        public System.Single uThirdPlaceScore;
+
+        [DefaultValue(0), DataMember(Name = "UseOpenMissionRewardScale", Order = 159, EmitDefaultValue = false)]
+        public System.Byte UseOpenMissionRewardScale;
+
+        [DefaultValue(0), DataMember(Name = "OpenMissionSuccessGrantsScoreboardRewards", Order = 160, EmitDefaultValue = false)]
+        public System.Byte OpenMissionSuccessGrantsScoreboardRewards;
+
+        [DefaultValue(0), DataMember(Name = "OpenMissionCanGrantFailRewards", Order = 161, EmitDefaultValue = false)]
+        public System.Byte OpenMissionCanGrantFailRewards;
+
+        [DefaultValue(0), DataMember(Name = "OpenMissionSuccessGrantsStoredRewards", Order = 162, EmitDefaultValue = false)]
+        public System.Byte OpenMissionSuccessGrantsStoredRewards;
+
+        [DefaultValue(0), DataMember(Name = "OpenMissionSuccessLocksStoredRewards", Order = 163, EmitDefaultValue = false)]
+        public System.Byte OpenMissionSuccessLocksStoredRewards;
+
+        [DefaultValue(0), DataMember(Name = "FirstPlaceScale", Order = 164, EmitDefaultValue = false)]
+        public System.Single FirstPlaceScale;
+
+        [DefaultValue(0), DataMember(Name = "SecondPlaceScale", Order = 165, EmitDefaultValue = false)]
+        public System.Single SecondPlaceScale;
+
+        [DefaultValue(0), DataMember(Name = "ThirdPlaceScale", Order = 166, EmitDefaultValue = false)]
+        public System.Single ThirdPlaceScale;
+
+        [DefaultValue(0), DataMember(Name = "DefaultScale", Order = 167, EmitDefaultValue = false)]
+        public System.Single DefaultScale;
+
+        [DefaultValue(0), DataMember(Name = "uOpenMissionDecayAmt", Order = 168, EmitDefaultValue = false)]
+        public System.Single uOpenMissionDecayAmt;
+
+        [DefaultValue(0), DataMember(Name = "uOpenMissionDecayRate", Order = 169, EmitDefaultValue = false)]
+        public System.Single uOpenMissionDecayRate;
+
+        [DefaultValue(0), DataMember(Name = "uOpenMissionDecayMultiplier", Order = 170, EmitDefaultValue = false)]
+        public System.Single uOpenMissionDecayMultiplier;
+
+        [DefaultValue(0), DataMember(Name = "SuppressUnreliableOpenRewardErrors", Order = 171, EmitDefaultValue = false)]
+        public System.Byte SuppressUnreliableOpenRewardErrors;
+
+        public StaticDefineList.TutorialScreenRegion TutorialScreenRegion;
+
+        [DataMember(Name = "esCooldownClearItems", Order = 173, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> esCooldownClearItems;
+
+        [DefaultValue(0), DataMember(Name = "HaltCountWhenNotInProgress", Order = 174, EmitDefaultValue = false)]
+        public System.Byte HaltCountWhenNotInProgress;
+
+        [DefaultValue(0), DataMember(Name = "IsTimerVisible", Order = 175, EmitDefaultValue = false)]
+        public System.Byte IsTimerVisible;
+
+        [DataMember(Name = "LastUpdated", Order = 176, EmitDefaultValue = false)]
+        public System.String LastUpdated;
+
+        [DataMember(Name = "QueueToJoin", Order = 177, EmitDefaultValue = false)]
+        public System.String QueueToJoin;
+
+        [DefaultValue(0), DataMember(Name = "HideRewardsInUI", Order = 178, EmitDefaultValue = false)]
+        public System.Byte HideRewardsInUI;
+
+        [DefaultValue(0), DataMember(Name = "ShowSubMissionTimerUI", Order = 179, EmitDefaultValue = false)]
+        public System.Byte ShowSubMissionTimerUI;
+
+        [DefaultValue(0), DataMember(Name = "RequireTakeItem", Order = 180, EmitDefaultValue = false)]
+        public System.Byte RequireTakeItem;
+
+        public StaticDefineList.ConditionEvalPriority EvalPriority;
+
+        [DefaultValue(0), DataMember(Name = "MissionIsObsolete", Order = 182, EmitDefaultValue = false)]
+        public System.Byte MissionIsObsolete;
+
+        public StaticDefineList.MissionInOutDisplay MissionInOutDisplay;
+
+        [DataMember(Name = "SubMissionPerk", Order = 184, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SubMissionPerkDef> SubMissionPerk;
+
+        [DataMember(Name = "SubMissionPerkSettings", Order = 185, EmitDefaultValue = false)]
+        public SubMissionPerkSettings SubMissionPerkSettings;
+
+        [DataMember(Name = "GameSpecificData", Order = 186, EmitDefaultValue = false)]
+        public GameSpecificMissionDefData GameSpecificData;
+
         /// <summary>
         /// The enum fields are exported as their text names through these wrappers. Since the
         /// property is a string, EmitDefaultValue = false omits it only when the getter returns

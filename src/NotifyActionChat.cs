@@ -8,6 +8,14 @@ namespace Gibbed.StarTrekOnline.Serialization
         Namespace = "http://datacontract.example/startrekonline")]
     public partial class NotifyActionChat : IStructure
     {
+        public StaticDefineList.ChatLogEntryType Type;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "StripSMF", Order = 3, EmitDefaultValue = false)]
+        public System.Byte StripSMF;
+
+        [System.Runtime.Serialization.DataMember(Name = "DisplayStringOverride", Order = 4, EmitDefaultValue = false)]
+        public Expression DisplayStringOverride;
+
         /// <summary>
         /// Exposes Type to XML as its enum name instead of a number; the setter parses the name
         /// back into the enum.

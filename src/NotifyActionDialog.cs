@@ -9,6 +9,17 @@ namespace Gibbed.StarTrekOnline.Serialization
         Namespace = "http://datacontract.example/startrekonline")]
     public partial class NotifyActionDialog : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "Title", Order = 2, EmitDefaultValue = false)]
+        public System.String Title;
+
+        public System.Collections.Generic.List<StaticDefineList.NotifyType> Close;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "OnlyInUGC", Order = 4, EmitDefaultValue = false)]
+        public System.Byte OnlyInUGC;
+
+        [System.Runtime.Serialization.DataMember(Name = "OKLabel", Order = 5, EmitDefaultValue = false)]
+        public System.String OKLabel;
+
         /// <summary>
         /// Exposes Close to XML as a list of enum names instead of numbers; the setter parses the
         /// names back.

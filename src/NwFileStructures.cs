@@ -9,6 +9,28 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class EncounterActorSharedProperties : IStructure
     {
+        public StaticDefineList.EncounterSharedCritterGroupSource CritterGroupType;
+
+        [DataMember(Name = "CritterGroup", Order = 2, EmitDefaultValue = false)]
+        public System.String CritterGroup;
+
+        [DataMember(Name = "CritterGroupMapVar", Order = 3, EmitDefaultValue = false)]
+        public System.String CritterGroupMapVar;
+
+        public StaticDefineList.EncounterCritterOverrideType CritterFactionType;
+
+        [DataMember(Name = "CritterFaction", Order = 5, EmitDefaultValue = false)]
+        public System.String CritterFaction;
+
+        [DefaultValue(0), DataMember(Name = "OverrideSendDistance", Order = 6, EmitDefaultValue = false)]
+        public System.Single OverrideSendDistance;
+
+        [DefaultValue(0), DataMember(Name = "Gang", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 Gang;
+
+        [DefaultValue(0), DataMember(Name = "OverrideParentValues", Order = 8, EmitDefaultValue = false)]
+        public System.Byte OverrideParentValues;
+
         /// <summary>
         /// Order 1 here and Order 4 below match the packet field indices of these two fields.
         /// </summary>
@@ -140,6 +162,10 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class EncounterActorSpawnProperties : IStructure
     {
+        public StaticDefineList.TeamSizeFlags SpawnAtTeamSize;
+
+        public StaticDefineList.EncounterDifficulty SpawnAtDifficulty;
+
         /// <summary>
         /// Order 2 here and Order 3 below match the packet field indices 2 and 3.
         /// </summary>
@@ -221,6 +247,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class EncounterDebug : IStructure
     {
+        [DataMember(Name = "EncBeacons", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<EncounterDebugBeacon> EncBeacons;
+
         #pragma warning disable 0109
         /// <summary>
         /// Clears EncBeacons if there are no values

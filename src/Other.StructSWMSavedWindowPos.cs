@@ -9,6 +9,30 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SWMSavedWindowPos : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "WindowType", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 WindowType;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "UserIndex", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 UserIndex;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "DlgResourceID", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 DlgResourceID;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "X", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 X;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Y", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 Y;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Width", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 Width;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Height", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 Height;
+
+        [DataMember(Name = "sppExtraSaveData", Order = 9, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<NameValuePair> sppExtraSaveData;
+
         /// <summary>
         /// An empty extra-data list is turned into null before serialization, so empty and missing
         /// lists are written the same way.

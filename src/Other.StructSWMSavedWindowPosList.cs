@@ -9,6 +9,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SWMSavedWindowPosList : IStructure
     {
+        [DataMember(Name = "List", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SWMSavedWindowPos> List;
+
         /// <summary>
         /// An empty window list is set to null before serializing, so it is written as a missing
         /// list.

@@ -9,6 +9,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SWMTabControlState : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "LastIndex", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 LastIndex;
+
+        [DataMember(Name = "TabIndexesByID", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> TabIndexesByID;
+
+        [DataMember(Name = "IndexedLists", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SWMTabbedItemStateList> IndexedLists;
+
         /// <summary>
         /// Each empty list becomes null separately before serializing; a non-empty list is left
         /// alone.

@@ -8,6 +8,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SWMTabbedItemState : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "TabID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 TabID;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "TabIndex", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 TabIndex;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Visible", Order = 4, EmitDefaultValue = false)]
+        public System.Byte Visible;
+
         /// <summary>
         /// Visibility is stored as a single byte, after the two 32-bit integers.
         /// </summary>

@@ -9,6 +9,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SWMTabbedItemStateList : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "TabID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 TabID;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "MinTop", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 MinTop;
+
+        [DataMember(Name = "States", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SWMTabbedItemState> States;
+
         /// <summary>
         /// An empty state list becomes null before serialization, so empty and missing write the
         /// same.

@@ -8,6 +8,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SwingLocalBG : IStructure
     {
+        [DataMember(Name = "rotTarget", Order = 2, EmitDefaultValue = false)]
+        public System.Single[] rotTarget;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "lastAnchorTimeStamp", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 lastAnchorTimeStamp;
+
         /// <summary>
         /// Fields are written in the same order the file reader reads them back, so reordering
         /// either side breaks every saved record.

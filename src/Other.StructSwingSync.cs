@@ -8,6 +8,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SwingSync : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "MaxSpeed", Order = 2, EmitDefaultValue = false)]
+        public System.Single MaxSpeed;
+
+        [DataMember(Name = "SwingingFx", Order = 3, EmitDefaultValue = false)]
+        public System.String SwingingFx;
+
         /// <summary>
         /// Speed is written before the effect name, matching the read order below; swapping them
         /// would misread the string as a float.

@@ -8,6 +8,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SwingToBG : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "unused", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 unused;
+
         /// <summary>
         /// The only stored value is one 32-bit integer, so the file form is exactly four bytes for
         /// this record.

@@ -8,6 +8,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SwingToFG : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "unused", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 unused;
+
         /// <summary>
         /// Same layout as the background counterpart: a single 32-bit integer and nothing else.
         /// </summary>

@@ -15,6 +15,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PerMatchPlayerStatList
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "PlayerMatchStats", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PlayerMatchInfo> PlayerMatchStats;
+
         /// <summary>
         /// An empty PlayerMatchStats becomes null so data-contract output leaves the element out
         /// instead of writing an empty list.

@@ -13,6 +13,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PerfTimerInfo
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "TimerName", Order = 2, EmitDefaultValue = false)]
+        public System.String TimerName;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "TotalTime", Order = 3, EmitDefaultValue = false)]
+        public System.Single TotalTime;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "TotalSelfTime", Order = 4, EmitDefaultValue = false)]
+        public System.Single TotalSelfTime;
+
         /// <summary>
         /// Positional layout: TimerName, TotalTime, TotalSelfTime. Deserialize relies on this exact
         /// order and these value types.

@@ -13,6 +13,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PerfTimingEntry
         : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "Timer", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 Timer;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "Parent", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 Parent;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "Time", Order = 4, EmitDefaultValue = false)]
+        public System.Single Time;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "SelfTime", Order = 5, EmitDefaultValue = false)]
+        public System.Single SelfTime;
+
         /// <summary>
         /// Timer and Parent are written as int32 before the two floats; the file reader depends on
         /// this order.

@@ -15,6 +15,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PerfTimingReport
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "CollectedTimes", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PerfTimingEntry> CollectedTimes;
+
+        [System.Runtime.Serialization.DataMember(Name = "Timers", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PerfTimerInfo> Timers;
+
         /// <summary>
         /// Empty lists become null before data-contract serialization so they are left out of the
         /// output rather than written as empty elements.

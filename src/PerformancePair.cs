@@ -13,6 +13,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PerformancePair
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [System.Runtime.Serialization.DataMember(Name = "Value", Order = 3, EmitDefaultValue = false)]
+        public System.String Value;
+
         /// <summary>
         /// The file layout is positional: Name then Value with no field tags, so Deserialize must
         /// read in this same order.

@@ -15,6 +15,27 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PersistedStore
         : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uContainerID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 uContainerID;
+
+        [System.Runtime.Serialization.DataMember(Name = "hStoreDef", Order = 3, EmitDefaultValue = false)]
+        public System.String hStoreDef;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uNextUpdateTime", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 uNextUpdateTime;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uVersion", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 uVersion;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uMaxID", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 uMaxID;
+
+        [System.Runtime.Serialization.DataMember(Name = "eaInventory", Order = 7, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PersistedStoreItem> eaInventory;
+
+        [System.Runtime.Serialization.DataMember(Name = "eaRestockData", Order = 8, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PersistedStoreRestockData> eaRestockData;
+
         /// <summary>
         /// Empty inventory and restock lists become null so data-contract output omits them instead
         /// of writing empty elements.

@@ -13,6 +13,21 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PersistedStoreItem
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "pchRestockDef", Order = 2, EmitDefaultValue = false)]
+        public System.String pchRestockDef;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "UID", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 UID;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uSeed", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 uSeed;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uExpireTime", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 uExpireTime;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "iRewardIndex", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 iRewardIndex;
+
         /// <summary>
         /// Positional layout: the restock string then four int32 values; Deserialize reads them in
         /// this order.

@@ -13,6 +13,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     public partial class PersistedStoreRestockData
         : IStructure
     {
+        [System.Runtime.Serialization.DataMember(Name = "pchRestockDef", Order = 2, EmitDefaultValue = false)]
+        public System.String pchRestockDef;
+
+        [System.ComponentModel.DefaultValue(0), System.Runtime.Serialization.DataMember(Name = "uNextReplenishTime", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 uNextReplenishTime;
+
         /// <summary>
         /// Positional layout: pchRestockDef then uNextReplenishTime, matched by Deserialize.
         /// </summary>

@@ -7,6 +7,39 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PersonalEndeavorUIRow : IStructure
     {
+        [DataMember(Name = "PowerString", Order = 2, EmitDefaultValue = false)]
+        public System.String PowerString;
+
+        [DataMember(Name = "DisplayName", Order = 3, EmitDefaultValue = false)]
+        public System.String DisplayName;
+
+        [DataMember(Name = "ItemDescription", Order = 4, EmitDefaultValue = false)]
+        public System.String ItemDescription;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "PowerLevelCurrent", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 PowerLevelCurrent;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "PowerLevelMax", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 PowerLevelMax;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "ValuePerNumeric", Order = 7, EmitDefaultValue = false)]
+        public System.Single ValuePerNumeric;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "CurrentTotalStatBonus", Order = 8, EmitDefaultValue = false)]
+        public System.Single CurrentTotalStatBonus;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "NextTotalStatBonus", Order = 9, EmitDefaultValue = false)]
+        public System.Single NextTotalStatBonus;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "ShowAsPercent", Order = 10, EmitDefaultValue = false)]
+        public System.Byte ShowAsPercent;
+
+        [DataMember(Name = "PowerIcon", Order = 11, EmitDefaultValue = false)]
+        public System.String PowerIcon;
+
+        [DataMember(Name = "hItemDef", Order = 12, EmitDefaultValue = false)]
+        public System.String hItemDef;
+
         public PersonalEndeavorUIRow()
         {
         }

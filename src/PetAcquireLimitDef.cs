@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetAcquireLimitDef : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "MaxCount", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 MaxCount;
+
         public PetAcquireLimitDef()
         {
         }

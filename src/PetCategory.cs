@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetCategory : IStructure
     {
+        [DataMember(Name = "Category", Order = 2, EmitDefaultValue = false)]
+        public System.String Category;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "BolsterBonus", Order = 3, EmitDefaultValue = false)]
+        public System.Single BolsterBonus;
+
         public PetCategory()
         {
         }

@@ -7,6 +7,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetCommandNameInfo : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "DisplayName", Order = 3, EmitDefaultValue = false)]
+        public System.String DisplayName;
+
+        [DataMember(Name = "Icon", Order = 4, EmitDefaultValue = false)]
+        public System.String Icon;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Hidden", Order = 5, EmitDefaultValue = false)]
+        public System.Byte Hidden;
+
         public PetCommandNameInfo()
         {
         }

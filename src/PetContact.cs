@@ -9,6 +9,14 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetContact : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "ConditionBlock", Order = 3, EmitDefaultValue = false)]
+        public Expression ConditionBlock;
+
+        public StaticDefineList.PetContactType Type;
+
         /// <summary>
         /// Export wrapper that keeps Type as its enum name; an empty or default value is left out
         /// of the output.

@@ -7,6 +7,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetContactList : IStructure
     {
+        [DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "PetContact", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PetContact> PetContact;
+
+        [DataMember(Name = "DefaultCritter", Order = 4, EmitDefaultValue = false)]
+        public System.String DefaultCritter;
+
+        [DataMember(Name = "FileName", Order = 5, EmitDefaultValue = false)]
+        public System.String FileName;
+
         public PetContactList()
         {
         }

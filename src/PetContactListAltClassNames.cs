@@ -7,6 +7,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetContactListAltClassNames : IStructure
     {
+        [DataMember(Name = "Names", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<NameNamePair> Names;
+
         public PetContactListAltClassNames()
         {
         }

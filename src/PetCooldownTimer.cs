@@ -7,6 +7,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PetCooldownTimer : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "PowerCategory", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 PowerCategory;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "Cooldown", Order = 3, EmitDefaultValue = false)]
+        public System.Single Cooldown;
+
         public PetCooldownTimer()
         {
         }

@@ -20,6 +20,32 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PlayerGuildLog : IStructure
     {
+        [DataMember(Name = "LogEntry", Order = 2, EmitDefaultValue = false)]
+        public System.String LogEntry;
+
+        [DefaultValue(0), DataMember(Name = "Time", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 Time;
+
+        [DefaultValue(0), DataMember(Name = "NumberMoved", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 NumberMoved;
+
+        [DefaultValue(0), DataMember(Name = "EntID", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 EntID;
+
+        [DataMember(Name = "EntName", Order = 6, EmitDefaultValue = false)]
+        public System.String EntName;
+
+        [DataMember(Name = "EntAccount", Order = 7, EmitDefaultValue = false)]
+        public System.String EntAccount;
+
+        [DataMember(Name = "ItemName", Order = 8, EmitDefaultValue = false)]
+        public System.String ItemName;
+
+        [DataMember(Name = "TabName", Order = 9, EmitDefaultValue = false)]
+        public System.String TabName;
+
+        public StaticDefineList.InvBagIDs bag;
+
         /// <summary>
         /// Exposes the bag enum to XML as its name; with EmitDefaultValue false the member is left
         /// out when it holds the default value, and reading it back goes through the same parser.

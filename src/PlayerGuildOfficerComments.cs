@@ -19,6 +19,18 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PlayerGuildOfficerComments : IStructure
     {
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "EntID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 EntID;
+
+        [DataMember(Name = "OfficerComment", Order = 3, EmitDefaultValue = false)]
+        public System.String OfficerComment;
+
+        [DataMember(Name = "WhoOfficerComment", Order = 4, EmitDefaultValue = false)]
+        public System.String WhoOfficerComment;
+
+        [System.ComponentModel.DefaultValue(0), DataMember(Name = "OfficerCommentTime", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 OfficerCommentTime;
+
         /// <summary>
         /// Record of one officer comment on a guild member: member id, comment text, its author and
         /// a time value.

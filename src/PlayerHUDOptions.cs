@@ -20,6 +20,41 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PlayerHUDOptions : IStructure
     {
+        public StaticDefineList.ControlSchemeRegionType Region;
+
+        public StaticDefineList.PlayerNotifyAudioMode NotifyAudioMode;
+
+        [DataMember(Name = "ShowOverhead", Order = 4, EmitDefaultValue = false)]
+        public PlayerShowOverhead ShowOverhead;
+
+        public StaticDefineList.BuffSortOrder BuffSortOrder;
+
+        [DefaultValue(0), DataMember(Name = "BuffScaleHUD", Order = 6, EmitDefaultValue = false)]
+        public System.Single BuffScaleHUD;
+
+        [DefaultValue(0), DataMember(Name = "TrayMode", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 TrayMode;
+
+        [DefaultValue(0), DataMember(Name = "PowerLevelsMode", Order = 8, EmitDefaultValue = false)]
+        public System.Byte PowerLevelsMode;
+
+        [DefaultValue(0), DataMember(Name = "HideTrayTooltips", Order = 9, EmitDefaultValue = false)]
+        public System.Byte HideTrayTooltips;
+
+        [DefaultValue(0), DataMember(Name = "ShowMinimap", Order = 10, EmitDefaultValue = false)]
+        public System.Byte ShowMinimap;
+
+        [DefaultValue(0), DataMember(Name = "ShowLowLevelContactIndicator", Order = 11, EmitDefaultValue = false)]
+        public System.Byte ShowLowLevelContactIndicator;
+
+        [DefaultValue(0), DataMember(Name = "ShowSmallHUD", Order = 12, EmitDefaultValue = false)]
+        public System.Int32 ShowSmallHUD;
+
+        public StaticDefineList.MapIconInfoType MapIconFlags;
+
+        [DefaultValue(0), DataMember(Name = "Version", Order = 14, EmitDefaultValue = false)]
+        public System.Int32 Version;
+
         /// <summary>
         /// Each wrapper below maps an enum member to its name for XML, omitted when it holds the
         /// default; the Order values set the element sequence in the XML contract.

@@ -20,6 +20,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class PlayerHitFXConfig : IStructure
     {
+        [DataMember(Name = "ConditionalPlayerHitFX", Order = 2, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<ConditionalPlayerHitFX> ConditionalPlayerHitFX;
+
         public PlayerHitFXConfig()
         {
         }

@@ -12,6 +12,100 @@ namespace Gibbed.StarTrekOnline.Serialization
         Namespace = "http://datacontract.example/startrekonline")]
     public partial class PlayerMatchTempData : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "AvailableLastUpdateSS2000", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 AvailableLastUpdateSS2000;
+
+        [DefaultValue(0), DataMember(Name = "LastSentDigestUpdateSS2000", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 LastSentDigestUpdateSS2000;
+
+        [DefaultValue(0), DataMember(Name = "VoteKickAvailableSS2000", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 VoteKickAvailableSS2000;
+
+        [DefaultValue(0), DataMember(Name = "VoteAbandonAvailableSS2000", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 VoteAbandonAvailableSS2000;
+
+        public StaticDefineList.MatchMapLeaveAutoTeamState LeaveAutoTeamState;
+
+        [DataMember(Name = "JoinedMatchChannel", Order = 12, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> JoinedMatchChannel;
+
+        [DataMember(Name = "PlayerMatchPreviousTeamInfo", Order = 14, EmitDefaultValue = false)]
+        public PlayerMatchPreviousTeamInfo PlayerMatchPreviousTeamInfo;
+
+        [DataMember(Name = "PlayerMatchTeamHistory", Order = 16, EmitDefaultValue = false)]
+        public PlayerMatchTeamHistory PlayerMatchTeamHistory;
+
+        [DataMember(Name = "eaPlayerMatchRankings", Order = 18, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PlayerMatchRanking> eaPlayerMatchRankings;
+
+        [DataMember(Name = "CompletedMatchDefName", Order = 19, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> CompletedMatchDefName;
+
+        [DataMember(Name = "PlayerMatchDesc", Order = 21, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PlayerMatchDesc> PlayerMatchDesc;
+
+        [DefaultValue(0), DataMember(Name = "HighestLeaverPenaltyTime", Order = 23, EmitDefaultValue = false)]
+        public System.Int32 HighestLeaverPenaltyTime;
+
+        [DefaultValue(0), DataMember(Name = "PlayerOfLeaverPenalty", Order = 25, EmitDefaultValue = false)]
+        public System.Int32 PlayerOfLeaverPenalty;
+
+        [DefaultValue(0), DataMember(Name = "HighestAFKPenaltyTime", Order = 27, EmitDefaultValue = false)]
+        public System.Int32 HighestAFKPenaltyTime;
+
+        [DefaultValue(0), DataMember(Name = "PlayerOfAFKPenalty", Order = 29, EmitDefaultValue = false)]
+        public System.Int32 PlayerOfAFKPenalty;
+
+        [DataMember(Name = "eaMatchDefNamesToQueue", Order = 31, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> eaMatchDefNamesToQueue;
+
+        [DefaultValue(0), DataMember(Name = "eaMatchDefNamesToQueue_ChangeCount", Order = 32, EmitDefaultValue = false)]
+        public System.Int32 eaMatchDefNamesToQueue_ChangeCount;
+
+        [DefaultValue(0), DataMember(Name = "iRandomQueueIndexToQueue", Order = 33, EmitDefaultValue = false)]
+        public System.Int32 iRandomQueueIndexToQueue;
+
+        [DataMember(Name = "pPlayerMatchVoteKickUIData", Order = 34, EmitDefaultValue = false)]
+        public PlayerMatchVoteKickUIData pPlayerMatchVoteKickUIData;
+
+        public StaticDefineList.MatchMapVoteKickState eMatchMapVoteKickState;
+
+        [DataMember(Name = "pPlayerMatchVoteAbandonUIData", Order = 36, EmitDefaultValue = false)]
+        public PlayerMatchVoteAbandonUIData pPlayerMatchVoteAbandonUIData;
+
+        [DefaultValue(0), DataMember(Name = "uMatchModeFlags", Order = 37, EmitDefaultValue = false)]
+        public System.Int32 uMatchModeFlags;
+
+        [DataMember(Name = "pPlayerMatchHardcoreModeUIData", Order = 38, EmitDefaultValue = false)]
+        public PlayerMatchHardcoreModeUIData pPlayerMatchHardcoreModeUIData;
+
+        [DataMember(Name = "eaMatchRewards", Order = 39, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<InventoryMatchReward> eaMatchRewards;
+
+        [DefaultValue(0), DataMember(Name = "uAcceptTimerExpiresTimestamp", Order = 40, EmitDefaultValue = false)]
+        public System.Int32 uAcceptTimerExpiresTimestamp;
+
+        [DefaultValue(0), DataMember(Name = "TimeAskedForAcceptTimer", Order = 41, EmitDefaultValue = false)]
+        public System.Int32 TimeAskedForAcceptTimer;
+
+        [DefaultValue(0), DataMember(Name = "IsOnOrphanedMap", Order = 43, EmitDefaultValue = false)]
+        public System.Byte IsOnOrphanedMap;
+
+        [DefaultValue(0), DataMember(Name = "iFilterForPrivateMatches", Order = 45, EmitDefaultValue = false)]
+        public System.Int32 iFilterForPrivateMatches;
+
+        [DefaultValue(0), DataMember(Name = "uLastAutomaticDequeueTimeSS2000", Order = 46, EmitDefaultValue = false)]
+        public System.Int32 uLastAutomaticDequeueTimeSS2000;
+
+        [DefaultValue(0), DataMember(Name = "dirtyBit", Order = 47, EmitDefaultValue = false)]
+        public System.Byte dirtyBit;
+
+        [DataMember(Name = "LastMatchDefName", Order = 49, EmitDefaultValue = false)]
+        public System.String LastMatchDefName;
+
+        [DefaultValue(0), DataMember(Name = "LastMatchBlockUntilTime", Order = 50, EmitDefaultValue = false)]
+        public System.Int32 LastMatchBlockUntilTime;
+
         public PlayerMatchTempData()
         {
         }

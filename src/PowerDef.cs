@@ -11,6 +11,668 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serialization.example/startrekonline")]
     public partial class PowerDef : IStructure
     {
+        [DataMember(Name = "Inheritance", Order = 2, EmitDefaultValue = false)]
+        public InheritanceData Inheritance;
+
+        [DataMember(Name = "Name", Order = 3, EmitDefaultValue = false)]
+        public System.String Name;
+
+        [DataMember(Name = "Tags", Order = 4, EmitDefaultValue = false)]
+        public PowerTagsStruct Tags;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerCategories> Categories;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerCategories> SecondaryCategories;
+
+        [DataMember(Name = "CategoryList", Order = 7, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> CategoryList;
+
+        [DataMember(Name = "ConditionalTags", Order = 8, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerConditionalTags> ConditionalTags;
+
+        [DataMember(Name = "PowerProp", Order = 9, EmitDefaultValue = false)]
+        public PowerPropDef PowerProp;
+
+        public StaticDefineList.AttribType AttribCost;
+
+        [DataMember(Name = "ExprBlockCost", Order = 12, EmitDefaultValue = false)]
+        public Expression ExprBlockCost;
+
+        [DataMember(Name = "ExprBlockCostPeriodic", Order = 15, EmitDefaultValue = false)]
+        public Expression ExprBlockCostPeriodic;
+
+        [DataMember(Name = "PayFromAttrib", Order = 17, EmitDefaultValue = false)]
+        public System.String PayFromAttrib;
+
+        [DataMember(Name = "AdditionalAttribCost", Order = 18, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerAttribCost> AdditionalAttribCost;
+
+        [DataMember(Name = "ExprBlockCostSecondary", Order = 19, EmitDefaultValue = false)]
+        public Expression ExprBlockCostSecondary;
+
+        [DataMember(Name = "ExprBlockCostPeriodicSecondary", Order = 20, EmitDefaultValue = false)]
+        public Expression ExprBlockCostPeriodicSecondary;
+
+        public StaticDefineList.PowerMode CostPowerMode;
+
+        [DefaultValue(0), DataMember(Name = "CostSinglePowerMode", Order = 22, EmitDefaultValue = false)]
+        public System.Int32 CostSinglePowerMode;
+
+        [DataMember(Name = "CostRecipe", Order = 23, EmitDefaultValue = false)]
+        public System.String CostRecipe;
+
+        [DataMember(Name = "TargetMain", Order = 24, EmitDefaultValue = false)]
+        public System.String TargetMain;
+
+        [DataMember(Name = "TapTarget", Order = 25, EmitDefaultValue = false)]
+        public System.String TapTarget;
+
+        [DataMember(Name = "TargetAffected", Order = 26, EmitDefaultValue = false)]
+        public System.String TargetAffected;
+
+        [DefaultValue(0), DataMember(Name = "TargetArc", Order = 27, EmitDefaultValue = false)]
+        public System.Single TargetArc;
+
+        [DefaultValue(0), DataMember(Name = "TargetYaw", Order = 28, EmitDefaultValue = false)]
+        public System.Single TargetYaw;
+
+        [DefaultValue(0), DataMember(Name = "MaxTargetsHit", Order = 29, EmitDefaultValue = false)]
+        public System.Int32 MaxTargetsHit;
+
+        [DataMember(Name = "ExprBlockRadius", Order = 30, EmitDefaultValue = false)]
+        public Expression ExprBlockRadius;
+
+        [DataMember(Name = "ExprBlockInnerRadius", Order = 33, EmitDefaultValue = false)]
+        public Expression ExprBlockInnerRadius;
+
+        [DataMember(Name = "ExprBlockArc", Order = 36, EmitDefaultValue = false)]
+        public Expression ExprBlockArc;
+
+        [DataMember(Name = "ExprBlockAoeTargetFilter", Order = 41, EmitDefaultValue = false)]
+        public Expression ExprBlockAoeTargetFilter;
+
+        [DefaultValue(0), DataMember(Name = "Yaw", Order = 42, EmitDefaultValue = false)]
+        public System.Single Yaw;
+
+        [DefaultValue(0), DataMember(Name = "Pitch", Order = 43, EmitDefaultValue = false)]
+        public System.Single Pitch;
+
+        [DefaultValue(0), DataMember(Name = "FrontOffset", Order = 44, EmitDefaultValue = false)]
+        public System.Single FrontOffset;
+
+        [DefaultValue(0), DataMember(Name = "RightOffset", Order = 45, EmitDefaultValue = false)]
+        public System.Single RightOffset;
+
+        [DefaultValue(0), DataMember(Name = "UpOffset", Order = 46, EmitDefaultValue = false)]
+        public System.Single UpOffset;
+
+        [DefaultValue(0), DataMember(Name = "Range", Order = 47, EmitDefaultValue = false)]
+        public System.Single Range;
+
+        [DefaultValue(0), DataMember(Name = "RangeMin", Order = 48, EmitDefaultValue = false)]
+        public System.Single RangeMin;
+
+        [DefaultValue(0), DataMember(Name = "RangeSecondary", Order = 49, EmitDefaultValue = false)]
+        public System.Single RangeSecondary;
+
+        [DefaultValue(0), DataMember(Name = "StartingRadius", Order = 50, EmitDefaultValue = false)]
+        public System.Single StartingRadius;
+
+        [DataMember(Name = "ExprPowerSpeedScale", Order = 51, EmitDefaultValue = false)]
+        public Expression ExprPowerSpeedScale;
+
+        [DefaultValue(0), DataMember(Name = "TimeCharge", Order = 52, EmitDefaultValue = false)]
+        public System.Single TimeCharge;
+
+        [DefaultValue(0), DataMember(Name = "TimeActivate", Order = 53, EmitDefaultValue = false)]
+        public System.Single TimeActivate;
+
+        [DefaultValue(0), DataMember(Name = "TimeActivatePeriod", Order = 54, EmitDefaultValue = false)]
+        public System.Single TimeActivatePeriod;
+
+        [DefaultValue(0), DataMember(Name = "PeriodsMax", Order = 55, EmitDefaultValue = false)]
+        public System.Int32 PeriodsMax;
+
+        [DefaultValue(0), DataMember(Name = "TimePreactivate", Order = 56, EmitDefaultValue = false)]
+        public System.Single TimePreactivate;
+
+        [DefaultValue(0), DataMember(Name = "TimeMaintain", Order = 57, EmitDefaultValue = false)]
+        public System.Single TimeMaintain;
+
+        [DefaultValue(0), DataMember(Name = "TimeRecharge", Order = 58, EmitDefaultValue = false)]
+        public System.Single TimeRecharge;
+
+        [DataMember(Name = "ExprTimeRechargeSpeed", Order = 59, EmitDefaultValue = false)]
+        public Expression ExprTimeRechargeSpeed;
+
+        [DefaultValue(0), DataMember(Name = "TimeOverride", Order = 60, EmitDefaultValue = false)]
+        public System.Single TimeOverride;
+
+        [DefaultValue(0), DataMember(Name = "TimeOverrideReactivePower", Order = 61, EmitDefaultValue = false)]
+        public System.Single TimeOverrideReactivePower;
+
+        [DefaultValue(0), DataMember(Name = "TimeAllowQueue", Order = 62, EmitDefaultValue = false)]
+        public System.Single TimeAllowQueue;
+
+        [DefaultValue(0), DataMember(Name = "TotalCastPeriod", Order = 63, EmitDefaultValue = false)]
+        public System.Single TotalCastPeriod;
+
+        [DefaultValue(0), DataMember(Name = "TimePostMaintain", Order = 64, EmitDefaultValue = false)]
+        public System.Single TimePostMaintain;
+
+        [DataMember(Name = "ExprBlockRequiresQueue", Order = 65, EmitDefaultValue = false)]
+        public Expression ExprBlockRequiresQueue;
+
+        [DataMember(Name = "ExprBlockRequiresCharge", Order = 66, EmitDefaultValue = false)]
+        public Expression ExprBlockRequiresCharge;
+
+        [DefaultValue(0), DataMember(Name = "ChargeRequire", Order = 69, EmitDefaultValue = false)]
+        public System.Single ChargeRequire;
+
+        [DefaultValue(0), DataMember(Name = "ChargeForcedMinimum", Order = 70, EmitDefaultValue = false)]
+        public System.Single ChargeForcedMinimum;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerMode> PowerModesRequired;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerMode> PowerModesDisallowed;
+
+        public System.Collections.Generic.List<StaticDefineList.CombatEvent> CombatEvents;
+
+        [DefaultValue(0), DataMember(Name = "CombatEventTime", Order = 74, EmitDefaultValue = false)]
+        public System.Single CombatEventTime;
+
+        [DataMember(Name = "ExprBlockRequiresApply", Order = 75, EmitDefaultValue = false)]
+        public Expression ExprBlockRequiresApply;
+
+        [DefaultValue(0), DataMember(Name = "Charges", Order = 76, EmitDefaultValue = false)]
+        public System.Int32 Charges;
+
+        [DefaultValue(0), DataMember(Name = "ChargeRefillInterval", Order = 77, EmitDefaultValue = false)]
+        public System.Single ChargeRefillInterval;
+
+        [DataMember(Name = "ExprChargeRefillSpeed", Order = 78, EmitDefaultValue = false)]
+        public Expression ExprChargeRefillSpeed;
+
+        [DefaultValue(0), DataMember(Name = "LifetimeReal", Order = 79, EmitDefaultValue = false)]
+        public System.Single LifetimeReal;
+
+        [DefaultValue(0), DataMember(Name = "LifetimeGame", Order = 80, EmitDefaultValue = false)]
+        public System.Single LifetimeGame;
+
+        [DefaultValue(0), DataMember(Name = "LifetimeUsage", Order = 81, EmitDefaultValue = false)]
+        public System.Single LifetimeUsage;
+
+        [DefaultValue(0), DataMember(Name = "AmmoCapacity", Order = 82, EmitDefaultValue = false)]
+        public System.Int32 AmmoCapacity;
+
+        [DefaultValue(0), DataMember(Name = "AmmoUsePerShot", Order = 83, EmitDefaultValue = false)]
+        public System.Int32 AmmoUsePerShot;
+
+        [DefaultValue(0), DataMember(Name = "AmmoUsePerShotAtMaxCharge", Order = 84, EmitDefaultValue = false)]
+        public System.Int32 AmmoUsePerShotAtMaxCharge;
+
+        [DefaultValue(0), DataMember(Name = "TimeReload", Order = 85, EmitDefaultValue = false)]
+        public System.Single TimeReload;
+
+        public StaticDefineList.PowerReloadType ReloadType;
+
+        [DefaultValue(0), DataMember(Name = "TimeEnergyReloadDelay", Order = 87, EmitDefaultValue = false)]
+        public System.Single TimeEnergyReloadDelay;
+
+        [DefaultValue(0), DataMember(Name = "LimitedAmmo", Order = 88, EmitDefaultValue = false)]
+        public System.Byte LimitedAmmo;
+
+        [DefaultValue(0), DataMember(Name = "LimitedAmmoCapacity", Order = 89, EmitDefaultValue = false)]
+        public System.Int32 LimitedAmmoCapacity;
+
+        [DefaultValue(0), DataMember(Name = "AttribKeyBlock", Order = 90, EmitDefaultValue = false)]
+        public System.Int32 AttribKeyBlock;
+
+        [DataMember(Name = "AttribMod", Order = 91, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<AttribModDef> AttribMod;
+
+        [DataMember(Name = "__unnamed_134", Order = 92, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<AttribModDef> __unnamed_134;
+
+        [DataMember(Name = "OrderedModsClient", Order = 93, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<AttribModDef> OrderedModsClient;
+
+        [DataMember(Name = "SpecialModsClient", Order = 94, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<AttribModDef> SpecialModsClient;
+
+        [DataMember(Name = "Combo", Order = 95, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerCombo> Combo;
+
+        [DataMember(Name = "__unnamed_144", Order = 96, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowerCombo> __unnamed_144;
+
+        public System.Collections.Generic.List<StaticDefineList.AttribType> AttribIgnore;
+
+        [DataMember(Name = "AttribDepend", Order = 98, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> AttribDepend;
+
+        [DefaultValue(0), DataMember(Name = "HasInCombatExpr", Order = 99, EmitDefaultValue = false)]
+        public System.Byte HasInCombatExpr;
+
+        [DataMember(Name = "ExprBlockEnhanceAttach", Order = 100, EmitDefaultValue = false)]
+        public Expression ExprBlockEnhanceAttach;
+
+        [DataMember(Name = "ExprBlockEnhanceApply", Order = 103, EmitDefaultValue = false)]
+        public Expression ExprBlockEnhanceApply;
+
+        [DataMember(Name = "ExprEnhanceEntCreate", Order = 105, EmitDefaultValue = false)]
+        public Expression ExprEnhanceEntCreate;
+
+        public StaticDefineList.AttribType AttribHit;
+
+        public StaticDefineList.AttribType AttribMiss;
+
+        [DataMember(Name = "PreActivatePowerDef", Order = 109, EmitDefaultValue = false)]
+        public System.String PreActivatePowerDef;
+
+        [DefaultValue(0), DataMember(Name = "ItemLevel", Order = 110, EmitDefaultValue = false)]
+        public System.Int32 ItemLevel;
+
+        [DataMember(Name = "ItemLevelPTNode", Order = 111, EmitDefaultValue = false)]
+        public System.String ItemLevelPTNode;
+
+        [DataMember(Name = "ExprItemLevel", Order = 112, EmitDefaultValue = false)]
+        public Expression ExprItemLevel;
+
+        [DataMember(Name = "AnimFX", Order = 113, EmitDefaultValue = false)]
+        public System.String AnimFX;
+
+        [DefaultValue(0), DataMember(Name = "HueOverride", Order = 114, EmitDefaultValue = false)]
+        public System.Single HueOverride;
+
+        [DataMember(Name = "EmitOverride", Order = 115, EmitDefaultValue = false)]
+        public System.String EmitOverride;
+
+        [DataMember(Name = "IconName", Order = 116, EmitDefaultValue = false)]
+        public System.String IconName;
+
+        public StaticDefineList.PowerCoherentIcon CoherentIcon;
+
+        public StaticDefineList.PowerPurpose Purpose;
+
+        [DefaultValue(0), DataMember(Name = "PurposeMinLevel", Order = 119, EmitDefaultValue = false)]
+        public System.Int32 PurposeMinLevel;
+
+        [DefaultValue(0), DataMember(Name = "CursorLocationTargetRadius", Order = 120, EmitDefaultValue = false)]
+        public System.Single CursorLocationTargetRadius;
+
+        [DataMember(Name = "msgDisplayName", Order = 121, EmitDefaultValue = false)]
+        public DisplayMessage msgDisplayName;
+
+        [DataMember(Name = "msgDescription", Order = 122, EmitDefaultValue = false)]
+        public DisplayMessage msgDescription;
+
+        [DataMember(Name = "msgDescriptionLong", Order = 123, EmitDefaultValue = false)]
+        public DisplayMessage msgDescriptionLong;
+
+        [DataMember(Name = "msgDescriptionFlavor", Order = 124, EmitDefaultValue = false)]
+        public DisplayMessage msgDescriptionFlavor;
+
+        [DataMember(Name = "msgAttribOverride", Order = 125, EmitDefaultValue = false)]
+        public DisplayMessage msgAttribOverride;
+
+        [DataMember(Name = "msgAutoDesc", Order = 126, EmitDefaultValue = false)]
+        public DisplayMessage msgAutoDesc;
+
+        [DataMember(Name = "msgRankChange", Order = 127, EmitDefaultValue = false)]
+        public DisplayMessage msgRankChange;
+
+        [DataMember(Name = "RequiresQueueFailMsgKey", Order = 128, EmitDefaultValue = false)]
+        public System.String RequiresQueueFailMsgKey;
+
+        [DataMember(Name = "TooltipDamagePowerDef", Order = 129, EmitDefaultValue = false)]
+        public System.String TooltipDamagePowerDef;
+
+        [DataMember(Name = "ExprHideAutoDesc", Order = 130, EmitDefaultValue = false)]
+        public Expression ExprHideAutoDesc;
+
+        public StaticDefineList.PowerAITags AITags;
+
+        [DefaultValue(0), DataMember(Name = "AIMinRange", Order = 132, EmitDefaultValue = false)]
+        public System.Int32 AIMinRange;
+
+        [DefaultValue(0), DataMember(Name = "AIMaxRange", Order = 133, EmitDefaultValue = false)]
+        public System.Int32 AIMaxRange;
+
+        [DataMember(Name = "AIPowerConfigDef", Order = 134, EmitDefaultValue = false)]
+        public System.String AIPowerConfigDef;
+
+        [DataMember(Name = "AIPowerConfigDefInst", Order = 135, EmitDefaultValue = false)]
+        public AIPowerConfigDef AIPowerConfigDefInst;
+
+        [DataMember(Name = "ExprBlockAICommand", Order = 136, EmitDefaultValue = false)]
+        public Expression ExprBlockAICommand;
+
+        [DataMember(Name = "Group", Order = 138, EmitDefaultValue = false)]
+        public System.String Group;
+
+        [DataMember(Name = "IndexTags", Order = 139, EmitDefaultValue = false)]
+        public System.String IndexTags;
+
+        [DataMember(Name = "Notes", Order = 140, EmitDefaultValue = false)]
+        public System.String Notes;
+
+        [DataMember(Name = "File", Order = 141, EmitDefaultValue = false)]
+        public System.String File;
+
+        [DefaultValue(0), DataMember(Name = "uiVersion", Order = 142, EmitDefaultValue = false)]
+        public System.Int32 uiVersion;
+
+        public StaticDefineList.AttribType CriticalChanceAttrib;
+
+        public StaticDefineList.AttribType CriticalSeverityAttrib;
+
+        public StaticDefineList.AttribType CriticalResistAttrib;
+
+        public StaticDefineList.PowerInterruption Interrupts;
+
+        [DefaultValue(0), DataMember(Name = "RequestedInterruptCooldown", Order = 148, EmitDefaultValue = false)]
+        public System.Single RequestedInterruptCooldown;
+
+        [DefaultValue(0), DataMember(Name = "AffectedRequiresPerceivance", Order = 149, EmitDefaultValue = false)]
+        public System.Byte AffectedRequiresPerceivance;
+
+        [DefaultValue(0), DataMember(Name = "TrackTarget", Order = 150, EmitDefaultValue = false)]
+        public System.Byte TrackTarget;
+
+        public StaticDefineList.PowerType Type;
+
+        public StaticDefineList.TargetVisibility TargetVisibilityMain;
+
+        public StaticDefineList.TargetVisibility TapTargetVisibility;
+
+        public StaticDefineList.TargetVisibility TargetVisibilityAffected;
+
+        public StaticDefineList.TargetTracking Tracking;
+
+        public StaticDefineList.EffectArea EffectArea;
+
+        public StaticDefineList.EffectAreaSort EffectAreaSort;
+
+        public StaticDefineList.PowerEnterCombatType SourceEnterCombat;
+
+        public StaticDefineList.PowerRequireValidTarget RequireValidTarget;
+
+        public StaticDefineList.PowerActivateRules ActivateRules;
+
+        public StaticDefineList.EnhancementAttachUnownedType EnhancementAttachUnowned;
+
+        public StaticDefineList.PowerSpecialization PowerSpecialization;
+
+        [DefaultValue(0), DataMember(Name = "Unpredicted", Order = 166, EmitDefaultValue = false)]
+        public System.UInt32 Unpredicted;
+
+        [DefaultValue(0), DataMember(Name = "ActivateWhileMundane", Order = 167, EmitDefaultValue = false)]
+        public System.UInt32 ActivateWhileMundane;
+
+        [DefaultValue(0), DataMember(Name = "Overrides", Order = 168, EmitDefaultValue = false)]
+        public System.UInt32 Overrides;
+
+        [DefaultValue(0), DataMember(Name = "InstantDeactivation", Order = 169, EmitDefaultValue = false)]
+        public System.UInt32 InstantDeactivation;
+
+        [DefaultValue(0), DataMember(Name = "RechargeDisabled", Order = 170, EmitDefaultValue = false)]
+        public System.UInt32 RechargeDisabled;
+
+        [DefaultValue(0), DataMember(Name = "RechargeRequiresHit", Order = 171, EmitDefaultValue = false)]
+        public System.UInt32 RechargeRequiresHit;
+
+        [DefaultValue(0), DataMember(Name = "RechargeRequiresCombat", Order = 172, EmitDefaultValue = false)]
+        public System.UInt32 RechargeRequiresCombat;
+
+        [DefaultValue(0), DataMember(Name = "ForceRechargeOnInterrupt", Order = 173, EmitDefaultValue = false)]
+        public System.UInt32 ForceRechargeOnInterrupt;
+
+        [DefaultValue(0), DataMember(Name = "CooldownGlobalNotChecked", Order = 174, EmitDefaultValue = false)]
+        public System.UInt32 CooldownGlobalNotChecked;
+
+        [DefaultValue(0), DataMember(Name = "CooldownGlobalNotApplied", Order = 175, EmitDefaultValue = false)]
+        public System.UInt32 CooldownGlobalNotApplied;
+
+        [DefaultValue(0), DataMember(Name = "ChargesSetCooldownWhenEmpty", Order = 176, EmitDefaultValue = false)]
+        public System.UInt32 ChargesSetCooldownWhenEmpty;
+
+        [DefaultValue(0), DataMember(Name = "AutoReapply", Order = 177, EmitDefaultValue = false)]
+        public System.UInt32 AutoReapply;
+
+        [DefaultValue(0), DataMember(Name = "DeactivationLeavesMods", Order = 178, EmitDefaultValue = false)]
+        public System.UInt32 DeactivationLeavesMods;
+
+        [DefaultValue(0), DataMember(Name = "DeactivationDisablesMods", Order = 179, EmitDefaultValue = false)]
+        public System.UInt32 DeactivationDisablesMods;
+
+        [DefaultValue(0), DataMember(Name = "ModsExpireWithoutPower", Order = 180, EmitDefaultValue = false)]
+        public System.UInt32 ModsExpireWithoutPower;
+
+        [DefaultValue(0), DataMember(Name = "AlwaysQueue", Order = 181, EmitDefaultValue = false)]
+        public System.UInt32 AlwaysQueue;
+
+        [DefaultValue(0), DataMember(Name = "DisableTargetEnterCombat", Order = 182, EmitDefaultValue = false)]
+        public System.UInt32 DisableTargetEnterCombat;
+
+        [DefaultValue(0), DataMember(Name = "HitChanceIgnore", Order = 183, EmitDefaultValue = false)]
+        public System.UInt32 HitChanceIgnore;
+
+        [DefaultValue(0), DataMember(Name = "HitChanceOneTime", Order = 185, EmitDefaultValue = false)]
+        public System.UInt32 HitChanceOneTime;
+
+        [DefaultValue(0), DataMember(Name = "DoNotAutoSlot", Order = 186, EmitDefaultValue = false)]
+        public System.UInt32 DoNotAutoSlot;
+
+        [DefaultValue(0), DataMember(Name = "PassiveCanCrit", Order = 187, EmitDefaultValue = false)]
+        public System.UInt32 PassiveCanCrit;
+
+        [DefaultValue(0), DataMember(Name = "HideInUI", Order = 188, EmitDefaultValue = false)]
+        public System.UInt32 HideInUI;
+
+        [DefaultValue(0), DataMember(Name = "JailActivator", Order = 189, EmitDefaultValue = false)]
+        public System.UInt32 JailActivator;
+
+        [DefaultValue(0), DataMember(Name = "HidePowerNameAndDescription", Order = 190, EmitDefaultValue = false)]
+        public System.UInt32 HidePowerNameAndDescription;
+
+        [DefaultValue(0), DataMember(Name = "HidePowerRange", Order = 191, EmitDefaultValue = false)]
+        public System.UInt32 HidePowerRange;
+
+        [DefaultValue(0), DataMember(Name = "HidePowerType", Order = 192, EmitDefaultValue = false)]
+        public System.UInt32 HidePowerType;
+
+        [DefaultValue(0), DataMember(Name = "SimpleProjectileMotion", Order = 193, EmitDefaultValue = false)]
+        public System.UInt32 SimpleProjectileMotion;
+
+        [DefaultValue(0), DataMember(Name = "EnhanceCopyLevel", Order = 195, EmitDefaultValue = false)]
+        public System.UInt32 EnhanceCopyLevel;
+
+        [DefaultValue(0), DataMember(Name = "EnhancePowerFields", Order = 196, EmitDefaultValue = false)]
+        public System.UInt32 EnhancePowerFields;
+
+        [DefaultValue(0), DataMember(Name = "AreaEffectOffsetsRootRelative", Order = 197, EmitDefaultValue = false)]
+        public System.UInt32 AreaEffectOffsetsRootRelative;
+
+        [DefaultValue(0), DataMember(Name = "SlottingRequired", Order = 198, EmitDefaultValue = false)]
+        public System.UInt32 SlottingRequired;
+
+        [DefaultValue(0), DataMember(Name = "ToggleExclusive", Order = 199, EmitDefaultValue = false)]
+        public System.UInt32 ToggleExclusive;
+
+        [DefaultValue(0), DataMember(Name = "AutoAttackServer", Order = 200, EmitDefaultValue = false)]
+        public System.UInt32 AutoAttackServer;
+
+        [DefaultValue(0), DataMember(Name = "AutoAttackEnabler", Order = 201, EmitDefaultValue = false)]
+        public System.UInt32 AutoAttackEnabler;
+
+        [DefaultValue(0), DataMember(Name = "AutoAttackDisabler", Order = 202, EmitDefaultValue = false)]
+        public System.UInt32 AutoAttackDisabler;
+
+        [DefaultValue(0), DataMember(Name = "WeaponBased", Order = 203, EmitDefaultValue = false)]
+        public System.UInt32 WeaponBased;
+
+        [DefaultValue(0), DataMember(Name = "SelfOnce", Order = 204, EmitDefaultValue = false)]
+        public System.UInt32 SelfOnce;
+
+        [DefaultValue(0), DataMember(Name = "MissMods", Order = 205, EmitDefaultValue = false)]
+        public System.UInt32 MissMods;
+
+        [DefaultValue(0), DataMember(Name = "ComboToggle", Order = 206, EmitDefaultValue = false)]
+        public System.UInt32 ComboToggle;
+
+        [DefaultValue(0), DataMember(Name = "ComboTargetRules", Order = 207, EmitDefaultValue = false)]
+        public System.UInt32 ComboTargetRules;
+
+        [DefaultValue(0), DataMember(Name = "ApplyObjectDeath", Order = 208, EmitDefaultValue = false)]
+        public System.UInt32 ApplyObjectDeath;
+
+        [DefaultValue(0), DataMember(Name = "LimitedUse", Order = 209, EmitDefaultValue = false)]
+        public System.UInt32 LimitedUse;
+
+        [DefaultValue(0), DataMember(Name = "EnhancementExtension", Order = 210, EmitDefaultValue = false)]
+        public System.UInt32 EnhancementExtension;
+
+        [DefaultValue(0), DataMember(Name = "PerModDamageExtension", Order = 212, EmitDefaultValue = false)]
+        public System.UInt32 PerModDamageExtension;
+
+        [DefaultValue(0), DataMember(Name = "RequiresCooldown", Order = 213, EmitDefaultValue = false)]
+        public System.UInt32 RequiresCooldown;
+
+        [DefaultValue(0), DataMember(Name = "SafeForSelfOnly", Order = 214, EmitDefaultValue = false)]
+        public System.UInt32 SafeForSelfOnly;
+
+        [DefaultValue(0), DataMember(Name = "MultiAttribPower", Order = 215, EmitDefaultValue = false)]
+        public System.UInt32 MultiAttribPower;
+
+        [DefaultValue(0), DataMember(Name = "ModsIgnoreStrength", Order = 216, EmitDefaultValue = false)]
+        public System.UInt32 ModsIgnoreStrength;
+
+        [DefaultValue(0), DataMember(Name = "HasEffectAreaOffsets", Order = 217, EmitDefaultValue = false)]
+        public System.UInt32 HasEffectAreaOffsets;
+
+        [DefaultValue(0), DataMember(Name = "HasEffectAreaPositionOffsets", Order = 218, EmitDefaultValue = false)]
+        public System.UInt32 HasEffectAreaPositionOffsets;
+
+        [DefaultValue(0), DataMember(Name = "HasProjectileCreateAttrib", Order = 219, EmitDefaultValue = false)]
+        public System.UInt32 HasProjectileCreateAttrib;
+
+        [DefaultValue(0), DataMember(Name = "HasTeleportAttrib", Order = 220, EmitDefaultValue = false)]
+        public System.UInt32 HasTeleportAttrib;
+
+        [DefaultValue(0), DataMember(Name = "HasWarpAttrib", Order = 221, EmitDefaultValue = false)]
+        public System.UInt32 HasWarpAttrib;
+
+        [DefaultValue(0), DataMember(Name = "HasPredictedMods", Order = 222, EmitDefaultValue = false)]
+        public System.UInt32 HasPredictedMods;
+
+        [DefaultValue(0), DataMember(Name = "HasAttribApplyUnownedPowers", Order = 223, EmitDefaultValue = false)]
+        public System.UInt32 HasAttribApplyUnownedPowers;
+
+        [DefaultValue(0), DataMember(Name = "DelayTargetingOnQueuedActivation", Order = 224, EmitDefaultValue = false)]
+        public System.UInt32 DelayTargetingOnQueuedActivation;
+
+        [DefaultValue(0), DataMember(Name = "UseCameraTargetingVecTargetAssist", Order = 225, EmitDefaultValue = false)]
+        public System.UInt32 UseCameraTargetingVecTargetAssist;
+
+        [DefaultValue(0), DataMember(Name = "DoNotAllowCancelBeforeHitFrame", Order = 226, EmitDefaultValue = false)]
+        public System.UInt32 DoNotAllowCancelBeforeHitFrame;
+
+        [DefaultValue(0), DataMember(Name = "UpdateChargeTargetOnDeactivate", Order = 227, EmitDefaultValue = false)]
+        public System.UInt32 UpdateChargeTargetOnDeactivate;
+
+        [DefaultValue(0), DataMember(Name = "ChargeAllowIndefiniteCharging", Order = 228, EmitDefaultValue = false)]
+        public System.UInt32 ChargeAllowIndefiniteCharging;
+
+        [DefaultValue(0), DataMember(Name = "DisableConfuseTargeting", Order = 229, EmitDefaultValue = false)]
+        public System.UInt32 DisableConfuseTargeting;
+
+        [DefaultValue(0), DataMember(Name = "ActivationImmunity", Order = 230, EmitDefaultValue = false)]
+        public System.UInt32 ActivationImmunity;
+
+        [DefaultValue(0), DataMember(Name = "ForceHideDamageFloats", Order = 231, EmitDefaultValue = false)]
+        public System.UInt32 ForceHideDamageFloats;
+
+        [DefaultValue(0), DataMember(Name = "IgnoreShieldCheck", Order = 232, EmitDefaultValue = false)]
+        public System.UInt32 IgnoreShieldCheck;
+
+        [DefaultValue(0), DataMember(Name = "RechargeWhileOffline", Order = 233, EmitDefaultValue = false)]
+        public System.UInt32 RechargeWhileOffline;
+
+        [DefaultValue(0), DataMember(Name = "CancelPreActivatePower", Order = 234, EmitDefaultValue = false)]
+        public System.UInt32 CancelPreActivatePower;
+
+        [DefaultValue(0), DataMember(Name = "EffectAreaCentered", Order = 235, EmitDefaultValue = false)]
+        public System.UInt32 EffectAreaCentered;
+
+        [DefaultValue(0), DataMember(Name = "EffectAreaIgnoreSourceCapsule", Order = 236, EmitDefaultValue = false)]
+        public System.UInt32 EffectAreaIgnoreSourceCapsule;
+
+        [DefaultValue(0), DataMember(Name = "DisallowWhileRooted", Order = 237, EmitDefaultValue = false)]
+        public System.UInt32 DisallowWhileRooted;
+
+        [DefaultValue(0), DataMember(Name = "AllowWhileSprinting", Order = 238, EmitDefaultValue = false)]
+        public System.UInt32 AllowWhileSprinting;
+
+        [DefaultValue(0), DataMember(Name = "CheckComboBeforeToggle", Order = 239, EmitDefaultValue = false)]
+        public System.UInt32 CheckComboBeforeToggle;
+
+        [DefaultValue(0), DataMember(Name = "NoDeactivateOnDeath", Order = 240, EmitDefaultValue = false)]
+        public System.UInt32 NoDeactivateOnDeath;
+
+        [DefaultValue(0), DataMember(Name = "GenerateUniqueApplyID", Order = 241, EmitDefaultValue = false)]
+        public System.UInt32 GenerateUniqueApplyID;
+
+        [DefaultValue(0), DataMember(Name = "NeverAttachEnhancements", Order = 242, EmitDefaultValue = false)]
+        public System.UInt32 NeverAttachEnhancements;
+
+        [DefaultValue(0), DataMember(Name = "DeactivatesPowerOnDisable", Order = 243, EmitDefaultValue = false)]
+        public System.UInt32 DeactivatesPowerOnDisable;
+
+        [DefaultValue(0), DataMember(Name = "DoNotSaveActivationState", Order = 244, EmitDefaultValue = false)]
+        public System.UInt32 DoNotSaveActivationState;
+
+        [DefaultValue(0), DataMember(Name = "AutoDescAlwaysShowEnhancement", Order = 245, EmitDefaultValue = false)]
+        public System.UInt32 AutoDescAlwaysShowEnhancement;
+
+        [DefaultValue(0), DataMember(Name = "RecordActivationResults", Order = 246, EmitDefaultValue = false)]
+        public System.UInt32 RecordActivationResults;
+
+        [DefaultValue(0), DataMember(Name = "UseAllChargesOnActivate", Order = 247, EmitDefaultValue = false)]
+        public System.UInt32 UseAllChargesOnActivate;
+
+        [DefaultValue(0), DataMember(Name = "MaintainShouldUpdateTargets", Order = 248, EmitDefaultValue = false)]
+        public System.UInt32 MaintainShouldUpdateTargets;
+
+        [DefaultValue(0), DataMember(Name = "AnimFXFromSourceItem", Order = 249, EmitDefaultValue = false)]
+        public System.UInt32 AnimFXFromSourceItem;
+
+        [DefaultValue(0), DataMember(Name = "ChargesRefillOnItemMove", Order = 250, EmitDefaultValue = false)]
+        public System.UInt32 ChargesRefillOnItemMove;
+
+        [DefaultValue(0), DataMember(Name = "RespectChildRechargeTimes", Order = 251, EmitDefaultValue = false)]
+        public System.UInt32 RespectChildRechargeTimes;
+
+        [DefaultValue(0), DataMember(Name = "DoNotItemLevelScale", Order = 252, EmitDefaultValue = false)]
+        public System.UInt32 DoNotItemLevelScale;
+
+        [DefaultValue(0), DataMember(Name = "AllowAutoAttack", Order = 253, EmitDefaultValue = false)]
+        public System.UInt32 AllowAutoAttack;
+
+        [DefaultValue(0), DataMember(Name = "CanBeProccedFromAttrib", Order = 254, EmitDefaultValue = false)]
+        public System.UInt32 CanBeProccedFromAttrib;
+
+        [DataMember(Name = "SimpleProjectileSpawn", Order = 255, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SimpleProjectileCreationInfo> SimpleProjectileSpawn;
+
+        [DataMember(Name = "AutoQueueCondition", Order = 256, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<PowersAutoQueueCondition> AutoQueueCondition;
+
+        public StaticDefineList.PowerActivationUpdateLocationTime UpdateLocationTime;
+
+        [DataMember(Name = "GameSpecificPowerDefData", Order = 258, EmitDefaultValue = false)]
+        public GameSpecificPowerDefData GameSpecificPowerDefData;
+
         /// <summary>
         /// Replaces each empty list with null so the data-contract writer, whose list members all
         /// use EmitDefaultValue = false, leaves them out of the saved output. Lists that hold items

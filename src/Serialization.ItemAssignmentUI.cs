@@ -11,6 +11,283 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class ItemAssignmentUI : IStructure
     {
+        [DataMember(Name = "hDef", Order = 2, EmitDefaultValue = false)]
+        public System.String hDef;
+
+        [DataMember(Name = "hHazard", Order = 3, EmitDefaultValue = false)]
+        public System.String hHazard;
+
+        [DefaultValue(0), DataMember(Name = "ChainDepth", Order = 8, EmitDefaultValue = false)]
+        public System.Int32 ChainDepth;
+
+        [DefaultValue(0), DataMember(Name = "ChainLength", Order = 9, EmitDefaultValue = false)]
+        public System.Int32 ChainLength;
+
+        [DefaultValue(0), DataMember(Name = "ChainLengthNoRepeats", Order = 10, EmitDefaultValue = false)]
+        public System.Int32 ChainLengthNoRepeats;
+
+        [DefaultValue(0), DataMember(Name = "ChainLengthCompleted", Order = 11, EmitDefaultValue = false)]
+        public System.Int32 ChainLengthCompleted;
+
+        [DataMember(Name = "OutcomeName", Order = 14, EmitDefaultValue = false)]
+        public System.String OutcomeName;
+
+        [DefaultValue(0), DataMember(Name = "uOutcomeDestroyed", Order = 17, EmitDefaultValue = false)]
+        public System.Int32 uOutcomeDestroyed;
+
+        [DefaultValue(0), DataMember(Name = "uOutcomeNewAssignment", Order = 19, EmitDefaultValue = false)]
+        public System.Int32 uOutcomeNewAssignment;
+
+        [DataMember(Name = "OutcomeNewAssignmentDef", Order = 21, EmitDefaultValue = false)]
+        public System.String OutcomeNewAssignmentDef;
+
+        [DataMember(Name = "Icon", Order = 22, EmitDefaultValue = false)]
+        public System.String Icon;
+
+        [DataMember(Name = "Image", Order = 23, EmitDefaultValue = false)]
+        public System.String Image;
+
+        [DataMember(Name = "Weight", Order = 24, EmitDefaultValue = false)]
+        public System.String Weight;
+
+        [DefaultValue(0), DataMember(Name = "WeightValue", Order = 25, EmitDefaultValue = false)]
+        public System.Single WeightValue;
+
+        [DataMember(Name = "FeaturedActivity", Order = 26, EmitDefaultValue = false)]
+        public System.String FeaturedActivity;
+
+        [DataMember(Name = "RequiredActivity", Order = 27, EmitDefaultValue = false)]
+        public System.String RequiredActivity;
+
+        [DataMember(Name = "FailsRequirementsReason", Order = 28, EmitDefaultValue = false)]
+        public System.String FailsRequirementsReason;
+
+        [DataMember(Name = "FailsRequirementsReasonForCraftNow", Order = 29, EmitDefaultValue = false)]
+        public System.String FailsRequirementsReasonForCraftNow;
+
+        [DataMember(Name = "FailsRequirementsReasonIgnoringSlottedItems", Order = 30, EmitDefaultValue = false)]
+        public System.String FailsRequirementsReasonIgnoringSlottedItems;
+
+        public StaticDefineList.ItemAssignmentCategory Category;
+
+        [DataMember(Name = "CategoryNumericXP1", Order = 32, EmitDefaultValue = false)]
+        public System.String CategoryNumericXP1;
+
+        [DataMember(Name = "CategoryNumericXP2", Order = 33, EmitDefaultValue = false)]
+        public System.String CategoryNumericXP2;
+
+        [DataMember(Name = "CategoryNumericRank1", Order = 34, EmitDefaultValue = false)]
+        public System.String CategoryNumericRank1;
+
+        [DataMember(Name = "CategoryNumericRank2", Order = 35, EmitDefaultValue = false)]
+        public System.String CategoryNumericRank2;
+
+        [DataMember(Name = "CategoryIcon", Order = 36, EmitDefaultValue = false)]
+        public System.String CategoryIcon;
+
+        [DataMember(Name = "CategoryNumeric", Order = 37, EmitDefaultValue = false)]
+        public System.String CategoryNumeric;
+
+        [DataMember(Name = "CategoryNumericReward", Order = 38, EmitDefaultValue = false)]
+        public System.String CategoryNumericReward;
+
+        [DefaultValue(0), DataMember(Name = "uAssignmentID", Order = 39, EmitDefaultValue = false)]
+        public System.Int32 uAssignmentID;
+
+        [DefaultValue(0), DataMember(Name = "uTimeStarted", Order = 40, EmitDefaultValue = false)]
+        public System.Int32 uTimeStarted;
+
+        [DefaultValue(0), DataMember(Name = "uDuration", Order = 41, EmitDefaultValue = false)]
+        public System.Int32 uDuration;
+
+        [DefaultValue(0), DataMember(Name = "uTimeRemaining", Order = 42, EmitDefaultValue = false)]
+        public System.Int32 uTimeRemaining;
+
+        [DefaultValue(0), DataMember(Name = "PercentComplete", Order = 43, EmitDefaultValue = false)]
+        public System.Single PercentComplete;
+
+        [DefaultValue(0), DataMember(Name = "uNextRequirementsUpdateTime", Order = 44, EmitDefaultValue = false)]
+        public System.Int32 uNextRequirementsUpdateTime;
+
+        [DefaultValue(0), DataMember(Name = "uCompletedTime", Order = 45, EmitDefaultValue = false)]
+        public System.Int32 uCompletedTime;
+
+        [DefaultValue(0), DataMember(Name = "RepeatsRemaining", Order = 46, EmitDefaultValue = false)]
+        public System.Int32 RepeatsRemaining;
+
+        [DefaultValue(0), DataMember(Name = "RepeatTotal", Order = 47, EmitDefaultValue = false)]
+        public System.Int32 RepeatTotal;
+
+        [DefaultValue(0), DataMember(Name = "RequiredMinimumLevel", Order = 48, EmitDefaultValue = false)]
+        public System.Int32 RequiredMinimumLevel;
+
+        [DefaultValue(0), DataMember(Name = "RequiredNumericValue", Order = 49, EmitDefaultValue = false)]
+        public System.Int32 RequiredNumericValue;
+
+        [DataMember(Name = "RequiredMission", Order = 50, EmitDefaultValue = false)]
+        public System.String RequiredMission;
+
+        [DataMember(Name = "RequiredItemAssignment", Order = 51, EmitDefaultValue = false)]
+        public System.String RequiredItemAssignment;
+
+        [DataMember(Name = "SlotRequirement", Order = 52, EmitDefaultValue = false)]
+        public System.Int32[] SlotRequirement;
+
+        public StaticDefineList.ItemAssignmentFailsRequiresReason FailsRequiresReasons;
+
+        public StaticDefineList.ItemAssignmentFailsRequiresReason FailsRequiresReasonsForCraftNow;
+
+        public StaticDefineList.ItemAssignmentFailsRequiresReason FailsRequiresReasonsIgnoringSlottedItems;
+
+        [DataMember(Name = "RequiredGroupProjectUnlockName", Order = 56, EmitDefaultValue = false)]
+        public System.String RequiredGroupProjectUnlockName;
+
+        [DataMember(Name = "RequiredGroupProjectUnlock", Order = 57, EmitDefaultValue = false)]
+        public System.String RequiredGroupProjectUnlock;
+
+        [DefaultValue(0), DataMember(Name = "CompletedAssignmentIndex", Order = 58, EmitDefaultValue = false)]
+        public System.Int32 CompletedAssignmentIndex;
+
+        [DefaultValue(0), DataMember(Name = "uSortCategory", Order = 59, EmitDefaultValue = false)]
+        public System.Byte uSortCategory;
+
+        [DefaultValue(0), DataMember(Name = "SortOrder", Order = 60, EmitDefaultValue = false)]
+        public System.Int32 SortOrder;
+
+        [DefaultValue(0), DataMember(Name = "CompletionExperience", Order = 61, EmitDefaultValue = false)]
+        public System.Int32 CompletionExperience;
+
+        [DefaultValue(0), DataMember(Name = "QualityRewardBonus", Order = 62, EmitDefaultValue = false)]
+        public System.Single QualityRewardBonus;
+
+        [DefaultValue(0), DataMember(Name = "LevelUnlocked", Order = 63, EmitDefaultValue = false)]
+        public System.Int32 LevelUnlocked;
+
+        [DefaultValue(0), DataMember(Name = "SlotIndex", Order = 64, EmitDefaultValue = false)]
+        public System.Int32 SlotIndex;
+
+        [DefaultValue(0), DataMember(Name = "EngRequirement", Order = 65, EmitDefaultValue = false)]
+        public System.Int32 EngRequirement;
+
+        [DefaultValue(0), DataMember(Name = "TacRequirement", Order = 66, EmitDefaultValue = false)]
+        public System.Int32 TacRequirement;
+
+        [DefaultValue(0), DataMember(Name = "SciRequirement", Order = 67, EmitDefaultValue = false)]
+        public System.Int32 SciRequirement;
+
+        public StaticDefineList.ItemCategory CostFromItemCategory;
+
+        [DefaultValue(0), DataMember(Name = "uCollapsedAssignmentCount", Order = 69, EmitDefaultValue = false)]
+        public System.Int32 uCollapsedAssignmentCount;
+
+        [DataMember(Name = "LQSingleItemResultName", Order = 70, EmitDefaultValue = false)]
+        public System.String LQSingleItemResultName;
+
+        [DataMember(Name = "HQSingleItemResultName", Order = 71, EmitDefaultValue = false)]
+        public System.String HQSingleItemResultName;
+
+        [DefaultValue(0), DataMember(Name = "SingleItemResultCount", Order = 72, EmitDefaultValue = false)]
+        public System.Int32 SingleItemResultCount;
+
+        [DataMember(Name = "FirstRewardItem", Order = 73, EmitDefaultValue = false)]
+        public Item FirstRewardItem;
+
+        [DefaultValue(0), DataMember(Name = "SuccessChance", Order = 74, EmitDefaultValue = false)]
+        public System.Single SuccessChance;
+
+        [DefaultValue(0), DataMember(Name = "HighQualityChance", Order = 75, EmitDefaultValue = false)]
+        public System.Single HighQualityChance;
+
+        [DefaultValue(0), DataMember(Name = "MaxQuantityOverride", Order = 76, EmitDefaultValue = false)]
+        public System.Int32 MaxQuantityOverride;
+
+        [DefaultValue(0), DataMember(Name = "IsHeader", Order = 77, EmitDefaultValue = false)]
+        public System.UInt32 IsHeader;
+
+        [DefaultValue(0), DataMember(Name = "IsPersonalAssignment", Order = 78, EmitDefaultValue = false)]
+        public System.UInt32 IsPersonalAssignment;
+
+        [DefaultValue(0), DataMember(Name = "IsAbortable", Order = 79, EmitDefaultValue = false)]
+        public System.UInt32 IsAbortable;
+
+        [DefaultValue(0), DataMember(Name = "HasRewards", Order = 80, EmitDefaultValue = false)]
+        public System.UInt32 HasRewards;
+
+        [DefaultValue(0), DataMember(Name = "OutcomeFailed", Order = 81, EmitDefaultValue = false)]
+        public System.UInt32 OutcomeFailed;
+
+        [DefaultValue(0), DataMember(Name = "FailsRequirements", Order = 82, EmitDefaultValue = false)]
+        public System.UInt32 FailsRequirements;
+
+        [DefaultValue(0), DataMember(Name = "FailsRequirementsForCraftNow", Order = 83, EmitDefaultValue = false)]
+        public System.UInt32 FailsRequirementsForCraftNow;
+
+        [DefaultValue(0), DataMember(Name = "FailsRequirementsIgnoringSlottedItems", Order = 84, EmitDefaultValue = false)]
+        public System.UInt32 FailsRequirementsIgnoringSlottedItems;
+
+        [DefaultValue(0), DataMember(Name = "HasCompleteDetails", Order = 85, EmitDefaultValue = false)]
+        public System.UInt32 HasCompleteDetails;
+
+        [DefaultValue(0), DataMember(Name = "NegateSpecialNumericCostTriggered", Order = 86, EmitDefaultValue = false)]
+        public System.UInt32 NegateSpecialNumericCostTriggered;
+
+        [DefaultValue(0), DataMember(Name = "SuccessTriggered", Order = 87, EmitDefaultValue = false)]
+        public System.UInt32 SuccessTriggered;
+
+        [DefaultValue(0), DataMember(Name = "RecycleTriggered", Order = 88, EmitDefaultValue = false)]
+        public System.UInt32 RecycleTriggered;
+
+        [DefaultValue(0), DataMember(Name = "InstantCompleteTriggered", Order = 89, EmitDefaultValue = false)]
+        public System.UInt32 InstantCompleteTriggered;
+
+        [DefaultValue(0), DataMember(Name = "DoubleOutcomeTriggered", Order = 90, EmitDefaultValue = false)]
+        public System.UInt32 DoubleOutcomeTriggered;
+
+        [DefaultValue(0), DataMember(Name = "WaiveItemSlotConsumptionTriggered", Order = 91, EmitDefaultValue = false)]
+        public System.UInt32 WaiveItemSlotConsumptionTriggered;
+
+        [DefaultValue(0), DataMember(Name = "HasAssignment", Order = 92, EmitDefaultValue = false)]
+        public System.UInt32 HasAssignment;
+
+        [DefaultValue(0), DataMember(Name = "New", Order = 93, EmitDefaultValue = false)]
+        public System.UInt32 New;
+
+        [DefaultValue(0), DataMember(Name = "Repeatable", Order = 94, EmitDefaultValue = false)]
+        public System.UInt32 Repeatable;
+
+        [DefaultValue(0), DataMember(Name = "IsFeatured", Order = 95, EmitDefaultValue = false)]
+        public System.UInt32 IsFeatured;
+
+        [DefaultValue(0), DataMember(Name = "IsLockedSlot", Order = 96, EmitDefaultValue = false)]
+        public System.UInt32 IsLockedSlot;
+
+        [DefaultValue(0), DataMember(Name = "HasRequiredSlots", Order = 97, EmitDefaultValue = false)]
+        public System.UInt32 HasRequiredSlots;
+
+        [DefaultValue(0), DataMember(Name = "HasOptionalSlots", Order = 98, EmitDefaultValue = false)]
+        public System.UInt32 HasOptionalSlots;
+
+        [DefaultValue(0), DataMember(Name = "HasItemCosts", Order = 99, EmitDefaultValue = false)]
+        public System.UInt32 HasItemCosts;
+
+        [DefaultValue(0), DataMember(Name = "HasSpecialNumericCost", Order = 100, EmitDefaultValue = false)]
+        public System.UInt32 HasSpecialNumericCost;
+
+        [DefaultValue(0), DataMember(Name = "IsCostFromItemCategory", Order = 101, EmitDefaultValue = false)]
+        public System.UInt32 IsCostFromItemCategory;
+
+        [DefaultValue(0), DataMember(Name = "CanStart", Order = 102, EmitDefaultValue = false)]
+        public System.UInt32 CanStart;
+
+        [DefaultValue(0), DataMember(Name = "IsDynamic", Order = 103, EmitDefaultValue = false)]
+        public System.UInt32 IsDynamic;
+
+        [DefaultValue(0), DataMember(Name = "Dirty", Order = 104, EmitDefaultValue = false)]
+        public System.UInt32 Dirty;
+
+        [DefaultValue(0), DataMember(Name = "Ready", Order = 105, EmitDefaultValue = false)]
+        public System.UInt32 Ready;
+
         /// <summary>
         /// This string mirrors Category for XML data contracts, converting through EnumParser in
         /// both directions. Its Order of 31 equals Category's field index in the packet reader, and

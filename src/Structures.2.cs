@@ -11,6 +11,14 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPackDisplayData : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "SpecialRewardStatus", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 SpecialRewardStatus;
+
+        public StaticDefineList.RewardGroup RewardGroup;
+
+        [DefaultValue(0), DataMember(Name = "TotalCount", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 TotalCount;
+
         #region Properties
         /// <summary>
         /// The enum is exposed to the data contract as its string name; an empty or unset value
@@ -89,6 +97,39 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPackInfo : IStructure
     {
+        [DataMember(Name = "hRewardTable", Order = 2, EmitDefaultValue = false)]
+        public System.String hRewardTable;
+
+        [DataMember(Name = "UnpackMessage", Order = 3, EmitDefaultValue = false)]
+        public DisplayMessage UnpackMessage;
+
+        [DataMember(Name = "UnpackFailedMessage", Order = 4, EmitDefaultValue = false)]
+        public DisplayMessage UnpackFailedMessage;
+
+        [DataMember(Name = "RequiredItem", Order = 5, EmitDefaultValue = false)]
+        public System.String RequiredItem;
+
+        [DefaultValue(0), DataMember(Name = "RequiredItemCount", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 RequiredItemCount;
+
+        [DataMember(Name = "RequiredItemProduct", Order = 7, EmitDefaultValue = false)]
+        public System.String RequiredItemProduct;
+
+        [DefaultValue(0), DataMember(Name = "ConsumeRequiredItems", Order = 8, EmitDefaultValue = false)]
+        public System.UInt32 ConsumeRequiredItems;
+
+        [DefaultValue(0), DataMember(Name = "PromptRewardChoices", Order = 9, EmitDefaultValue = false)]
+        public System.UInt32 PromptRewardChoices;
+
+        [DefaultValue(0), DataMember(Name = "HideEmptyEntriesForChoice", Order = 10, EmitDefaultValue = false)]
+        public System.UInt32 HideEmptyEntriesForChoice;
+
+        [DefaultValue(0), DataMember(Name = "CanScaleRewards", Order = 11, EmitDefaultValue = false)]
+        public System.UInt32 CanScaleRewards;
+
+        [DefaultValue(0), DataMember(Name = "RewardPackAutoBuyPowers", Order = 12, EmitDefaultValue = false)]
+        public System.UInt32 RewardPackAutoBuyPowers;
+
         public RewardPackInfo()
         {
         }
@@ -177,6 +218,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPackItem : IStructure
     {
+        [DataMember(Name = "ItemName", Order = 2, EmitDefaultValue = false)]
+        public System.String ItemName;
+
+        [DefaultValue(0), DataMember(Name = "Count", Order = 3, EmitDefaultValue = false)]
+        public System.Int32 Count;
+
         public RewardPackItem()
         {
         }
@@ -227,6 +274,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPackLog : IStructure
     {
+        [DataMember(Name = "EntityName", Order = 2, EmitDefaultValue = false)]
+        public System.String EntityName;
+
+        [DataMember(Name = "RewardPackName", Order = 3, EmitDefaultValue = false)]
+        public System.String RewardPackName;
+
+        [DataMember(Name = "RewardPackItems", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<RewardPackItem> RewardPackItems;
+
         public RewardPackLog()
         {
         }
@@ -332,6 +388,15 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPartitionEntityInfo : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "ContainerID", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 ContainerID;
+
+        [DataMember(Name = "RewardEntries", Order = 3, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<RewardPartitionEntry> RewardEntries;
+
+        [DataMember(Name = "LockedRewardEntries", Order = 4, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<RewardPartitionEntry> LockedRewardEntries;
+
         public RewardPartitionEntityInfo()
         {
         }
@@ -423,6 +488,16 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardPartitionEntry : IStructure
     {
+        [DataMember(Name = "hRewardTable", Order = 2, EmitDefaultValue = false)]
+        public System.String hRewardTable;
+
+        public StaticDefineList.ItemQuality RewardTableQuality;
+
+        [DefaultValue(0), DataMember(Name = "Count", Order = 4, EmitDefaultValue = false)]
+        public System.Int32 Count;
+
+        public StaticDefineList.RewardGroup RewardGroup;
+
         #region Properties
         /// <summary>
         /// A null default means an unset quality is left out of the data-contract output;
@@ -492,6 +567,12 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.modtools.example/startrekonline")]
     public partial class RewardStartDates : IStructure
     {
+        [DataMember(Name = "shardName", Order = 2, EmitDefaultValue = false)]
+        public System.String shardName;
+
+        [DataMember(Name = "StartDate", Order = 3, EmitDefaultValue = false)]
+        public System.String StartDate;
+
         public RewardStartDates()
         {
         }

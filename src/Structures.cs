@@ -9,6 +9,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serializer.example/startrekonline")]
     public partial class MRTestToFG : IStructure
     {
+        [DefaultValue(0), DataMember(Name = "stuff", Order = 2, EmitDefaultValue = false)]
+        public System.Int32 stuff;
+
         
         public MRTestToFG()
         {
@@ -108,6 +111,11 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serializer.example/startrekonline")]
     public partial class MTCostumeListReferenceLoad : IStructure
     {
+        public StaticDefineList.MTCostumeListReferenceType uType;
+
+        [DataMember(Name = "hMTDef", Order = 4, EmitDefaultValue = false)]
+        public System.String hMTDef;
+
         /// <summary>
         /// Exposes uType to the data contract as text so the export carries enum names rather than
         /// raw integers; when uType converts to "NONE", EmitDefaultValue = false together with
@@ -247,6 +255,9 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serializer.example/startrekonline")]
     public partial class MTDonationTaskDefRef : IStructure
     {
+        [DataMember(Name = "taskDef", Order = 1, EmitDefaultValue = false)]
+        public System.String taskDef;
+
         public MTDonationTaskDefRef()
         {
         }
@@ -328,6 +339,69 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serializer.example/startrekonline")]
     public partial class MTGPlayerMovementBG : IStructure
     {
+        [DataMember(Name = "vel", Order = 2, EmitDefaultValue = false)]
+        public System.Single[] vel;
+
+        [DataMember(Name = "Pos", Order = 3, EmitDefaultValue = false)]
+        public System.Single[] Pos;
+
+        [DataMember(Name = "LastPos", Order = 4, EmitDefaultValue = false)]
+        public System.Single[] LastPos;
+
+        [DataMember(Name = "Input", Order = 5, EmitDefaultValue = false)]
+        public System.Single[] Input;
+
+        [DefaultValue(0), DataMember(Name = "speedTarget", Order = 6, EmitDefaultValue = false)]
+        public System.Single speedTarget;
+
+        [DefaultValue(0), DataMember(Name = "Speed", Order = 7, EmitDefaultValue = false)]
+        public System.Single Speed;
+
+        [DefaultValue(0), DataMember(Name = "speedVertical", Order = 8, EmitDefaultValue = false)]
+        public System.Single speedVertical;
+
+        [DataMember(Name = "speedAdjust", Order = 9, EmitDefaultValue = false)]
+        public RequesterSpeedAdjustBG speedAdjust;
+
+        [DefaultValue(0), DataMember(Name = "InputMoveYaw", Order = 10, EmitDefaultValue = false)]
+        public System.Single InputMoveYaw;
+
+        [DefaultValue(0), DataMember(Name = "InputFaceYaw", Order = 11, EmitDefaultValue = false)]
+        public System.Single InputFaceYaw;
+
+        [DefaultValue(0), DataMember(Name = "inputPitch", Order = 12, EmitDefaultValue = false)]
+        public System.Single inputPitch;
+
+        [DataMember(Name = "Rot", Order = 13, EmitDefaultValue = false)]
+        public System.Single[] Rot;
+
+        [DataMember(Name = "knockTarget", Order = 14, EmitDefaultValue = false)]
+        public System.Single[] knockTarget;
+
+        [DefaultValue(0), DataMember(Name = "StartTime", Order = 15, EmitDefaultValue = false)]
+        public System.Int32 StartTime;
+
+        [DefaultValue(0), DataMember(Name = "InstantFacePlant", Order = 16, EmitDefaultValue = false)]
+        public System.Byte InstantFacePlant;
+
+        [DefaultValue(0), DataMember(Name = "proneAtEnd", Order = 17, EmitDefaultValue = false)]
+        public System.Byte proneAtEnd;
+
+        [DefaultValue(0), DataMember(Name = "proneTimer", Order = 18, EmitDefaultValue = false)]
+        public System.Single proneTimer;
+
+        [DefaultValue(0), DataMember(Name = "impactPC", Order = 19, EmitDefaultValue = false)]
+        public System.Int32 impactPC;
+
+        [DefaultValue(0), DataMember(Name = "pronePC", Order = 20, EmitDefaultValue = false)]
+        public System.Int32 pronePC;
+
+        [DataMember(Name = "Updated", Order = 21, EmitDefaultValue = false)]
+        public MTGPlayerMovementUpdate Updated;
+
+        [DataMember(Name = "flagsMutable", Order = 22, EmitDefaultValue = false)]
+        public MTGPlayerMovementFlags flagsMutable;
+
         public MTGPlayerMovementBG()
         {
         }
@@ -584,6 +658,33 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.serializer.example/startrekonline")]
     public partial class MTGPlayerMovementFG : IStructure
     {
+        [DataMember(Name = "toBG", Order = 2, EmitDefaultValue = false)]
+        public MTGPlayerMovementToBG toBG;
+
+        [DataMember(Name = "toFG", Order = 3, EmitDefaultValue = false)]
+        public MTGPlayerMovementToFG toFG;
+
+        [DataMember(Name = "knockTarget", Order = 4, EmitDefaultValue = false)]
+        public System.Single[] knockTarget;
+
+        [DefaultValue(0), DataMember(Name = "StartTime", Order = 5, EmitDefaultValue = false)]
+        public System.Int32 StartTime;
+
+        [DefaultValue(0), DataMember(Name = "InstantFacePlant", Order = 6, EmitDefaultValue = false)]
+        public System.Byte InstantFacePlant;
+
+        [DefaultValue(0), DataMember(Name = "proneAtEnd", Order = 7, EmitDefaultValue = false)]
+        public System.Byte proneAtEnd;
+
+        [DefaultValue(0), DataMember(Name = "proneTimer", Order = 8, EmitDefaultValue = false)]
+        public System.Single proneTimer;
+
+        [DataMember(Name = "Updated", Order = 9, EmitDefaultValue = false)]
+        public MTGPlayerMovementUpdate Updated;
+
+        [DataMember(Name = "flagsMutable", Order = 10, EmitDefaultValue = false)]
+        public MTGPlayerMovementFlags flagsMutable;
+
         public MTGPlayerMovementFG()
         {
         }

@@ -12,6 +12,88 @@ namespace Gibbed.StarTrekOnline.Serialization
     [DataContract(Namespace = "http://datacontract.example/startrekonline")]
     public partial class SuperCritterPetConfig : IStructure
     {
+        [DataMember(Name = "TrainingDuration", Order = 2, EmitDefaultValue = false)]
+        public Expression TrainingDuration;
+
+        [DataMember(Name = "RequiredXPTable", Order = 3, EmitDefaultValue = false)]
+        public System.String RequiredXPTable;
+
+        [DataMember(Name = "hRushTrainingCurrency", Order = 4, EmitDefaultValue = false)]
+        public System.String hRushTrainingCurrency;
+
+        [DefaultValue(0), DataMember(Name = "RushCostPerTrainingSecond", Order = 5, EmitDefaultValue = false)]
+        public System.Single RushCostPerTrainingSecond;
+
+        [DefaultValue(0), DataMember(Name = "MinRushTrainingCost", Order = 6, EmitDefaultValue = false)]
+        public System.Int32 MinRushTrainingCost;
+
+        [DefaultValue(0), DataMember(Name = "RenameCost", Order = 7, EmitDefaultValue = false)]
+        public System.Int32 RenameCost;
+
+        [DataMember(Name = "hRenamingCurrency", Order = 8, EmitDefaultValue = false)]
+        public System.String hRenamingCurrency;
+
+        [DataMember(Name = "MaxLevelsPerQuality", Order = 9, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> MaxLevelsPerQuality;
+
+        [DataMember(Name = "CostToUpgradeQuality", Order = 10, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Single> CostToUpgradeQuality;
+
+        [DataMember(Name = "hUpgradeToken", Order = 11, EmitDefaultValue = false)]
+        public System.String hUpgradeToken;
+
+        [DataMember(Name = "TokenCostToUpgradeQuality", Order = 12, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Single> TokenCostToUpgradeQuality;
+
+        [DataMember(Name = "QualityModifiers", Order = 13, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Single> QualityModifiers;
+
+        [DefaultValue(0), DataMember(Name = "MaxUpgradeQuality", Order = 14, EmitDefaultValue = false)]
+        public System.Int32 MaxUpgradeQuality;
+
+        [DefaultValue(0), DataMember(Name = "LevelScalingStartsAtPlayerLevel", Order = 15, EmitDefaultValue = false)]
+        public System.Single LevelScalingStartsAtPlayerLevel;
+
+        [DefaultValue(0), DataMember(Name = "LevelsPerPlayerLevel", Order = 16, EmitDefaultValue = false)]
+        public System.Single LevelsPerPlayerLevel;
+
+        [DefaultValue(0), DataMember(Name = "PetXPGainMultiplier", Order = 17, EmitDefaultValue = false)]
+        public System.Single PetXPGainMultiplier;
+
+        [DataMember(Name = "GemSlotUnlockLevels", Order = 18, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> GemSlotUnlockLevels;
+
+        [DataMember(Name = "EquipSlotUnlockLevels", Order = 19, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> EquipSlotUnlockLevels;
+
+        [DataMember(Name = "CostumeUnlockLevels", Order = 20, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Int32> CostumeUnlockLevels;
+
+        public System.Collections.Generic.List<StaticDefineList.ItemCategory> GlobalDisallowEquipCategories;
+
+        public StaticDefineList.InvBagIDs ActiveBonusPowerBag;
+
+        public StaticDefineList.InvBagIDs EquipBag;
+
+        public StaticDefineList.InvBagIDs GemBag;
+
+        [DefaultValue(0), DataMember(Name = "PetEnhancementSlotCount", Order = 25, EmitDefaultValue = false)]
+        public System.Int32 PetEnhancementSlotCount;
+
+        [DataMember(Name = "Categories", Order = 26, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.String> Categories;
+
+        [DataMember(Name = "BolsterBonusAtQuality", Order = 27, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<System.Single> BolsterBonusAtQuality;
+
+        [DefaultValue(0), DataMember(Name = "MaxBolsterCount", Order = 28, EmitDefaultValue = false)]
+        public System.Int32 MaxBolsterCount;
+
+        [DataMember(Name = "Rank", Order = 29, EmitDefaultValue = false, IsRequired = false)]
+        public System.Collections.Generic.List<SuperCritterPetRankDef> Rank;
+
+        public System.Collections.Generic.List<StaticDefineList.PowerCategories> FakeEntStatsPassiveCategories;
+
         #region Constructors
         /// <summary>
         /// <para>Initializes a new instance of the <see cref="SuperCritterPetConfig"/> class.</para>

@@ -10,6 +10,177 @@ namespace Gibbed.StarTrekOnline.Serialization
 	[DataContract(Namespace = "http://datacontract.example/startrekonline")]
 	public partial class SystemSpecs : IStructure
 	{
+		[DefaultValue(0), DataMember(Name = "physicalMemoryMax", Order = 2, EmitDefaultValue = false)]
+		public System.Int64 physicalMemoryMax;
+
+		[DefaultValue(0), DataMember(Name = "physicalMemoryAvailable", Order = 3, EmitDefaultValue = false)]
+		public System.Int64 physicalMemoryAvailable;
+
+		[DefaultValue(0), DataMember(Name = "virtualAddressSpace", Order = 4, EmitDefaultValue = false)]
+		public System.Int64 virtualAddressSpace;
+
+		[DefaultValue(0), DataMember(Name = "textureAllocsConsumeVirtualAddressSpace", Order = 5, EmitDefaultValue = false)]
+		public System.Byte textureAllocsConsumeVirtualAddressSpace;
+
+		[DataMember(Name = "videoCardName", Order = 6, EmitDefaultValue = false)]
+		public System.String videoCardName;
+
+		[DefaultValue(0), DataMember(Name = "VideoCardVendorID", Order = 7, EmitDefaultValue = false)]
+		public System.Int32 VideoCardVendorID;
+
+		[DefaultValue(0), DataMember(Name = "VideoCardDeviceID", Order = 8, EmitDefaultValue = false)]
+		public System.Int32 VideoCardDeviceID;
+
+		[DefaultValue(0), DataMember(Name = "CPUSpeed", Order = 9, EmitDefaultValue = false)]
+		public System.Single CPUSpeed;
+
+		[DefaultValue(0), DataMember(Name = "RAMSpeedGBs", Order = 10, EmitDefaultValue = false)]
+		public System.Single RAMSpeedGBs;
+
+		[DefaultValue(0), DataMember(Name = "numVirtualCPUs", Order = 11, EmitDefaultValue = false)]
+		public System.Int32 numVirtualCPUs;
+
+		[DefaultValue(0), DataMember(Name = "numRealCPUs", Order = 12, EmitDefaultValue = false)]
+		public System.Int32 numRealCPUs;
+
+		[DefaultValue(0), DataMember(Name = "cpuCacheSize", Order = 13, EmitDefaultValue = false)]
+		public System.Int32 cpuCacheSize;
+
+		[DataMember(Name = "cpuIdentifier", Order = 14, EmitDefaultValue = false)]
+		public System.String cpuIdentifier;
+
+		[DataMember(Name = "videoDriverVersion", Order = 15, EmitDefaultValue = false)]
+		public System.String videoDriverVersion;
+
+		[DefaultValue(0), DataMember(Name = "videoMemoryDedicated", Order = 16, EmitDefaultValue = false)]
+		public System.Int64 videoMemoryDedicated;
+
+		[DefaultValue(0), DataMember(Name = "videoMemoryTotal", Order = 17, EmitDefaultValue = false)]
+		public System.Int64 videoMemoryTotal;
+
+		[DefaultValue(0), DataMember(Name = "videoDriverState", Order = 18, EmitDefaultValue = false)]
+		public System.Int32 videoDriverState;
+
+		[DefaultValue(0), DataMember(Name = "isUsingD3DDebug", Order = 19, EmitDefaultValue = false)]
+		public System.Int32 isUsingD3DDebug;
+
+		[DefaultValue(0), DataMember(Name = "OSVER0_LowVersion", Order = 20, EmitDefaultValue = false)]
+		public System.Int32 OSVER0_LowVersion;
+
+		[DefaultValue(0), DataMember(Name = "OSVER1_HighVersion", Order = 21, EmitDefaultValue = false)]
+		public System.Int32 OSVER1_HighVersion;
+
+		[DefaultValue(0), DataMember(Name = "OSVER2_Build", Order = 22, EmitDefaultValue = false)]
+		public System.Int32 OSVER2_Build;
+
+		[DefaultValue(0), DataMember(Name = "OSVER3_ServicePackMajor", Order = 23, EmitDefaultValue = false)]
+		public System.Int32 OSVER3_ServicePackMajor;
+
+		[DefaultValue(0), DataMember(Name = "OSVER4_ServicePackMinor", Order = 24, EmitDefaultValue = false)]
+		public System.Int32 OSVER4_ServicePackMinor;
+
+		[DataMember(Name = "OSVER5_HostVersion", Order = 25, EmitDefaultValue = false)]
+		public System.String OSVER5_HostVersion;
+
+		[DefaultValue(0), DataMember(Name = "isWinServer", Order = 26, EmitDefaultValue = false)]
+		public System.Byte isWinServer;
+
+		[DefaultValue(0), DataMember(Name = "fmodVersion", Order = 27, EmitDefaultValue = false)]
+		public System.Int32 fmodVersion;
+
+		[DataMember(Name = "audioDriverName", Order = 28, EmitDefaultValue = false)]
+		public System.String audioDriverName;
+
+		[DataMember(Name = "audioDriverOutput", Order = 29, EmitDefaultValue = false)]
+		public System.String audioDriverOutput;
+
+		[DataMember(Name = "audioDriverVersion", Order = 30, EmitDefaultValue = false)]
+		public System.String audioDriverVersion;
+
+		[DataMember(Name = "ComputerName", Order = 31, EmitDefaultValue = false)]
+		public System.String ComputerName;
+
+		[DataMember(Name = "hostName", Order = 32, EmitDefaultValue = false)]
+		public System.String hostName;
+
+		[DataMember(Name = "systemLanguage", Order = 33, EmitDefaultValue = false)]
+		public System.String systemLanguage;
+
+		[DataMember(Name = "userLanguage", Order = 34, EmitDefaultValue = false)]
+		public System.String userLanguage;
+
+		[DefaultValue(0), DataMember(Name = "SVNBuildNumber", Order = 35, EmitDefaultValue = false)]
+		public System.Int32 SVNBuildNumber;
+
+		[DefaultValue(0), DataMember(Name = "numMonitors", Order = 36, EmitDefaultValue = false)]
+		public System.Int32 numMonitors;
+
+		[DefaultValue(0), DataMember(Name = "atiCrossfireGPUCount", Order = 37, EmitDefaultValue = false)]
+		public System.Int32 atiCrossfireGPUCount;
+
+		[DefaultValue(0), DataMember(Name = "nvidiaSLIGPUCount", Order = 38, EmitDefaultValue = false)]
+		public System.Int32 nvidiaSLIGPUCount;
+
+		[DefaultValue(0), DataMember(Name = "nvidiaAftermathState", Order = 39, EmitDefaultValue = false)]
+		public System.Int32 nvidiaAftermathState;
+
+		public StaticDefineList.RenderingHacks RenderingHacks;
+
+		[DefaultValue(0), DataMember(Name = "isX64", Order = 41, EmitDefaultValue = false)]
+		public System.Byte isX64;
+
+		[DataMember(Name = "sse", Order = 42, EmitDefaultValue = false)]
+		public System.String sse;
+
+		[DataMember(Name = "avx", Order = 43, EmitDefaultValue = false)]
+		public System.String avx;
+
+		public StaticDefineList.ShaderGraphFeatures material_hardware_supported_features;
+
+		public StaticDefineList.ShaderGraphFeatures material_supported_features;
+
+		[DefaultValue(0), DataMember(Name = "supportedDXVersion", Order = 46, EmitDefaultValue = false)]
+		public System.Single supportedDXVersion;
+
+		[DefaultValue(0), DataMember(Name = "supportedDXVersionHResult", Order = 47, EmitDefaultValue = false)]
+		public System.Int32 supportedDXVersionHResult;
+
+		[DefaultValue(0), DataMember(Name = "dxgiEnumAdaptersHResult", Order = 48, EmitDefaultValue = false)]
+		public System.Int32 dxgiEnumAdaptersHResult;
+
+		[DefaultValue(0), DataMember(Name = "createdDXVersion", Order = 49, EmitDefaultValue = false)]
+		public System.Single createdDXVersion;
+
+		[DefaultValue(0), DataMember(Name = "DiskFree", Order = 50, EmitDefaultValue = false)]
+		public System.Int64 DiskFree;
+
+		[DefaultValue(0), DataMember(Name = "diskTotal", Order = 51, EmitDefaultValue = false)]
+		public System.Int64 diskTotal;
+
+		[DefaultValue(0), DataMember(Name = "isWine", Order = 52, EmitDefaultValue = false)]
+		public System.Byte isWine;
+
+		[DataMember(Name = "wineVersion", Order = 53, EmitDefaultValue = false)]
+		public System.String wineVersion;
+
+		[DefaultValue(0), DataMember(Name = "isUnsupportedSpecs", Order = 54, EmitDefaultValue = false)]
+		public System.Byte isUnsupportedSpecs;
+
+		[DataMember(Name = "macAddr", Order = 55, EmitDefaultValue = false)]
+		public System.String macAddr;
+
+		[DefaultValue(0), DataMember(Name = "NumIPs", Order = 56, EmitDefaultValue = false)]
+		public System.Int32 NumIPs;
+
+		[DefaultValue(0), DataMember(Name = "LocalIP", Order = 57, EmitDefaultValue = false)]
+		public System.Int32 LocalIP;
+
+		[DefaultValue(0), DataMember(Name = "PublicIP", Order = 58, EmitDefaultValue = false)]
+		public System.Int32 PublicIP;
+
+		[DefaultValue(0), DataMember(Name = "SystemStartupTime", Order = 59, EmitDefaultValue = false)]
+		public System.Int32 SystemStartupTime;
+
 		/// <summary>
 		/// The file format has no tags or lengths: every field is written in a fixed order with a
 		/// fixed type, and Deserialize(IFileReader) must read them in exactly the same order and

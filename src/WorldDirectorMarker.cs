@@ -22,7 +22,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// The write order must match Deserialize exactly, because the format carries no field
         /// tags.
         /// </summary>
-        public void Serialize(IFileWriter writer, object state)
+        public override void Serialize(IFileWriter writer, object state)
         {
             if (writer == null) throw new ArgumentNullException("writer");
             
@@ -38,7 +38,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             }
         }
 
-        public void Deserialize(IFileReader reader, object state)
+        public override void Deserialize(IFileReader reader, object state)
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
@@ -48,7 +48,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.marker_rot = reader.ReadArrayQUATPYR(4, (object)null);
         }
 
-        public void Serialize(IPacketWriter writer, object state)
+        public override void Serialize(IPacketWriter writer, object state)
         {
             throw new NotSupportedException();
         }
@@ -57,7 +57,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// Packet layout: one leading flag, then a run of (present flag, packed field index) pairs
         /// that ends at the first false flag. Fields that are absent keep their current values.
         /// </summary>
-        public void Deserialize(IPacketReader reader, object state)
+        public override void Deserialize(IPacketReader reader, object state)
         {
             // Only the non-bit-aware form is handled. Each read below is passed the inverse of
             // this flag, which is therefore always true here.

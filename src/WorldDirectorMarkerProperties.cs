@@ -19,7 +19,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// The two values are written back to back with no tags, so this order must match
         /// Deserialize.
         /// </summary>
-        public void Serialize(IFileWriter writer, object state)
+        public override void Serialize(IFileWriter writer, object state)
         {
             if (writer == null) throw new ArgumentNullException("writer");
 
@@ -29,7 +29,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             }
         }
 
-        public void Deserialize(IFileReader reader, object state)
+        public override void Deserialize(IFileReader reader, object state)
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
@@ -37,7 +37,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.WorldSpawnType = reader.ReadValueString((object)null);
         }
 
-        public void Serialize(IPacketWriter writer, object state)
+        public override void Serialize(IPacketWriter writer, object state)
         {
             throw new NotSupportedException();
         }
@@ -46,7 +46,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// Same flag-then-indexed-fields packet scheme as the other structures here, with valid
         /// indices 0 to 4.
         /// </summary>
-        public void Deserialize(IPacketReader reader, object state)
+        public override void Deserialize(IPacketReader reader, object state)
         {
             var bitAware = reader.ReadNativeBoolean();
             if (bitAware == true)

@@ -73,7 +73,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// The fields are written in the same order Deserialize reads them, because there are no
         /// field tags.
         /// </summary>
-        public void Serialize(IFileWriter writer, object state)
+        public override void Serialize(IFileWriter writer, object state)
         {
             if (writer == null) throw new ArgumentNullException("writer");
 
@@ -91,7 +91,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             }
         }
 
-        public void Deserialize(IFileReader reader, object state)
+        public override void Deserialize(IFileReader reader, object state)
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
@@ -105,7 +105,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, (object)null);
         }
 
-        public void Serialize(IPacketWriter writer, object state)
+        public override void Serialize(IPacketWriter writer, object state)
         {
             throw new NotSupportedException();
         }
@@ -114,7 +114,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// Same flag-then-indexed-fields packet scheme as above. Valid indices are 0 to 7, where 0
         /// is the name and 7 is the end marker.
         /// </summary>
-        public void Deserialize(IPacketReader reader, object state)
+        public override void Deserialize(IPacketReader reader, object state)
         {
             var bitAware = reader.ReadNativeBoolean();
             if (bitAware == true)

@@ -42,7 +42,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// The order is type, tag, group. The type is stored as an Int32 enum value, so changing
         /// the enum's numbers changes what the file means.
         /// </summary>
-        public void Serialize(IFileWriter writer, object state)
+        public override void Serialize(IFileWriter writer, object state)
         {
             if (writer == null) throw new ArgumentNullException("writer");
 
@@ -54,7 +54,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             }
         }
 
-        public void Deserialize(IFileReader reader, object state)
+        public override void Deserialize(IFileReader reader, object state)
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
@@ -63,7 +63,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.CritterGroup = reader.ReadValueReference((object)null);
         }
 
-        public void Serialize(IPacketWriter writer, object state)
+        public override void Serialize(IPacketWriter writer, object state)
         {
             throw new NotSupportedException();
         }
@@ -72,7 +72,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// Same flag-then-indexed-fields packet scheme. Valid indices are 0 to 5, with 0, 1 and 5
         /// being the name and brace markers.
         /// </summary>
-        public void Deserialize(IPacketReader reader, object state)
+        public override void Deserialize(IPacketReader reader, object state)
         {
             var bitAware = reader.ReadNativeBoolean();
             if (bitAware == true)

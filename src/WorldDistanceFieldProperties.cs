@@ -17,7 +17,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// <summary>
         /// The output is a single byte with no header or tag.
         /// </summary>
-        public void Serialize(IFileWriter writer, object state)
+        public override void Serialize(IFileWriter writer, object state)
         {
             if (writer == null) throw new ArgumentNullException("writer");
 
@@ -26,14 +26,14 @@ namespace Gibbed.StarTrekOnline.Serialization
             }
         }
 
-        public void Deserialize(IFileReader reader, object state)
+        public override void Deserialize(IFileReader reader, object state)
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
             this.GenerateDistanceField = reader.ReadValueByte((object)null);
         }
 
-        public void Serialize(IPacketWriter writer, object state)
+        public override void Serialize(IPacketWriter writer, object state)
         {
             throw new NotSupportedException();
         }
@@ -42,7 +42,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// Same flag-then-indexed-fields packet scheme. Only index 2 carries data, and 0, 1 and 3
         /// are the name and brace markers.
         /// </summary>
-        public void Deserialize(IPacketReader reader, object state)
+        public override void Deserialize(IPacketReader reader, object state)
         {
             var bitAware = reader.ReadNativeBoolean();
             if (bitAware == true)

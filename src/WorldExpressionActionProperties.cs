@@ -10,6 +10,9 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldExpressionActionProperties : IStructure {
+		[DataMember(Name = "ExprBlock", Order = 1, EmitDefaultValue = false)]
+		public Expression ExprBlock;
+
 		/// <summary>
 		/// Each instance holds one expression block that is read and written by both the file and
 		/// packet paths.

@@ -10,6 +10,18 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldFXDebrisParsed : IStructure {
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "model_idx", Order = 2, EmitDefaultValue = false)]
+		public System.Int32 model_idx;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "draw_list_idx", Order = 3, EmitDefaultValue = false)]
+		public System.Int32 draw_list_idx;
+
+		[DataMember(Name = "Scale", Order = 4, EmitDefaultValue = false)]
+		public System.Single[] Scale;
+
+		[DataMember(Name = "tint_color", Order = 5, EmitDefaultValue = false)]
+		public System.Single[] tint_color;
+
 		/// <summary>
 		/// Debris data: two ints, a 3-float scale and a 4-float tint, kept in this order in the
 		/// file.

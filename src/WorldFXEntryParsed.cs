@@ -10,6 +10,63 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldFXEntryParsed : IStructure {
+		[DataMember(Name = "base_data", Order = 2, EmitDefaultValue = false)]
+		public WorldCellEntryParsed base_data;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "ID", Order = 3, EmitDefaultValue = false)]
+		public System.Int32 ID;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "fx_name_idx", Order = 4, EmitDefaultValue = false)]
+		public System.Int32 fx_name_idx;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "fx_hue", Order = 5, EmitDefaultValue = false)]
+		public System.Single fx_hue;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "fx_condition_idx", Order = 6, EmitDefaultValue = false)]
+		public System.Int32 fx_condition_idx;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "fx_params_idx", Order = 7, EmitDefaultValue = false)]
+		public System.Int32 fx_params_idx;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "fx_faction_idx", Order = 8, EmitDefaultValue = false)]
+		public System.Int32 fx_faction_idx;
+
+		[DataMember(Name = "fx_scale", Order = 9, EmitDefaultValue = false)]
+		public System.Single[] fx_scale;
+
+		[DataMember(Name = "Debris", Order = 10, EmitDefaultValue = false)]
+		public WorldFXDebrisParsed Debris;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "interaction_node_owned", Order = 11, EmitDefaultValue = false)]
+		public System.UInt32 interaction_node_owned;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "low_detail", Order = 12, EmitDefaultValue = false)]
+		public System.UInt32 low_detail;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "high_detail", Order = 13, EmitDefaultValue = false)]
+		public System.UInt32 high_detail;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "high_fill_detail", Order = 14, EmitDefaultValue = false)]
+		public System.UInt32 high_fill_detail;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "has_target_node", Order = 15, EmitDefaultValue = false)]
+		public System.UInt32 has_target_node;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "target_no_anim", Order = 16, EmitDefaultValue = false)]
+		public System.UInt32 target_no_anim;
+
+		[DataMember(Name = "rot_target_node_mat", Order = 17, EmitDefaultValue = false)]
+		public System.Single[] rot_target_node_mat;
+
+		[DataMember(Name = "pos_target_node_mat", Order = 18, EmitDefaultValue = false)]
+		public System.Single[] pos_target_node_mat;
+
+		[DataMember(Name = "target_scale", Order = 19, EmitDefaultValue = false)]
+		public System.Single[] target_scale;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "animation_entry_id", Order = 20, EmitDefaultValue = false)]
+		public System.Int32 animation_entry_id;
+
 		/// <summary>
 		/// Effect placement record; the file layout is the fixed write order in Serialize, and
 		/// Deserialize must follow it exactly.

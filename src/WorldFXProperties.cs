@@ -10,6 +10,33 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldFXProperties : IStructure {
+		[DataMember(Name = "Name", Order = 2, EmitDefaultValue = false)]
+		public System.String Name;
+
+		[DataMember(Name = "Condition", Order = 3, EmitDefaultValue = false)]
+		public System.String Condition;
+
+		[DataMember(Name = "Params", Order = 4, EmitDefaultValue = false)]
+		public System.String Params;
+
+		[DataMember(Name = "Faction", Order = 5, EmitDefaultValue = false)]
+		public System.String Faction;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "Hue", Order = 6, EmitDefaultValue = false)]
+		public System.Single Hue;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "HasTarget", Order = 7, EmitDefaultValue = false)]
+		public System.UInt32 HasTarget;
+
+		[System.ComponentModel.DefaultValue(0), DataMember(Name = "TargetNoAnim", Order = 8, EmitDefaultValue = false)]
+		public System.UInt32 TargetNoAnim;
+
+		[DataMember(Name = "targetPos", Order = 9, EmitDefaultValue = false)]
+		public System.Single[] targetPos;
+
+		[DataMember(Name = "TargetPYR", Order = 10, EmitDefaultValue = false)]
+		public System.Single[] TargetPYR;
+
 		/// <summary>
 		/// Effect properties as strings, a hue, two flag bits and two 3-float vectors.
 		/// </summary>

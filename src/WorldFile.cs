@@ -10,6 +10,9 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldFile : IStructure {
+		[DataMember(Name = "FN", Order = 1, EmitDefaultValue = false)]
+		public System.String FN;
+
 		/// <summary>
 		/// Wraps one file reference that is read and written through the current-file value calls.
 		/// </summary>

@@ -10,6 +10,9 @@ using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 namespace Gibbed.StarTrekOnline.Serialization {
 	[DataContract(Namespace = "http://datacontract.toolmaker.example/startrekonline")]
 	public partial class WorldForbiddenPosition : IStructure {
+		[DataMember(Name = "Position", Order = 2, EmitDefaultValue = false)]
+		public System.Single[] Position;
+
 		/// <summary>
 		/// Holds one three-float position, read and written with a fixed count of 3 floats.
 		/// </summary>
