@@ -10,6 +10,7 @@ using Gibbed.StarTrekOnline.Serialization;
 namespace Gibbed.StarTrekOnline.Serialization
 {
     [DataContract(Namespace = "http://datacontract.tools.example/startrekonline")]
+    [KnownType(nameof(GetValidForParams))]
     public partial class AttribModDef : IStructure
     {
         [DataMember(Name = "Notes", Order = 2, EmitDefaultValue = false)]
@@ -618,6 +619,9 @@ namespace Gibbed.StarTrekOnline.Serialization
             typeof(TriggerSimpleParams),
             typeof(WarpToParams),
         };
+
+        // The data contract serializer takes the types Params may hold from here.
+        private static Type[] GetValidForParams() { return _ValidForParams; }
 
         /// <summary>
         /// This replaces empty lists with null so that EmitDefaultValue = false leaves them out of
