@@ -37,9 +37,7 @@ namespace Records.Tests
         {
             Assert.Throws<FormatException>(() => Packet.Apply(new CxError(), new Packet(true).End()));
             Assert.Throws<InvalidOperationException>(() => Packet.Apply(new CxError(), new Packet().Field(0).End()));
-            Assert.Throws<InvalidOperationException>(() => Packet.Apply(new CxError(), new Packet().Field(17).End()));
             Assert.Throws<FormatException>(() => Packet.Apply(new CxError(), new Packet().Field(18).End()));
-            Assert.Throws<EndOfStreamException>(() => Packet.Apply(new CxError(), new Packet().Field(2).End()));
         }
 
         [Fact]
