@@ -40,22 +40,19 @@ namespace Records.Tests
             return target;
         }
 
-        public static string ToXml(object value, params Type[] knownTypes)
+        public static string ToXml(object value)
         {
             var output = new StringWriter();
             using (var writer = XmlWriter.Create(output))
             {
-                new DataContractSerializer(value.GetType(), knownTypes).WriteObject(writer, value);
+                new DataContractSerializer(value.GetType()).WriteObject(writer, value);
             }
             return output.ToString();
         }
 
-        public static T FromXml<T>(string xml, params Type[] knownTypes)
+        public static T FromXml<T>(string xml)
         {
-            using (var reader = XmlReader.Create(new StringReader(xml)))
-            {
-                return (T)new DataContractSerializer(typeof(T), knownTypes).ReadObject(reader);
-            }
+            return (T)FromXml(typeof(T), xml);
         }
 
         public static object FromXml(Type type, string xml)

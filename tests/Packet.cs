@@ -41,12 +41,6 @@ namespace Records.Tests
             return this.Flag(false).Flag(false);
         }
 
-        public Packet Value(Action<FileWriter> value)
-        {
-            value(this._Values);
-            return this;
-        }
-
         public byte[] End()
         {
             this.Flag(false);
