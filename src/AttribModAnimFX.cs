@@ -34,6 +34,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public AttribModAnimFX()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

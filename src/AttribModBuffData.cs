@@ -13,6 +13,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public AttribModBuffData()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -53,6 +53,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public AttribModDamageParams()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

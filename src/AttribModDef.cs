@@ -656,6 +656,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public AttribModDef()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// This ensures every list is non-null. Code reading the object never has to check for null
         /// lists, whether the object came from a data-contract read or was just written out.
@@ -880,8 +885,8 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.Variance = reader.ReadValueFloat(null);
             this.ThreatBonus = reader.ReadValueFloat(null);
             // On a non-server reader, Fragility and Sensitivity are not in the stream. Sensitivity
-            // keeps its prior value, which is the empty list from ConstructLists if the object
-            // came from the data-contract path.
+            // keeps its prior value, which is the empty list from ConstructLists if the object is
+            // new or came from the data-contract path.
             if (reader.IsServer)
             {
                 this.Fragility = reader.ReadValueStructure<ModDefFragility>(true, null);

@@ -41,6 +41,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public C2TextureLib()
+        {
+            this.ConstructLists();
+        }
+
         private void ConstructLists()
         {
             if (this.TextureSet == null)

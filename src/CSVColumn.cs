@@ -32,6 +32,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public CSVColumn()
         {
+            this.ConstructLists();
         }
 
         #region Serialization/Deserialization Hooks

@@ -35,6 +35,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public CSVConfig()
         {
+            this.ConstructLists();
         }
 
         #region Serialization/Deserialization Hooks

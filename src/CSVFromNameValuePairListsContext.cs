@@ -20,6 +20,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public CSVFromNameValuePairListsContext()
         {
+            this.ConstructLists();
         }
 
         #region Serialization/Deserialization Hooks

@@ -20,6 +20,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public CSVFromNameValuePairLists_Column()
         {
+            this.ConstructLists();
         }
 
         #region Serialization/Deserialization Hooks

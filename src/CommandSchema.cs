@@ -60,6 +60,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public CommandSchema()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Ensures both lists are non-null. This runs before XML reading, because the data contract
         /// serializer creates the object without running its constructor. It also runs after XML

@@ -30,6 +30,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public CommandSchemaList()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// The data contract serializer skips the constructor, so Command is created here before
         /// reading. It is also recreated after writing.

@@ -36,6 +36,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 		public ContainerRepositoryInfo()
 		{
+			this.ConstructLists();
 		}
 
 		/// <summary>

@@ -54,6 +54,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public CostumeConfig()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -31,6 +31,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public CutsceneWorldVars()
+        {
+            this.ConstructLists();
+        }
+
         private void ConstructLists()
         {
             if (this.WorldVars == null)

@@ -80,6 +80,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public CxError()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Restores an empty list for each null list, so code that adds items never needs its own
         /// null check.

@@ -153,6 +153,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 		public EncounterActorProperties()
 		{
+			this.ConstructLists();
 		}
 
 		/// <summary>
@@ -497,8 +498,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 			}
 			this.OverrideSpawnConditions = reader.ReadValueByte();
 			// A list is read as a whole and replaces any existing list. Whether an empty list
-			// comes back as null depends on the reader, which is why ConstructLists runs only on
-			// the XML path.
+			// comes back as null depends on the reader; ConstructLists does not run after a file
+			// read.
 			this.SpawnAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000);
 			this.BossAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000);
 			this.OverrideCritterType = reader.ReadValueByte();

@@ -59,6 +59,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public FX2EmitterEvent()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Keeps the invariant that Module and TempProperty are never null outside serialization,
         /// so callers can add items without null checks.

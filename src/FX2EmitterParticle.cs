@@ -222,6 +222,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 			// the lists back afterwards.
 			ClearLists();
 		}
+		public FX2EmitterParticle()
+		{
+			ConstructLists();
+		}
 		/// <summary>
 		/// Only null lists are replaced. Existing lists, including ones that already hold items,
 		/// are never touched.

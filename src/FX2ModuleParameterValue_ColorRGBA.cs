@@ -49,6 +49,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public FX2ModuleParameterValue_ColorRGBA()
         {
+            this.ConstructLists();
         }
 
         #region Keep Lists Sane

@@ -45,6 +45,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public FX2ModuleParameterValue_Curve4()
         {
+            this.ConstructLists();
         }
 
         private void ClearLists()

@@ -257,6 +257,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public GroupDef()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public HogSpec()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public HttpAPI_Stats()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public HttpAuthenticationInfo()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

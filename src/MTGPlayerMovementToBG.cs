@@ -47,6 +47,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 			this.ClearLists();
 		}
 
+		public MTGPlayerMovementToBG()
+		{
+			this.ConstructLists();
+		}
+
 		private void ConstructLists()
 		{
 			if (this.speedPenalties == null) this.speedPenalties = new List<RequesterSpeedAdjust>();

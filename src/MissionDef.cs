@@ -946,6 +946,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public MissionDef()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Gives each list field an empty list wherever it is null, so that code reading the lists
         /// never sees null. Lists that already exist, including ones with items, are kept.

@@ -36,6 +36,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public NotifyActionDialog()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

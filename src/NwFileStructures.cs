@@ -270,6 +270,10 @@ namespace Gibbed.StarTrekOnline.Serialization
             // Runs just before DataContract text output, so an empty beacon list goes out as null.
             this.ClearLists();
         }
+        public EncounterDebug()
+        {
+            this.ConstructLists();
+        }
         /// <summary>
         /// Constructs EncBeacons if null
         /// </summary>

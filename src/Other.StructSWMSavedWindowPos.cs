@@ -51,6 +51,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public SWMSavedWindowPos()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Restores an empty list wherever it is null, so callers never see null after
         /// deserializing or serializing.

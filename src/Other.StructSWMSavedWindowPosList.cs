@@ -30,6 +30,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public SWMSavedWindowPosList()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Ensures the list is never left null once serialization or deserialization finishes.
         /// </summary>

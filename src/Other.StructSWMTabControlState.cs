@@ -41,6 +41,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public SWMTabControlState()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Both lists are rebuilt if null, so neither is null after a serialization pass.
         /// </summary>

@@ -36,6 +36,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public SWMTabbedItemStateList()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Puts back an empty list where null, so the states list is never null after a
         /// serialization pass.

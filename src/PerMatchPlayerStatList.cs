@@ -42,6 +42,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public PerMatchPlayerStatList()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Only a null list is replaced, so an existing list and its entries survive.
         /// </summary>

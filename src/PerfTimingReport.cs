@@ -49,6 +49,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public PerfTimingReport()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Guarantees both lists are non-null; only lists that are null are replaced, so existing
         /// entries are kept.

@@ -63,6 +63,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public PersistedStore()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Gives both lists a non-null value while leaving lists that already exist untouched.
         /// </summary>

@@ -102,6 +102,11 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
 
+        public PersonalEndeavorConfig()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Gives every list an instance, so code that runs after an XML read or write can call Add
         /// or Count without a null check.

@@ -79,6 +79,11 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
 
+        public PersonalEndeavorData()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Ensures every list exists after an XML read or write. The serializer skips constructors,
         /// and members that are absent stay null.

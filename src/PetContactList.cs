@@ -21,6 +21,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public PetContactList()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

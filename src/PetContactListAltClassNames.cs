@@ -12,6 +12,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public PetContactListAltClassNames()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

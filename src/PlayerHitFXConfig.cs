@@ -25,6 +25,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public PlayerHitFXConfig()
         {
+            this.ConstructLists();
         }
 
         /// <summary>

@@ -108,6 +108,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public PlayerMatchTempData()
         {
+            this.ConstructLists();
         }
 
         /// <summary>
@@ -331,8 +332,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         /// <summary>
         /// Mirrors Serialize field for field. When a side flag is off, the gated members are not
-        /// touched and keep their prior values. After DataContract deserialization that means an
-        /// empty list from ConstructLists rather than null.
+        /// touched and keep their prior values. For a new object, or after DataContract
+        /// deserialization, that means an empty list from ConstructLists rather than null.
         /// </summary>
         public override void Deserialize(IFileReader reader, object state)
         {

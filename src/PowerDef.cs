@@ -713,6 +713,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public PowerDef()
+        {
+            this.ConstructLists();
+        }
+
         /// <summary>
         /// Gives every list member an empty list wherever it is null. Lists that already exist are
         /// kept, so calling this twice does no harm.

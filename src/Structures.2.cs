@@ -285,6 +285,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public RewardPackLog()
         {
+            this.ConstructLists();
         }
 
         #region Lists
@@ -399,6 +400,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public RewardPartitionEntityInfo()
         {
+            this.ConstructLists();
         }
 
         #region Lists

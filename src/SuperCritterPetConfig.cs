@@ -100,6 +100,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public SuperCritterPetConfig()
         {
+            this.ConstructLists();
         }
         #endregion
 

@@ -40,6 +40,11 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.ClearLists();
         }
 
+        public WorldDirectorVolumeProperties()
+        {
+            this.ConstructLists();
+        }
+
         private void ConstructLists()
         {
             if (this.spawnfilters == null)

@@ -44,6 +44,20 @@ namespace Records.Tests
         }
 
         /// <summary>
+        /// A new record holds an empty list in each list field, ready to add to.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(RecordTypes))]
+        public void NewRecordHasEmptyLists(Type type)
+        {
+            object record = Activator.CreateInstance(type);
+            foreach (var field in Forms.Fields(type).Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)))
+            {
+                Assert.Empty(Assert.IsAssignableFrom<System.Collections.IList>(field.GetValue(record)));
+            }
+        }
+
+        /// <summary>
         /// Every data member goes out, and what comes back goes out the same.
         /// </summary>
         [Theory]
