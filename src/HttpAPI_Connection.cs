@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats;
 using Gibbed.Cryptic.FileFormats.Serialization;
-using VCMD = Gibbed.StarTrekOnline.Serialization.StaticDefineList.HttpAPI_ConnectionType;
 
 namespace Gibbed.StarTrekOnline.Serialization
 {
@@ -19,8 +18,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         [DataMember(Name = "Type", Order = 2, EmitDefaultValue = false)]
         public string __wrapper_Type
         {
-            get { return EnumParser<VCMD>.ToStringValue(this.Type); }
-            set { this.Type = EnumParser<VCMD>.FromStringValue(value); }
+            get { return EnumParser<StaticDefineList.HttpAPI_ConnectionType>.ToStringValue(this.Type); }
+            set { this.Type = EnumParser<StaticDefineList.HttpAPI_ConnectionType>.FromStringValue(value); }
         }
 
         public HttpAPI_Connection()
@@ -41,7 +40,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
 
-            this.Type = reader.ReadValueInt32Enum<VCMD>(null);
+            this.Type = reader.ReadValueInt32Enum<StaticDefineList.HttpAPI_ConnectionType>(null);
             this.Info = reader.ReadValueStructure<HttpAPI_ConnectionInfo>(true, null);
         }
 
@@ -69,7 +68,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.Type = reader.ReadValueInt32Enum<VCMD>(!decomp_mask);
+                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.HttpAPI_ConnectionType>(!decomp_mask);
                         break;
                     }
                     case 3:

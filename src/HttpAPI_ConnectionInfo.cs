@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats;
 using Gibbed.Cryptic.FileFormats.Serialization;
-using VCMD = Gibbed.StarTrekOnline.Serialization.StaticDefineList.HttpClientFlags;
 
 namespace Gibbed.StarTrekOnline.Serialization
 {
@@ -52,8 +51,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         [DataMember(Name = "ClientFlags", Order = 13, EmitDefaultValue = false)]
         public string __wrapper_ClientFlags
         {
-            get { return EnumParser<VCMD>.ToStringValue(this.ClientFlags); }
-            set { this.ClientFlags = EnumParser<VCMD>.FromStringValue(value); }
+            get { return EnumParser<StaticDefineList.HttpClientFlags>.ToStringValue(this.ClientFlags); }
+            set { this.ClientFlags = EnumParser<StaticDefineList.HttpClientFlags>.FromStringValue(value); }
         }
 
         public HttpAPI_ConnectionInfo()
@@ -98,7 +97,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             this.MaxLinkLifespan = reader.ReadValueInt32(null);
             this.LinkInactivityTimeout = reader.ReadValueInt32(null);
             this.UseSSL = reader.ReadValueByte(null);
-            this.ClientFlags = reader.ReadValueInt32Enum<VCMD>(null);
+            this.ClientFlags = reader.ReadValueInt32Enum<StaticDefineList.HttpClientFlags>(null);
             this.Group = reader.ReadValueString(null);
         }
 
@@ -182,7 +181,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 13:
                     {
-                        this.ClientFlags = reader.ReadValueInt32Enum<VCMD>(!decomp_mask);
+                        this.ClientFlags = reader.ReadValueInt32Enum<StaticDefineList.HttpClientFlags>(!decomp_mask);
                         break;
                     }
                     case 14:

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats.Packets;
 using Gibbed.Cryptic.FileFormats.Serialization;
 using Gibbed.Cryptic.FileFormats.Structures;
-using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
-using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 
 
 namespace Gibbed.StarTrekOnline.Serialization {
@@ -37,7 +35,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// Packet form: a leading flag that must be false, then a run of field indices, each
 		/// prefixed by a true boolean and ended by a false one.
 		/// </summary>
-		public override void Deserialize(PacketBaseReader reader, object state) {
+		public override void Deserialize(IPacketReader reader, object state) {
 			bool hasBits = reader.ReadNativeBoolean();
 			if (hasBits == true) {
 				throw new FormatException();

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats.Packets;
 using Gibbed.Cryptic.FileFormats.Serialization;
 using Gibbed.Cryptic.FileFormats.Structures;
-using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
-using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 
 
 namespace Gibbed.StarTrekOnline.Serialization {
@@ -53,7 +51,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// Packet fields may arrive in any order and any subset; fields not sent keep their current
 		/// values.
 		/// </summary>
-		public override void Deserialize(PacketBaseReader reader, object state) {
+		public override void Deserialize(IPacketReader reader, object state) {
 			bool hasBits = reader.ReadNativeBoolean();
 			if (hasBits == true) {
 				throw new FormatException();

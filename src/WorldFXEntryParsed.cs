@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats.Packets;
 using Gibbed.Cryptic.FileFormats.Serialization;
 using Gibbed.Cryptic.FileFormats.Structures;
-using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
-using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 
 
 namespace Gibbed.StarTrekOnline.Serialization {
@@ -133,7 +131,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// A set leading flag is rejected; afterwards each true boolean comes before a packed field
 		/// index.
 		/// </summary>
-		public override void Deserialize(PacketBaseReader reader, object state) {
+		public override void Deserialize(IPacketReader reader, object state) {
 			bool hasBits = reader.ReadNativeBoolean();
 			if (hasBits == true) {
 				throw new FormatException();

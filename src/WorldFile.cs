@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats.Packets;
 using Gibbed.Cryptic.FileFormats.Serialization;
 using Gibbed.Cryptic.FileFormats.Structures;
-using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
-using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 
 
 namespace Gibbed.StarTrekOnline.Serialization {
@@ -36,7 +34,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// The packet form is accepted only without the leading bits flag; any set flag is rejected
 		/// as malformed.
 		/// </summary>
-		public override void Deserialize(PacketBaseReader reader, object state) {
+		public override void Deserialize(IPacketReader reader, object state) {
 			bool hasBits = reader.ReadNativeBoolean();
 			if (hasBits == true) {
 				throw new FormatException();

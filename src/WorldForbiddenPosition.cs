@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Gibbed.Cryptic.FileFormats.Packets;
 using Gibbed.Cryptic.FileFormats.Serialization;
 using Gibbed.Cryptic.FileFormats.Structures;
-using PacketBaseReader = Gibbed.Cryptic.FileFormats.Serialization.IPacketReader;
-using PacketBaseWriter = Gibbed.Cryptic.FileFormats.Serialization.IPacketWriter;
 
 
 namespace Gibbed.StarTrekOnline.Serialization {
@@ -37,7 +35,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// A true leading flag is rejected; the loop then reads field indices until a false boolean
 		/// ends it.
 		/// </summary>
-		public override void Deserialize(PacketBaseReader reader, object state) {
+		public override void Deserialize(IPacketReader reader, object state) {
 			bool hasBits = reader.ReadNativeBoolean();
 			if (hasBits == true) {
 				throw new FormatException();
