@@ -21,7 +21,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// The enum is stored typed, but in XML it appears as a name string. A null string is the
         /// default, and with EmitDefaultValue off it is not written.
         /// </summary>
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [DataMember(Name = "Type", Order = 2, EmitDefaultValue = false)]
         public string __wrapper_Type
         {
@@ -31,7 +31,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             set { this.Type = EnumParser<AttribType>.FromStringValue(value); }
         }
 
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         [DataMember(Name = "DamageType", Order = 3, EmitDefaultValue = false)]
         public string __wrapper_DamageType
         {

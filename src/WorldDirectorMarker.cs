@@ -27,14 +27,14 @@ namespace Gibbed.StarTrekOnline.Serialization
             if (writer == null) throw new ArgumentNullException("writer");
             
             {
-                writer.WriteValueStructure<WorldEncounterObject>(this.common_data, false, (object)null);
+                writer.WriteValueStructure<WorldEncounterObject>(this.common_data, false, null);
                 // The boolean passed here is true for Properties and false for common_data; the
                 // same flag must be passed when reading so both sides agree on the layout.
-                writer.WriteValueStructure<WorldDirectorMarkerProperties>(this.Properties, true, (object)null);
-                writer.WriteArrayFloat(this.marker_pos, 3, (object)null);
+                writer.WriteValueStructure<WorldDirectorMarkerProperties>(this.Properties, true, null);
+                writer.WriteArrayFloat(this.marker_pos, 3, null);
                 // The rotation is written as a QUATPYR array of length 4 rather than as plain
                 // floats, so it has its own encoding and not four raw floats.
-                writer.WriteArrayQUATPYR(this.marker_rot, 4, (object)null);
+                writer.WriteArrayQUATPYR(this.marker_rot, 4, null);
             }
         }
 
@@ -42,10 +42,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
-            this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, (object)null);
-            this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, (object)null);
-            this.marker_pos = reader.ReadArrayFloat(3, (object)null);
-            this.marker_rot = reader.ReadArrayQUATPYR(4, (object)null);
+            this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, null);
+            this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, null);
+            this.marker_pos = reader.ReadArrayFloat(3, null);
+            this.marker_rot = reader.ReadArrayQUATPYR(4, null);
         }
 
         public override void Serialize(IPacketWriter writer, object state)
@@ -91,22 +91,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, (object)(bitAware == false));
+                        this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, bitAware == false);
                         break;
                     }
                     case 3:
                     {
-                        this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, (object)(bitAware == false));
+                        this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, bitAware == false);
                         break;
                     }
                     case 4:
                     {
-                        this.marker_pos = reader.ReadArrayFloat(3, (object)(bitAware == false));
+                        this.marker_pos = reader.ReadArrayFloat(3, bitAware == false);
                         break;
                     }
                     case 5:
                     {
-                        this.marker_rot = reader.ReadArrayQUATPYR(4, (object)(bitAware == false));
+                        this.marker_rot = reader.ReadArrayQUATPYR(4, bitAware == false);
                         break;
                     }
                     case 6:

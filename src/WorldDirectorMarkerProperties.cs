@@ -24,8 +24,8 @@ namespace Gibbed.StarTrekOnline.Serialization
             if (writer == null) throw new ArgumentNullException("writer");
 
             {
-                writer.WriteValueByte(this.IsSpecialSpawnLocation, (object)null);
-                writer.WriteValueString(this.WorldSpawnType, (object)null);
+                writer.WriteValueByte(this.IsSpecialSpawnLocation, null);
+                writer.WriteValueString(this.WorldSpawnType, null);
             }
         }
 
@@ -33,8 +33,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
-            this.IsSpecialSpawnLocation = reader.ReadValueByte((object)null);
-            this.WorldSpawnType = reader.ReadValueString((object)null);
+            this.IsSpecialSpawnLocation = reader.ReadValueByte(null);
+            this.WorldSpawnType = reader.ReadValueString(null);
         }
 
         public override void Serialize(IPacketWriter writer, object state)
@@ -72,12 +72,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 1:
                     {
-                        this.IsSpecialSpawnLocation = reader.ReadValueByte((object)(bitAware == false));
+                        this.IsSpecialSpawnLocation = reader.ReadValueByte(bitAware == false);
                         break;
                     }
                     case 2:
                     {
-                        this.WorldSpawnType = reader.ReadValueString((object)(bitAware == false));
+                        this.WorldSpawnType = reader.ReadValueString(bitAware == false);
                         break;
                     }
                     // Index 3 has a slot in the table but no field in this class, so a packet that

@@ -83,16 +83,16 @@ namespace Gibbed.StarTrekOnline.Serialization
             if (writer == null) throw new ArgumentNullException("writer");
 
             {
-                writer.WriteValueInt32(this.GroupName, (object)null);
-                writer.WriteValueByte(this.SafeArea, (object)null);
+                writer.WriteValueInt32(this.GroupName, null);
+                writer.WriteValueByte(this.SafeArea, null);
                 // ChangeModeTo is written as a reference, not as an inline string, and it must be
                 // read back with ReadValueReference.
-                writer.WriteValueReference(this.ChangeModeTo, (object)null);
-                writer.WriteValueByte(this.AllowSpawnsInVisibleRange, (object)null);
-                writer.WriteValueByte(this.EnableSpawnFilter, (object)null);
+                writer.WriteValueReference(this.ChangeModeTo, null);
+                writer.WriteValueByte(this.AllowSpawnsInVisibleRange, null);
+                writer.WriteValueByte(this.EnableSpawnFilter, null);
                 // 2400000 is passed to the list writer alongside the list. Reading must pass the
                 // same value.
-                writer.WriteListStructure<WorldDirectorVolumeSpawnFilter>(this.spawnfilters, 2400000, (object)null);
+                writer.WriteListStructure<WorldDirectorVolumeSpawnFilter>(this.spawnfilters, 2400000, null);
             }
         }
 
@@ -100,14 +100,14 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
-            this.GroupName = reader.ReadValueInt32((object)null);
-            this.SafeArea = reader.ReadValueByte((object)null);
-            this.ChangeModeTo = reader.ReadValueReference((object)null);
-            this.AllowSpawnsInVisibleRange = reader.ReadValueByte((object)null);
-            this.EnableSpawnFilter = reader.ReadValueByte((object)null);
+            this.GroupName = reader.ReadValueInt32(null);
+            this.SafeArea = reader.ReadValueByte(null);
+            this.ChangeModeTo = reader.ReadValueReference(null);
+            this.AllowSpawnsInVisibleRange = reader.ReadValueByte(null);
+            this.EnableSpawnFilter = reader.ReadValueByte(null);
             // This replaces spawnfilters with whatever the reader returns, so any list created
             // earlier is thrown away.
-            this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, (object)null);
+            this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, null);
         }
 
         public override void Serialize(IPacketWriter writer, object state)
@@ -143,34 +143,34 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 1:
                     {
-                        this.GroupName = reader.ReadValueInt32((object)(bitAware == false));
+                        this.GroupName = reader.ReadValueInt32(bitAware == false);
                         break;
                     }
                     case 2:
                     {
-                        this.SafeArea = reader.ReadValueByte((object)(bitAware == false));
+                        this.SafeArea = reader.ReadValueByte(bitAware == false);
                         break;
                     }
                     case 3:
                     {
-                        this.ChangeModeTo = reader.ReadValueReference((object)(bitAware == false));
+                        this.ChangeModeTo = reader.ReadValueReference(bitAware == false);
                         break;
                     }
                     case 4:
                     {
-                        this.AllowSpawnsInVisibleRange = reader.ReadValueByte((object)(bitAware == false));
+                        this.AllowSpawnsInVisibleRange = reader.ReadValueByte(bitAware == false);
                         break;
                     }
                     case 5:
                     {
-                        this.EnableSpawnFilter = reader.ReadValueByte((object)(bitAware == false));
+                        this.EnableSpawnFilter = reader.ReadValueByte(bitAware == false);
                         break;
                     }
                     case 6:
                     {
                         // This uses the same 2400000 argument as the file path, so packet and file
                         // lists are read the same way.
-                        this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, (object)(bitAware == false));
+                        this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, bitAware == false);
                         break;
                     }
                     case 7:

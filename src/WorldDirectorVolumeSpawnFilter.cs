@@ -47,10 +47,10 @@ namespace Gibbed.StarTrekOnline.Serialization
             if (writer == null) throw new ArgumentNullException("writer");
 
             {
-                writer.WriteValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(this.FilterType, (object)null);
-                writer.WriteValueString(this.CritterTag, (object)null);
+                writer.WriteValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(this.FilterType, null);
+                writer.WriteValueString(this.CritterTag, null);
                 // CritterGroup is a reference, unlike CritterTag, which is an inline string.
-                writer.WriteValueReference(this.CritterGroup, (object)null);
+                writer.WriteValueReference(this.CritterGroup, null);
             }
         }
 
@@ -58,9 +58,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
-            this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>((object)null);
-            this.CritterTag = reader.ReadValueString((object)null);
-            this.CritterGroup = reader.ReadValueReference((object)null);
+            this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(null);
+            this.CritterTag = reader.ReadValueString(null);
+            this.CritterGroup = reader.ReadValueReference(null);
         }
 
         public override void Serialize(IPacketWriter writer, object state)
@@ -102,17 +102,17 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>((object)(bitAware == false));
+                        this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(bitAware == false);
                         break;
                     }
                     case 3:
                     {
-                        this.CritterTag = reader.ReadValueString((object)(bitAware == false));
+                        this.CritterTag = reader.ReadValueString(bitAware == false);
                         break;
                     }
                     case 4:
                     {
-                        this.CritterGroup = reader.ReadValueReference((object)(bitAware == false));
+                        this.CritterGroup = reader.ReadValueReference(bitAware == false);
                         break;
                     }
                     case 5:

@@ -22,7 +22,7 @@ namespace Gibbed.StarTrekOnline.Serialization
             if (writer == null) throw new ArgumentNullException("writer");
 
             {
-                writer.WriteValueByte(this.GenerateDistanceField, (object)null);
+                writer.WriteValueByte(this.GenerateDistanceField, null);
             }
         }
 
@@ -30,7 +30,7 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             if (reader == null) throw new ArgumentNullException("reader");
             
-            this.GenerateDistanceField = reader.ReadValueByte((object)null);
+            this.GenerateDistanceField = reader.ReadValueByte(null);
         }
 
         public override void Serialize(IPacketWriter writer, object state)
@@ -72,7 +72,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.GenerateDistanceField = reader.ReadValueByte((object)(bitAware == false));
+                        this.GenerateDistanceField = reader.ReadValueByte(bitAware == false);
                         break;
                     }
                     case 3:
