@@ -209,11 +209,11 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            bool isFirst = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            // Only a false leading flag is accepted, so every later read passes (isFirst ==
+            // Only a false leading flag is accepted, so every later read passes (leadingFlag ==
             // false), which is always true here.
-            if (isFirst == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -259,7 +259,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                         // Fields arrive in any order, and each one replaces the whole list instead
                         // of appending to it.
-                        this.ContinuingBits = reader.ReadListString(2400000, (isFirst == false));
+                        this.ContinuingBits = reader.ReadListString(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -270,7 +270,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field ContinuingFX, but reader is not a server");
                         }
 
-                        this.ContinuingFX = reader.ReadListString(2400000, (isFirst == false));
+                        this.ContinuingFX = reader.ReadListString(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -281,7 +281,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field StanceWord, but reader is not a server");
                         }
 
-                        this.StanceWord = reader.ReadListString(2400000, (isFirst == false));
+                        this.StanceWord = reader.ReadListString(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -292,7 +292,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field AnimKeyword, but reader is not a server");
                         }
 
-                        this.AnimKeyword = reader.ReadValueString((isFirst == false));
+                        this.AnimKeyword = reader.ReadValueString((leadingFlag == false));
                         break;
                     }
 
@@ -303,7 +303,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field ContinuingFXParamBlock, but reader is not a server");
                         }
 
-                        this.ContinuingFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, (isFirst == false));
+                        this.ContinuingFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -327,7 +327,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field ConditionalBits, but reader is not a server");
                         }
 
-                        this.ConditionalBits = reader.ReadListString(2400000, (isFirst == false));
+                        this.ConditionalBits = reader.ReadListString(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -338,7 +338,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field ConditionalFX, but reader is not a server");
                         }
 
-                        this.ConditionalFX = reader.ReadListString(2400000, (isFirst == false));
+                        this.ConditionalFX = reader.ReadListString(2400000, (leadingFlag == false));
                         break;
                     }
 
@@ -349,7 +349,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                             throw new FormatException("got field ConditionalFXParamBlock, but reader is not a server");
                         }
 
-                        this.ConditionalFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, (isFirst == false));
+                        this.ConditionalFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, (leadingFlag == false));
                         break;
                     }
 

@@ -85,9 +85,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // Same packet scheme as in the other records: a false leading flag, then (continue
             // flag, index) pairs until a false continue flag.
-            bool isFirst = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isFirst == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -124,7 +124,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // The list received here replaces the whole ModNetIdx list, not just part
                         // of it.
-                        this.ModNetIdx = reader.ReadListInt32(2400000, (isFirst == false));
+                        this.ModNetIdx = reader.ReadListInt32(2400000, (leadingFlag == false));
                         break;
                     }
 

@@ -129,9 +129,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // Same packet scheme as in the other records: only a false leading flag is accepted,
             // then indices 0 to 5 follow until a false continue flag.
-            bool isFirst = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isFirst == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -168,19 +168,19 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // Type and DamageType are read as raw 32-bit enum values of the same
                         // AttribType.
-                        this.Type = reader.ReadValueInt32Enum<AttribType>((isFirst == false));
+                        this.Type = reader.ReadValueInt32Enum<AttribType>((leadingFlag == false));
                         break;
                     }
 
                     case 3:
                     {
-                        this.DamageType = reader.ReadValueInt32Enum<AttribType>((isFirst == false));
+                        this.DamageType = reader.ReadValueInt32Enum<AttribType>((leadingFlag == false));
                         break;
                     }
 
                     case 4:
                     {
-                        this.Affects = reader.ReadListInt32Enum<AttribType>(2400000, (isFirst == false));
+                        this.Affects = reader.ReadListInt32Enum<AttribType>(2400000, (leadingFlag == false));
                         break;
                     }
 

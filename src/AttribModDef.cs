@@ -1001,10 +1001,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // The leading flag must be false; a true value is rejected as malformed. Because of
-            // this, isPostNull is always false past this point, and every read below receives
+            // this, leadingFlag is always false past this point, and every read below receives
             // true.
-            bool isPostNull = reader.ReadNativeBoolean();
-            if (isPostNull != false) throw new FormatException();
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag != false) throw new FormatException();
 
             // The loop ends only when a presence flag of false is read. A stream that ends early
             // fails inside the reader instead of ending the loop.
@@ -1031,118 +1031,118 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
                         if (!reader.IsServer) throw new FormatException("got field Notes, but reader is not a server");
-                        this.Notes = reader.ReadValueString(!isPostNull);
+                        this.Notes = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     // Index 3 matches Order = 3 on the Attrib data member. Throughout the class,
                     // the data-contract Order values equal these packet indexes.
-                    case 3: this.Attrib = reader.ReadValueInt32Enum<StaticDefineList.AttribType>(!isPostNull); break;
-                    case 4: this.DamageAlias = reader.ReadValueInt32Enum<StaticDefineList.DamageAlias>(!isPostNull); break;
-                    case 5: this.Aspect = reader.ReadValueInt32Enum<StaticDefineList.AttribAspect>(!isPostNull); break;
-                    case 6: this.Params = reader.ReadValuePolymorph(_ValidForParams, true, !isPostNull); break;
-                    case 7: this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false, !isPostNull); break;
-                    case 8: this._ = reader.ReadValueInt32(!isPostNull); break;
-                    case 9: this.ApplyPriority = reader.ReadValueFloat(!isPostNull); break;
+                    case 3: this.Attrib = reader.ReadValueInt32Enum<StaticDefineList.AttribType>(!leadingFlag); break;
+                    case 4: this.DamageAlias = reader.ReadValueInt32Enum<StaticDefineList.DamageAlias>(!leadingFlag); break;
+                    case 5: this.Aspect = reader.ReadValueInt32Enum<StaticDefineList.AttribAspect>(!leadingFlag); break;
+                    case 6: this.Params = reader.ReadValuePolymorph(_ValidForParams, true, !leadingFlag); break;
+                    case 7: this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false, !leadingFlag); break;
+                    case 8: this._ = reader.ReadValueInt32(!leadingFlag); break;
+                    case 9: this.ApplyPriority = reader.ReadValueFloat(!leadingFlag); break;
                     case 10:
                     {
                         if (!reader.IsServer) throw new FormatException("got field Key, but reader is not a server");
-                        this.Key = reader.ReadValueInt32(!isPostNull);
+                        this.Key = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
-                    case 11: this.ExprBlockDuration = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 11: this.ExprBlockDuration = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     // Some indexes name fields that this class does not hold. Receiving one aborts
                     // the whole read with InvalidOperationException instead of skipping it,
                     // because its value size is unknown here.
                     case 12: throw new InvalidOperationException("cannot serialize ExprDurationBlock");
                     case 13: throw new InvalidOperationException("cannot serialize ExprDuration");
-                    case 14: this.ExprBlockMagnitude = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 14: this.ExprBlockMagnitude = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 15: throw new InvalidOperationException("cannot serialize ExprMagnitudeBlock");
                     case 16: throw new InvalidOperationException("cannot serialize ExprMagnitude");
-                    case 17: this.TableDefault = reader.ReadValueString(!isPostNull); break;
-                    case 18: this.ExprBlockAttribVar0 = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 17: this.TableDefault = reader.ReadValueString(!leadingFlag); break;
+                    case 18: this.ExprBlockAttribVar0 = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 19: throw new InvalidOperationException("cannot serialize ExprAttribVar0");
-                    case 20: this.ExprBlockAttribVar1 = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 20: this.ExprBlockAttribVar1 = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 21: throw new InvalidOperationException("cannot serialize ExprAttribVar1");
-                    case 22: this.ExprBlockAttribVar2 = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 22: this.ExprBlockAttribVar2 = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 23: throw new InvalidOperationException("cannot serialize ExprAttribVar2");
-                    case 24: this.Variance = reader.ReadValueFloat(!isPostNull); break;
-                    case 25: this.ThreatBonus = reader.ReadValueFloat(!isPostNull); break;
+                    case 24: this.Variance = reader.ReadValueFloat(!leadingFlag); break;
+                    case 25: this.ThreatBonus = reader.ReadValueFloat(!leadingFlag); break;
                     case 26:
                     {
                         if (!reader.IsServer) throw new FormatException("got field Fragility, but reader is not a server");
-                        this.Fragility = reader.ReadValueStructure<ModDefFragility>(true, !isPostNull);
+                        this.Fragility = reader.ReadValueStructure<ModDefFragility>(true, !leadingFlag);
                         break;
                     }
                     case 27:
                     {
                         if (!reader.IsServer) throw new FormatException("got field Sensitivity, but reader is not a server");
-                        this.Sensitivity = reader.ReadListInt32Enum<StaticDefineList.Sensitivity>(2400000, !isPostNull);
+                        this.Sensitivity = reader.ReadListInt32Enum<StaticDefineList.Sensitivity>(2400000, !leadingFlag);
                         break;
                     }
-                    case 28: this.SensitivityStrength = reader.ReadValueFloat(!isPostNull); break;
-                    case 29: this.SensitivityResistance = reader.ReadValueFloat(!isPostNull); break;
-                    case 30: this.SensitivityImmune = reader.ReadValueFloat(!isPostNull); break;
-                    case 31: this.Delay = reader.ReadValueFloat(!isPostNull); break;
-                    case 32: this.Period = reader.ReadValueFloat(!isPostNull); break;
-                    case 33: this.InternalCooldown = reader.ReadValueFloat(!isPostNull); break;
-                    case 34: this.ExprBlockRequires = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 28: this.SensitivityStrength = reader.ReadValueFloat(!leadingFlag); break;
+                    case 29: this.SensitivityResistance = reader.ReadValueFloat(!leadingFlag); break;
+                    case 30: this.SensitivityImmune = reader.ReadValueFloat(!leadingFlag); break;
+                    case 31: this.Delay = reader.ReadValueFloat(!leadingFlag); break;
+                    case 32: this.Period = reader.ReadValueFloat(!leadingFlag); break;
+                    case 33: this.InternalCooldown = reader.ReadValueFloat(!leadingFlag); break;
+                    case 34: this.ExprBlockRequires = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 35: throw new InvalidOperationException("cannot serialize ExprRequiresBlock");
                     case 36: throw new InvalidOperationException("cannot serialize ExprRequires");
-                    case 37: this.ExprBlockAffects = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 37: this.ExprBlockAffects = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 38: throw new InvalidOperationException("cannot serialize ExprAffectsBlock");
                     case 39: throw new InvalidOperationException("cannot serialize ExprAffects");
-                    case 40: this.ExprBlockIgnores = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 40: this.ExprBlockIgnores = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 41: throw new InvalidOperationException("cannot serialize ExprIgnoresBlock");
                     case 42: throw new InvalidOperationException("cannot serialize ExprIgnores");
-                    case 43: this.AffectsTags = reader.ReadValueStructure<PowerTagsStruct>(false, !isPostNull); break;
-                    case 44: this.IgnoresTags = reader.ReadValueStructure<PowerTagsStruct>(false, !isPostNull); break;
-                    case 45: this.AffectsPowerCategories = reader.ReadListInt32Enum<StaticDefineList.PowerCategories>(2400000, !isPostNull); break;
-                    case 46: this.IgnoresPowerCategories = reader.ReadListInt32Enum<StaticDefineList.PowerCategories>(2400000, !isPostNull); break;
-                    case 47: this.AffectsTargetsWithModes = reader.ReadListInt32Enum<StaticDefineList.PowerMode>(2400000, !isPostNull); break;
-                    case 48: this.AffectsTargetsAffectedByTags = reader.ReadValueStructure<PowerTagsStruct>(false, !isPostNull); break;
-                    case 49: this.ArcAffects = reader.ReadValueFloat(!isPostNull); break;
-                    case 50: this.Yaw = reader.ReadValueFloat(!isPostNull); break;
-                    case 51: this.ExprChanceBlock = reader.ReadValueStructure<Expression>(true, !isPostNull); break;
+                    case 43: this.AffectsTags = reader.ReadValueStructure<PowerTagsStruct>(false, !leadingFlag); break;
+                    case 44: this.IgnoresTags = reader.ReadValueStructure<PowerTagsStruct>(false, !leadingFlag); break;
+                    case 45: this.AffectsPowerCategories = reader.ReadListInt32Enum<StaticDefineList.PowerCategories>(2400000, !leadingFlag); break;
+                    case 46: this.IgnoresPowerCategories = reader.ReadListInt32Enum<StaticDefineList.PowerCategories>(2400000, !leadingFlag); break;
+                    case 47: this.AffectsTargetsWithModes = reader.ReadListInt32Enum<StaticDefineList.PowerMode>(2400000, !leadingFlag); break;
+                    case 48: this.AffectsTargetsAffectedByTags = reader.ReadValueStructure<PowerTagsStruct>(false, !leadingFlag); break;
+                    case 49: this.ArcAffects = reader.ReadValueFloat(!leadingFlag); break;
+                    case 50: this.Yaw = reader.ReadValueFloat(!leadingFlag); break;
+                    case 51: this.ExprChanceBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag); break;
                     case 52: throw new InvalidOperationException("cannot serialize Chance");
-                    case 53: this.CombatEvents = reader.ReadListInt32Enum<StaticDefineList.CombatEvent>(2400000, !isPostNull); break;
-                    case 54: this.CombatEventTime = reader.ReadValueFloat(!isPostNull); break;
-                    case 55: this.Expiration = reader.ReadValueStructure<ModExpiration>(true, !isPostNull); break;
-                    case 56: this.StackLimit = reader.ReadValueInt32(!isPostNull); break;
-                    case 57: this.InternalStackLimit = reader.ReadValueInt32(!isPostNull); break;
+                    case 53: this.CombatEvents = reader.ReadListInt32Enum<StaticDefineList.CombatEvent>(2400000, !leadingFlag); break;
+                    case 54: this.CombatEventTime = reader.ReadValueFloat(!leadingFlag); break;
+                    case 55: this.Expiration = reader.ReadValueStructure<ModExpiration>(true, !leadingFlag); break;
+                    case 56: this.StackLimit = reader.ReadValueInt32(!leadingFlag); break;
+                    case 57: this.InternalStackLimit = reader.ReadValueInt32(!leadingFlag); break;
                     case 58:
                     {
                         if (!reader.IsServer) throw new FormatException("got field AnimFX, but reader is not a server");
-                        this.AnimFX = reader.ReadValueStructure<AttribModAnimFX>(true, !isPostNull);
+                        this.AnimFX = reader.ReadValueStructure<AttribModAnimFX>(true, !leadingFlag);
                         break;
                     }
                     case 59:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ContinuingBits, but reader is not a server");
-                        this.ContinuingBits = reader.ReadListString(2400000, !isPostNull);
+                        this.ContinuingBits = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 60:
                     {
                         if (!reader.IsServer) throw new FormatException("got field StanceWord, but reader is not a server");
-                        this.StanceWord = reader.ReadListString(2400000, !isPostNull);
+                        this.StanceWord = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 61:
                     {
                         if (!reader.IsServer) throw new FormatException("got field AnimKeyword, but reader is not a server");
-                        this.AnimKeyword = reader.ReadValueString(!isPostNull);
+                        this.AnimKeyword = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 62:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ContinuingFX, but reader is not a server");
-                        this.ContinuingFX = reader.ReadListString(2400000, !isPostNull);
+                        this.ContinuingFX = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 63:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ContinuingFXParamBlock, but reader is not a server");
-                        this.ContinuingFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, !isPostNull);
+                        this.ContinuingFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, !leadingFlag);
                         break;
                     }
                     // For this index the server check runs first. A non-server reader therefore
@@ -1156,25 +1156,25 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 65:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ConditionalBits, but reader is not a server");
-                        this.ConditionalBits = reader.ReadListString(2400000, !isPostNull);
+                        this.ConditionalBits = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 66:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ConditionalStanceWord, but reader is not a server");
-                        this.ConditionalStanceWord = reader.ReadListString(2400000, !isPostNull);
+                        this.ConditionalStanceWord = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 67:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ConditionalFX, but reader is not a server");
-                        this.ConditionalFX = reader.ReadListString(2400000, !isPostNull);
+                        this.ConditionalFX = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 68:
                     {
                         if (!reader.IsServer) throw new FormatException("got field ConditionalFXParamBlock, but reader is not a server");
-                        this.ConditionalFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, !isPostNull);
+                        this.ConditionalFXParamBlock = reader.ReadListStructure<PowerFXParam>(2400000, !leadingFlag);
                         break;
                     }
                     // This is the same two-stage rejection as index 64. Both outcomes throw, and
@@ -1184,91 +1184,91 @@ namespace Gibbed.StarTrekOnline.Serialization
                         if (!reader.IsServer) throw new FormatException("got field ConditionalFxParam, but reader is not a server");
                         throw new InvalidOperationException("cannot serialize ConditionalFxParam");
                     }
-                    case 70: this.msgDisableMessageOverride = reader.ReadValueStructure<DisplayMessage>(false, !isPostNull); break;
-                    case 71: this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false, !isPostNull); break;
-                    case 72: this.AutoDescPriority = reader.ReadValueInt32(!isPostNull); break;
-                    case 73: this.AutoDescOrder = reader.ReadValueInt32(!isPostNull); break;
-                    case 74: this.AutoDescKey = reader.ReadValueBit(0x60000, !isPostNull); break;
-                    case 75: this.AutoDescMagnitudeScale = reader.ReadValueFloat(!isPostNull); break;
-                    case 76: this.Target = reader.ReadValueBitEnum<StaticDefineList.ModTarget>(0x80000, !isPostNull); break;
-                    case 77: this.Type = reader.ReadValueBitEnum<StaticDefineList.ModType>(0x80000, !isPostNull); break;
-                    case 78: this.HitTest = reader.ReadValueBitEnum<StaticDefineList.ModHitTest>(0x30000, !isPostNull); break;
-                    case 79: this.Flags = reader.ReadValueBitEnum<StaticDefineList.CombatTrackerFlag>(0x100000, !isPostNull); break;
-                    case 80: this.ProcPowers = reader.ReadListString(2400000, !isPostNull); break;
-                    case 81: this.CombatEventResponse = reader.ReadValueBitEnum<StaticDefineList.CombatEventResponse>(0x80000, !isPostNull); break;
-                    case 82: this.StackEntity = reader.ReadValueBitEnum<StaticDefineList.StackEntity>(0x30000, !isPostNull); break;
-                    case 83: this.Stack = reader.ReadValueBitEnum<StaticDefineList.StackType>(0x80003, !isPostNull); break;
-                    case 84: this.StackGroup = reader.ReadValueBitEnum<StaticDefineList.ModStackGroup>(0x80003, !isPostNull); break;
-                    case 85: this.StackGroupPending = reader.ReadValueBitEnum<StaticDefineList.ModStackGroup>(0x80000, !isPostNull); break;
-                    case 86: this.ContinuingFXAsLocation = reader.ReadValueBit(0x10000, !isPostNull); break;
-                    case 87: this.Personal = reader.ReadValueBit(0x10001, !isPostNull); break;
-                    case 88: this.EnhancementExtension = reader.ReadValueBit(0x10002, !isPostNull); break;
+                    case 70: this.msgDisableMessageOverride = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag); break;
+                    case 71: this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag); break;
+                    case 72: this.AutoDescPriority = reader.ReadValueInt32(!leadingFlag); break;
+                    case 73: this.AutoDescOrder = reader.ReadValueInt32(!leadingFlag); break;
+                    case 74: this.AutoDescKey = reader.ReadValueBit(0x60000, !leadingFlag); break;
+                    case 75: this.AutoDescMagnitudeScale = reader.ReadValueFloat(!leadingFlag); break;
+                    case 76: this.Target = reader.ReadValueBitEnum<StaticDefineList.ModTarget>(0x80000, !leadingFlag); break;
+                    case 77: this.Type = reader.ReadValueBitEnum<StaticDefineList.ModType>(0x80000, !leadingFlag); break;
+                    case 78: this.HitTest = reader.ReadValueBitEnum<StaticDefineList.ModHitTest>(0x30000, !leadingFlag); break;
+                    case 79: this.Flags = reader.ReadValueBitEnum<StaticDefineList.CombatTrackerFlag>(0x100000, !leadingFlag); break;
+                    case 80: this.ProcPowers = reader.ReadListString(2400000, !leadingFlag); break;
+                    case 81: this.CombatEventResponse = reader.ReadValueBitEnum<StaticDefineList.CombatEventResponse>(0x80000, !leadingFlag); break;
+                    case 82: this.StackEntity = reader.ReadValueBitEnum<StaticDefineList.StackEntity>(0x30000, !leadingFlag); break;
+                    case 83: this.Stack = reader.ReadValueBitEnum<StaticDefineList.StackType>(0x80003, !leadingFlag); break;
+                    case 84: this.StackGroup = reader.ReadValueBitEnum<StaticDefineList.ModStackGroup>(0x80003, !leadingFlag); break;
+                    case 85: this.StackGroupPending = reader.ReadValueBitEnum<StaticDefineList.ModStackGroup>(0x80000, !leadingFlag); break;
+                    case 86: this.ContinuingFXAsLocation = reader.ReadValueBit(0x10000, !leadingFlag); break;
+                    case 87: this.Personal = reader.ReadValueBit(0x10001, !leadingFlag); break;
+                    case 88: this.EnhancementExtension = reader.ReadValueBit(0x10002, !leadingFlag); break;
                     case 89: throw new InvalidOperationException("cannot serialize EnhancementExtendDef");
-                    case 90: this.PerModDamageExtension = reader.ReadValueBit(0x10003, !isPostNull); break;
-                    case 91: this.IgnoreFirstTick = reader.ReadValueBit(0x10004, !isPostNull); break;
-                    case 92: this.ReplaceKeepsTimer = reader.ReadValueBit(0x10005, !isPostNull); break;
-                    case 93: this.ChanceNormalized = reader.ReadValueBit(0x10006, !isPostNull); break;
-                    case 94: this.CancelOnChance = reader.ReadValueBit(0x10007, !isPostNull); break;
-                    case 95: this.SurviveTargetDeath = reader.ReadValueBit(0x10000, !isPostNull); break;
-                    case 96: this.KeepWhenImmune = reader.ReadValueBit(0x10001, !isPostNull); break;
-                    case 97: this.IgnoreAttribModExpire = reader.ReadValueBit(0x10002, !isPostNull); break;
-                    case 98: this.AutoDescDisabled = reader.ReadValueBit(0x10003, !isPostNull); break;
-                    case 99: this.AutoDescMessageOnly = reader.ReadValueBit(0x10004, !isPostNull); break;
-                    case 100: this.IgnoredDuringPVP = reader.ReadValueBit(0x10005, !isPostNull); break;
-                    case 101: this.PowerInstanceStacking = reader.ReadValueBit(0x10006, !isPostNull); break;
-                    case 102: this.ProcessOfflineTimeOnLogin = reader.ReadValueBit(0x10007, !isPostNull); break;
-                    case 103: this.UIShowSpecial = reader.ReadValueBit(0x10000, !isPostNull); break;
-                    case 104: this.NotifyGameEventOnApplication = reader.ReadValueBit(0x10001, !isPostNull); break;
-                    case 105: this.IncludeInEstimatedDamage = reader.ReadValueBit(0x10002, !isPostNull); break;
-                    case 106: this.Forever = reader.ReadValueBit(0x10003, !isPostNull); break;
-                    case 107: this.HasContinuingFX = reader.ReadValueBit(0x10004, !isPostNull); break;
+                    case 90: this.PerModDamageExtension = reader.ReadValueBit(0x10003, !leadingFlag); break;
+                    case 91: this.IgnoreFirstTick = reader.ReadValueBit(0x10004, !leadingFlag); break;
+                    case 92: this.ReplaceKeepsTimer = reader.ReadValueBit(0x10005, !leadingFlag); break;
+                    case 93: this.ChanceNormalized = reader.ReadValueBit(0x10006, !leadingFlag); break;
+                    case 94: this.CancelOnChance = reader.ReadValueBit(0x10007, !leadingFlag); break;
+                    case 95: this.SurviveTargetDeath = reader.ReadValueBit(0x10000, !leadingFlag); break;
+                    case 96: this.KeepWhenImmune = reader.ReadValueBit(0x10001, !leadingFlag); break;
+                    case 97: this.IgnoreAttribModExpire = reader.ReadValueBit(0x10002, !leadingFlag); break;
+                    case 98: this.AutoDescDisabled = reader.ReadValueBit(0x10003, !leadingFlag); break;
+                    case 99: this.AutoDescMessageOnly = reader.ReadValueBit(0x10004, !leadingFlag); break;
+                    case 100: this.IgnoredDuringPVP = reader.ReadValueBit(0x10005, !leadingFlag); break;
+                    case 101: this.PowerInstanceStacking = reader.ReadValueBit(0x10006, !leadingFlag); break;
+                    case 102: this.ProcessOfflineTimeOnLogin = reader.ReadValueBit(0x10007, !leadingFlag); break;
+                    case 103: this.UIShowSpecial = reader.ReadValueBit(0x10000, !leadingFlag); break;
+                    case 104: this.NotifyGameEventOnApplication = reader.ReadValueBit(0x10001, !leadingFlag); break;
+                    case 105: this.IncludeInEstimatedDamage = reader.ReadValueBit(0x10002, !leadingFlag); break;
+                    case 106: this.Forever = reader.ReadValueBit(0x10003, !leadingFlag); break;
+                    case 107: this.HasContinuingFX = reader.ReadValueBit(0x10004, !leadingFlag); break;
                     case 108:
                     {
                         if (!reader.IsServer) throw new FormatException("got field HasAnimFX, but reader is not a server");
-                        this.HasAnimFX = reader.ReadValueBit(0x10005, !isPostNull);
+                        this.HasAnimFX = reader.ReadValueBit(0x10005, !leadingFlag);
                         break;
                     }
                     case 109:
                     {
                         if (!reader.IsServer) throw new FormatException("got field SaveApplyStrengths, but reader is not a server");
-                        this.SaveApplyStrengths = reader.ReadValueBit(0x10006, !isPostNull);
+                        this.SaveApplyStrengths = reader.ReadValueBit(0x10006, !leadingFlag);
                         break;
                     }
                     case 110:
                     {
                         if (!reader.IsServer) throw new FormatException("got field EntCreateSaveApplyStrengths, but reader is not a server");
-                        this.EntCreateSaveApplyStrengths = reader.ReadValueBit(0x10007, !isPostNull);
+                        this.EntCreateSaveApplyStrengths = reader.ReadValueBit(0x10007, !leadingFlag);
                         break;
                     }
                     case 111:
                     {
                         if (!reader.IsServer) throw new FormatException("got field SaveSourceDetails, but reader is not a server");
-                        this.SaveSourceDetails = reader.ReadValueBit(0x10000, !isPostNull);
+                        this.SaveSourceDetails = reader.ReadValueBit(0x10000, !leadingFlag);
                         break;
                     }
                     case 112:
                     {
                         if (!reader.IsServer) throw new FormatException("got field SaveHue, but reader is not a server");
-                        this.SaveHue = reader.ReadValueBit(0x10001, !isPostNull);
+                        this.SaveHue = reader.ReadValueBit(0x10001, !leadingFlag);
                         break;
                     }
                     case 113:
                     {
                         if (!reader.IsServer) throw new FormatException("got field PowerIconCFX, but reader is not a server");
-                        this.PowerIconCFX = reader.ReadValueBit(0x10002, !isPostNull);
+                        this.PowerIconCFX = reader.ReadValueBit(0x10002, !leadingFlag);
                         break;
                     }
-                    case 114: this.AttribLinkToSource = reader.ReadValueBit(0x10003, !isPostNull); break;
-                    case 115: this.AffectsOnlyOnFirstModTick = reader.ReadValueBit(0x10004, !isPostNull); break;
+                    case 114: this.AttribLinkToSource = reader.ReadValueBit(0x10003, !leadingFlag); break;
+                    case 115: this.AffectsOnlyOnFirstModTick = reader.ReadValueBit(0x10004, !leadingFlag); break;
                     case 116:
                     {
                         if (!reader.IsServer) throw new FormatException("got field DeactivationLeavesMod, but reader is not a server");
-                        this.DeactivationLeavesMod = reader.ReadValueBit(0x10005, !isPostNull);
+                        this.DeactivationLeavesMod = reader.ReadValueBit(0x10005, !leadingFlag);
                         break;
                     }
-                    case 117: this.AllowDuplicateAnimFXStart = reader.ReadValueBit(0x10006, !isPostNull); break;
-                    case 118: this.RefreshAndAddMagnitudeDurationIsAveraged = reader.ReadValueBit(0x10007, !isPostNull); break;
-                    case 119: this.OnlyApplyDamageToShields = reader.ReadValueBit(0x10000, !isPostNull); break;
+                    case 117: this.AllowDuplicateAnimFXStart = reader.ReadValueBit(0x10006, !leadingFlag); break;
+                    case 118: this.RefreshAndAddMagnitudeDurationIsAveraged = reader.ReadValueBit(0x10007, !leadingFlag); break;
+                    case 119: this.OnlyApplyDamageToShields = reader.ReadValueBit(0x10000, !leadingFlag); break;
                     // Indexes 120 to 122 name values that are not stored in this class, so they
                     // are rejected like the other unsupported fields.
                     case 120: throw new InvalidOperationException("cannot serialize Resist");

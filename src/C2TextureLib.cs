@@ -103,8 +103,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A true leading flag marks a null record, which is rejected.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -132,10 +132,10 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // Indices 0, 1 and 6 are the name and brace markers, not data.
                 case 0: throw new InvalidOperationException("cannot serialize C2TextureLib");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.Name = reader.ReadValueString(isPacketNull == false); break;
-                case 3: this.FileName = reader.ReadValueCurrentFile(isPacketNull == false); break;
-                case 4: this.C2TextureChannelConfig = reader.ReadValueReference(isPacketNull == false); break;
-                case 5: this.TextureSet = reader.ReadListStructure<C2TextureSet>(2400000, isPacketNull == false); break;
+                case 2: this.Name = reader.ReadValueString(leadingFlag == false); break;
+                case 3: this.FileName = reader.ReadValueCurrentFile(leadingFlag == false); break;
+                case 4: this.C2TextureChannelConfig = reader.ReadValueReference(leadingFlag == false); break;
+                case 5: this.TextureSet = reader.ReadListStructure<C2TextureSet>(2400000, leadingFlag == false); break;
                 case 6: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

@@ -41,10 +41,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A null record is rejected outright, so each later isPacketNull == false always
+            // A true leading flag is rejected outright, so each later leadingFlag == false always
             // passes true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -69,11 +69,11 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                 case 0: throw new InvalidOperationException("cannot serialize C2TextureSetRef");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.C2TextureLib = reader.ReadValueReference(isPacketNull == false); break;
+                case 2: this.C2TextureLib = reader.ReadValueReference(leadingFlag == false); break;
                 // Index 3 and indices 5 to 7 throw, so a packet carrying any of them fails the
                 // whole read.
                 case 3: throw new InvalidOperationException("cannot serialize hTextureLib");
-                case 4: this.TextureSet = reader.ReadValueString(isPacketNull == false); break;
+                case 4: this.TextureSet = reader.ReadValueString(leadingFlag == false); break;
                 case 5: throw new InvalidOperationException("cannot serialize pcTextureSet");
                 case 6: throw new InvalidOperationException("cannot serialize Channel");
                 case 7: throw new InvalidOperationException("cannot serialize pcChannel");

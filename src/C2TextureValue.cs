@@ -43,8 +43,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // A true leading flag marks a null record and is rejected, so past this point every
             // read receives true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -70,11 +70,11 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                 case 0: throw new InvalidOperationException("cannot serialize C2TextureValue");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.TextureInput = reader.ReadValueString(isPacketNull == false); break;
+                case 2: this.TextureInput = reader.ReadValueString(leadingFlag == false); break;
                 // Indices 3, 5 and 6 have no member here and throw, so a packet carrying any of
                 // them aborts the read.
                 case 3: throw new InvalidOperationException("cannot serialize pcTextureInput");
-                case 4: this.TextureName = reader.ReadValueString(isPacketNull == false); break;
+                case 4: this.TextureName = reader.ReadValueString(leadingFlag == false); break;
                 case 5: throw new InvalidOperationException("cannot serialize TexName");
                 case 6: throw new InvalidOperationException("cannot serialize pcTextureName");
                 case 7: throw new InvalidOperationException("cannot serialize }");

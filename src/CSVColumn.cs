@@ -129,13 +129,13 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Reads a packet made of updates to single fields. Only the non-optimized form is
-        /// accepted, so the !optimized passed below is always true.
+        /// Reads a packet made of updates to single fields. Only a false leading flag is
+        /// accepted, so the !leadingFlag passed below is always true.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optimized = reader.ReadNativeBoolean();
-            if (optimized == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -170,37 +170,37 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Title = reader.ReadValueString(!optimized);
+                        this.Title = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.ObjPath = reader.ReadValueString(!optimized);
+                        this.ObjPath = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.ppchFixes = reader.ReadListString(0x00249F00, !optimized);
+                        this.ppchFixes = reader.ReadListString(0x00249F00, !leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.CSVColumnType>(!optimized);
+                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.CSVColumnType>(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.RemoveWhitespace = reader.ReadValueBit(0x00010000, !optimized);
+                        this.RemoveWhitespace = reader.ReadValueBit(0x00010000, !leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.Prefix = reader.ReadValueBit(0x00010001, !optimized);
+                        this.Prefix = reader.ReadValueBit(0x00010001, !leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.Tokens = reader.ReadValueBit(0x00010002, !optimized);
+                        this.Tokens = reader.ReadValueBit(0x00010002, !leadingFlag);
                         break;
                     }
                     case 9:

@@ -125,13 +125,13 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Applies field updates from a packet. Packets marked optimized are rejected before any
+        /// Applies field updates from a packet. A true leading flag is rejected before any
         /// field is read.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optimized = reader.ReadNativeBoolean();
-            if (optimized == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -164,42 +164,42 @@ namespace Gibbed.StarTrekOnline.Serialization
                     // A Columns update replaces the whole list and does not merge into it.
                     case 2:
                     {
-                        this.Columns = reader.ReadListStructure<CSVColumn>(0x00249F00, !optimized);
+                        this.Columns = reader.ReadListStructure<CSVColumn>(0x00249F00, !leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.RefList = reader.ReadListString(0x00249F00, !optimized);
+                        this.RefList = reader.ReadListString(0x00249F00, !leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.StructName = reader.ReadValueString(!optimized);
+                        this.StructName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.Scope = reader.ReadValueString(!optimized);
+                        this.Scope = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.ScopeColumnName = reader.ReadValueString(!optimized);
+                        this.ScopeColumnName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.FileName = reader.ReadValueString(!optimized);
+                        this.FileName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.Dictionary = reader.ReadValueString(!optimized);
+                        this.Dictionary = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.MicrotransactionExport = reader.ReadValueByte(!optimized);
+                        this.MicrotransactionExport = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 10:

@@ -87,12 +87,12 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Reads field updates from a packet. Only the non-optimized form is supported.
+        /// Reads field updates from a packet. Only a false leading flag is supported.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optimized = reader.ReadNativeBoolean();
-            if (optimized == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -124,17 +124,17 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.ColumnsInOrder = reader.ReadListStructure<CSVFromNameValuePairLists_Column>(0x00249F00, !optimized);
+                        this.ColumnsInOrder = reader.ReadListStructure<CSVFromNameValuePairLists_Column>(0x00249F00, !leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.sColumnsByName = reader.ReadValueStashTable(!optimized);
+                        this.sColumnsByName = reader.ReadValueStashTable(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.NumElements = reader.ReadValueInt32(!optimized);
+                        this.NumElements = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5:

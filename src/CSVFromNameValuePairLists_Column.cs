@@ -92,8 +92,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optimized = reader.ReadNativeBoolean();
-            if (optimized == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -125,17 +125,17 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.ColumnName = reader.ReadValueString(!optimized);
+                        this.ColumnName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Entries = reader.ReadListStructure<CSVFromNameValuePairLists_ColumnEntry>(0x00249F00, !optimized);
+                        this.Entries = reader.ReadListStructure<CSVFromNameValuePairLists_ColumnEntry>(0x00249F00, !leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.ReadPointer = reader.ReadValueInt32(!optimized);
+                        this.ReadPointer = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5:

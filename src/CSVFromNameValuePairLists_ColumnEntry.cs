@@ -39,12 +39,12 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Packet field updates. An optimized packet is rejected before anything is read.
+        /// Packet field updates. A true leading flag is rejected before anything is read.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optimized = reader.ReadNativeBoolean();
-            if (optimized == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -76,12 +76,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.RowIndex = reader.ReadValueInt32(!optimized);
+                        this.RowIndex = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Value = reader.ReadValueString(!optimized);
+                        this.Value = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:

@@ -52,8 +52,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A null record is refused, so the reads below are always passed true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -79,10 +79,10 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // markers.
                 case 0: throw new InvalidOperationException("cannot serialize CachedCreditCard");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.bin = reader.ReadValueString(isPacketNull == false); break;
-                case 3: this.lastDigits = reader.ReadValueString(isPacketNull == false); break;
-                case 4: this.numDigits = reader.ReadValueInt32(isPacketNull == false); break;
-                case 5: this.expireDate = reader.ReadValueString(isPacketNull == false); break;
+                case 2: this.bin = reader.ReadValueString(leadingFlag == false); break;
+                case 3: this.lastDigits = reader.ReadValueString(leadingFlag == false); break;
+                case 4: this.numDigits = reader.ReadValueInt32(leadingFlag == false); break;
+                case 5: this.expireDate = reader.ReadValueString(leadingFlag == false); break;
                 case 6: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

@@ -48,8 +48,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // A true leading flag means a null record, which throws, so later reads always get
             // true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -74,9 +74,9 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // Only indices 2 to 4 carry data, while 0, 1 and 5 are markers.
                 case 0: throw new InvalidOperationException("cannot serialize CachedDirectDebit");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.Account = reader.ReadValueString(isPacketNull == false); break;
-                case 3: this.bankSortCode = reader.ReadValueString(isPacketNull == false); break;
-                case 4: this.ribCode = reader.ReadValueString(isPacketNull == false); break;
+                case 2: this.Account = reader.ReadValueString(leadingFlag == false); break;
+                case 3: this.bankSortCode = reader.ReadValueString(leadingFlag == false); break;
+                case 4: this.ribCode = reader.ReadValueString(leadingFlag == false); break;
                 case 5: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

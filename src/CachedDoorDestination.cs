@@ -48,8 +48,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A null record is rejected, so each read below receives true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -74,9 +74,9 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                 case 0: throw new InvalidOperationException("cannot serialize CachedDoorDestination");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.Entry = reader.ReadValueStructure<WorldInteractionPropertyEntry>(true, isPacketNull == false); break;
-                case 3: this.uiExpireTime = reader.ReadValueInt32(isPacketNull == false); break;
-                case 4: this.DoorKey = reader.ReadValueString(isPacketNull == false); break;
+                case 2: this.Entry = reader.ReadValueStructure<WorldInteractionPropertyEntry>(true, leadingFlag == false); break;
+                case 3: this.uiExpireTime = reader.ReadValueInt32(leadingFlag == false); break;
+                case 4: this.DoorKey = reader.ReadValueString(leadingFlag == false); break;
                 case 5: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

@@ -42,8 +42,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A null record throws, so every read below is passed true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -69,8 +69,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // markers.
                 case 0: throw new InvalidOperationException("cannot serialize CachedFileSize");
                 case 1: throw new InvalidOperationException("cannot serialize {");
-                case 2: this.FileName = reader.ReadValueString(isPacketNull == false); break;
-                case 3: this.Size = reader.ReadValueInt64(isPacketNull == false); break;
+                case 2: this.FileName = reader.ReadValueString(leadingFlag == false); break;
+                case 3: this.Size = reader.ReadValueInt64(leadingFlag == false); break;
                 case 4: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

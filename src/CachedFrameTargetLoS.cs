@@ -42,8 +42,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A null record throws, so the reads below always get true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -71,8 +71,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // whole read.
                 case 2: throw new InvalidOperationException("cannot serialize Entity");
                 case 3: throw new InvalidOperationException("cannot serialize Node");
-                case 4: this.Camera = reader.ReadValueByte(isPacketNull == false); break;
-                case 5: this.LoS = reader.ReadValueByte(isPacketNull == false); break;
+                case 4: this.Camera = reader.ReadValueByte(leadingFlag == false); break;
+                case 5: this.LoS = reader.ReadValueByte(leadingFlag == false); break;
                 case 6: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

@@ -37,8 +37,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A null record throws, so the read below always gets true.
-            var isPacketNull = reader.ReadNativeBoolean();
-            if (isPacketNull == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -64,7 +64,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                 case 1: throw new InvalidOperationException("cannot serialize {");
                 // Node at index 2 has no member, and only index 3 carries data.
                 case 2: throw new InvalidOperationException("cannot serialize Node");
-                case 3: this.Near = reader.ReadArrayFloat(3, isPacketNull == false); break;
+                case 3: this.Near = reader.ReadArrayFloat(3, leadingFlag == false); break;
                 case 4: throw new InvalidOperationException("cannot serialize }");
                 default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

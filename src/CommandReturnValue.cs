@@ -76,9 +76,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A leading true is rejected, so every read below receives true for
-            // !startWithSeparator.
-            var startWithSeparator = reader.ReadNativeBoolean();
-            if (startWithSeparator == true)
+            // !leadingFlag.
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -107,27 +107,27 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.CommandRequestID = reader.ReadValueInt32(!startWithSeparator);
+                        this.CommandRequestID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.ClientID = reader.ReadValueInt32(!startWithSeparator);
+                        this.ClientID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.ResultString = reader.ReadValueString(!startWithSeparator);
+                        this.ResultString = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.ObsoletionTime = reader.ReadValueInt32(!startWithSeparator);
+                        this.ObsoletionTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.Flags = reader.ReadValueInt32Enum<CommandServingFlags>(!startWithSeparator);
+                        this.Flags = reader.ReadValueInt32Enum<CommandServingFlags>(!leadingFlag);
                         break;
                     }
                     case 7:

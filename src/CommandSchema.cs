@@ -144,8 +144,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var startWithSeparator = reader.ReadNativeBoolean();
-            if (startWithSeparator == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -172,47 +172,47 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.CanBeExecutedThroughPrettyPage = reader.ReadValueByte(!startWithSeparator);
+                        this.CanBeExecutedThroughPrettyPage = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.CommandName = reader.ReadValueString(!startWithSeparator);
+                        this.CommandName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.AccessLevel = reader.ReadValueInt32(!startWithSeparator);
+                        this.AccessLevel = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.SourceFile = reader.ReadValueString(!startWithSeparator);
+                        this.SourceFile = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.SourceLineNum = reader.ReadValueInt32(!startWithSeparator);
+                        this.SourceLineNum = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.Category = reader.ReadListString(2400000, !startWithSeparator);
+                        this.Category = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.Comment = reader.ReadValueString(!startWithSeparator);
+                        this.Comment = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.ReturnType = reader.ReadValueStructure<CommandSchemaArg>(true, !startWithSeparator);
+                        this.ReturnType = reader.ReadValueStructure<CommandSchemaArg>(true, !leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.Args = reader.ReadListStructure<CommandSchemaArg>(2400000, !startWithSeparator);
+                        this.Args = reader.ReadListStructure<CommandSchemaArg>(2400000, !leadingFlag);
                         break;
                     }
                     case 11:

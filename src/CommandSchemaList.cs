@@ -86,8 +86,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var startWithSeparator = reader.ReadNativeBoolean();
-            if (startWithSeparator == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -112,7 +112,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Command = reader.ReadListStructure<CommandSchema>(2400000, !startWithSeparator);
+                        this.Command = reader.ReadListStructure<CommandSchema>(2400000, !leadingFlag);
                         break;
                     }
                     case 3:

@@ -69,8 +69,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var unk0 = reader.ReadNativeBoolean();
-			if (unk0 == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new System.FormatException();
 			}
@@ -109,19 +109,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 					{
 						// The flag passed is always true here, since a true header already threw
 						// above.
-						this.Type = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.GlobalType>(unk0 == false);
+						this.Type = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.GlobalType>(leadingFlag == false);
 						break;
 					}
 
 					case 3: // OldID
 					{
-						this.oldID = reader.ReadValueInt32(unk0 == false);
+						this.oldID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 
 					case 4: // NewID
 					{
-						this.newID = reader.ReadValueInt32(unk0 == false);
+						this.newID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 

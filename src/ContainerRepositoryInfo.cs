@@ -127,8 +127,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var unk0 = reader.ReadNativeBoolean();
-			if (unk0 == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new System.FormatException();
 			}
@@ -162,55 +162,55 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 					case 2: // LastSequenceNumber
 					{
-						this.LastSequenceNumber = reader.ReadValueInt64(unk0 == false);
+						this.LastSequenceNumber = reader.ReadValueInt64(leadingFlag == false);
 						break;
 					}
 
 					case 3: // FirstSequenceNumber
 					{
-						this.FirstSequenceNumber = reader.ReadValueInt64(unk0 == false);
+						this.FirstSequenceNumber = reader.ReadValueInt64(leadingFlag == false);
 						break;
 					}
 
 					case 4: // LastTimeStamp
 					{
-						this.LastTimeStamp = reader.ReadValueInt32(unk0 == false);
+						this.LastTimeStamp = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 
 					case 5: // CurrentSequenceNumber
 					{
-						this.CurrentSequenceNumber = reader.ReadValueInt64(unk0 == false);
+						this.CurrentSequenceNumber = reader.ReadValueInt64(leadingFlag == false);
 						break;
 					}
 
 					case 6: // CurrentTimeStamp
 					{
-						this.CurrentTimeStamp = reader.ReadValueInt32(unk0 == false);
+						this.CurrentTimeStamp = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 
 					case 7: // BaseContainerID
 					{
-						this.BaseContainerID = reader.ReadValueInt32(unk0 == false);
+						this.BaseContainerID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 
 					case 8: // MaxContainerID
 					{
-						this.MaxContainerID = reader.ReadValueInt32(unk0 == false);
+						this.MaxContainerID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 
 					case 9: // RepositoryTypeInfo
 					{
-						this.RepositoryTypeInfo = reader.ReadListStructure<Gibbed.StarTrekOnline.Serialization.ContainerRepositoryTypeInfo>(2400000, unk0 == false);
+						this.RepositoryTypeInfo = reader.ReadListStructure<Gibbed.StarTrekOnline.Serialization.ContainerRepositoryTypeInfo>(2400000, leadingFlag == false);
 						break;
 					}
 
 					case 10: // OfflineKey
 					{
-						this.OfflineKey = reader.ReadValueStructure<Gibbed.StarTrekOnline.Serialization.UUID_t>(true, unk0 == false);
+						this.OfflineKey = reader.ReadValueStructure<Gibbed.StarTrekOnline.Serialization.UUID_t>(true, leadingFlag == false);
 						break;
 					}
 

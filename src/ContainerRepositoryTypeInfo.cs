@@ -63,8 +63,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var unk0 = reader.ReadNativeBoolean();
-			if (unk0 == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new System.FormatException();
 			}
@@ -99,13 +99,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 					case 2: // GlobalType
 					{
-						this.GlobalType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.GlobalType>(unk0 == false);
+						this.GlobalType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.GlobalType>(leadingFlag == false);
 						break;
 					}
 
 					case 3: // MaxContainerID
 					{
-						this.MaxContainerID = reader.ReadValueInt32(unk0 == false);
+						this.MaxContainerID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					}
 

@@ -57,8 +57,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var unk0 = reader.ReadNativeBoolean();
-			if (unk0 == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new System.FormatException();
 			}
@@ -92,19 +92,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
 					case 2: // hog_file
 					{
-						this.hog_file = reader.ReadValueString(unk0 == false);
+						this.hog_file = reader.ReadValueString(leadingFlag == false);
 						break;
 					}
 
 					case 3: // FileName
 					{
-						this.FileName = reader.ReadValueString(unk0 == false);
+						this.FileName = reader.ReadValueString(leadingFlag == false);
 						break;
 					}
 
 					case 4: // isSnap
 					{
-						this.isSnap = reader.ReadValueByte(unk0 == false);
+						this.isSnap = reader.ReadValueByte(leadingFlag == false);
 						break;
 					}
 

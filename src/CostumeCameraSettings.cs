@@ -108,10 +108,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            // A leading true flag is rejected outright, so fieldMask is always false past this
+            // A leading true flag is rejected outright, so leadingFlag is always false past this
             // point and every read below is called with true.
-            var fieldMask = reader.ReadNativeBoolean();
-            if (fieldMask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -139,20 +139,20 @@ namespace Gibbed.StarTrekOnline.Serialization
                     // treated as an error rather than skipped.
                     case 0: throw new System.InvalidOperationException("cannot serialize CostumeCameraSettings");
                     case 1: throw new System.InvalidOperationException("cannot serialize {");
-                    case 2: this.DesiredOffset = reader.ReadArrayFloat(3, fieldMask == false); break;
-                    case 3: this.f2TanFOVy = reader.ReadValueFloat(fieldMask == false); break;
-                    case 4: this.f2TanFOVx = reader.ReadValueFloat(fieldMask == false); break;
-                    case 5: this.CamDistMin = reader.ReadValueFloat(fieldMask == false); break;
-                    case 6: this.CamDistMax = reader.ReadValueFloat(fieldMask == false); break;
-                    case 7: this.Aspect = reader.ReadValueFloat(fieldMask == false); break;
-                    case 8: this.FOV = reader.ReadValueFloat(fieldMask == false); break;
-                    case 9: this.CurrentCostumeHeight = reader.ReadValueFloat(fieldMask == false); break;
-                    case 10: this.CurrentTargetHeight = reader.ReadValueFloat(fieldMask == false); break;
-                    case 11: this.CameraSpeed = reader.ReadValueFloat(fieldMask == false); break;
-                    case 12: this.MaxCameraSpeed = reader.ReadValueFloat(fieldMask == false); break;
-                    case 13: this.ResetCamera = reader.ReadValueBit(65536, fieldMask == false); break;
-                    case 14: this.FOVSet = reader.ReadValueBit(65537, fieldMask == false); break;
-                    case 15: this.UseHorizontalFOV = reader.ReadValueBit(65538, fieldMask == false); break;
+                    case 2: this.DesiredOffset = reader.ReadArrayFloat(3, leadingFlag == false); break;
+                    case 3: this.f2TanFOVy = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 4: this.f2TanFOVx = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 5: this.CamDistMin = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 6: this.CamDistMax = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 7: this.Aspect = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 8: this.FOV = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 9: this.CurrentCostumeHeight = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 10: this.CurrentTargetHeight = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 11: this.CameraSpeed = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 12: this.MaxCameraSpeed = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 13: this.ResetCamera = reader.ReadValueBit(65536, leadingFlag == false); break;
+                    case 14: this.FOVSet = reader.ReadValueBit(65537, leadingFlag == false); break;
+                    case 15: this.UseHorizontalFOV = reader.ReadValueBit(65538, leadingFlag == false); break;
                     case 16: throw new System.InvalidOperationException("cannot serialize }");
                     default: throw new System.InvalidOperationException("cannot serialize unknown field");
                 }

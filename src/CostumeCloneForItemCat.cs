@@ -45,8 +45,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            var fieldMask = reader.ReadNativeBoolean();
-            if (fieldMask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -72,8 +72,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new System.InvalidOperationException("cannot serialize {");
                     // Fields arrive in any order and may repeat; a repeated index simply
                     // overwrites the earlier value.
-                    case 2: this.CostumeData = reader.ReadValueStructure<PlayerCostume>(true, fieldMask == false); break;
-                    case 3: this.Name = reader.ReadValueString(fieldMask == false); break;
+                    case 2: this.CostumeData = reader.ReadValueStructure<PlayerCostume>(true, leadingFlag == false); break;
+                    case 3: this.Name = reader.ReadValueString(leadingFlag == false); break;
                     case 4: throw new System.InvalidOperationException("cannot serialize }");
                     default: throw new System.InvalidOperationException("cannot serialize unknown field");
                 }

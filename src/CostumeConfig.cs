@@ -189,9 +189,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            var fieldMask = reader.ReadNativeBoolean();
-            // A true leading flag is refused, so fieldMask is false in every read that follows.
-            if (fieldMask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            // A true leading flag is refused, so leadingFlag is false in every read that follows.
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -215,22 +215,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new System.InvalidOperationException("cannot serialize CostumeConfig");
                     case 1: throw new System.InvalidOperationException("cannot serialize {");
-                    case 2: this.ChangeCooldown = reader.ReadValueInt32(fieldMask == false); break;
+                    case 2: this.ChangeCooldown = reader.ReadValueInt32(leadingFlag == false); break;
                     // A list received from a packet replaces the whole existing list rather than
                     // adding to it.
-                    case 3: this.Prices = reader.ReadListStructure<CostumePrices>(2400000, fieldMask == false); break;
-                    case 4: this.MountRiderScaleBlend = reader.ReadValueFloat(fieldMask == false); break;
-                    case 5: this.DisablePlayerActiveChange = reader.ReadValueBit(65536, fieldMask == false); break;
-                    case 6: this.InvalidCostumesAreFreeToChange = reader.ReadValueBit(65537, fieldMask == false); break;
-                    case 7: this.EnableItemCategoryAddedBones = reader.ReadValueBit(65538, fieldMask == false); break;
-                    case 8: this.AllowEmptyPlayerCreatedCostumes = reader.ReadValueBit(65539, fieldMask == false); break;
-                    case 9: this.RejectCostumeParts = reader.ReadValueBit(65540, fieldMask == false); break;
-                    case 10: this.AllowCostume2Parts = reader.ReadValueBit(65541, fieldMask == false); break;
-                    case 11: this.AllowAnyCostumeScales = reader.ReadValueBit(65542, fieldMask == false); break;
-                    case 12: this.Gender = reader.ReadListStructure<CostumeGenderConfig>(2400000, fieldMask == false); break;
-                    case 13: this.LinkGroup = reader.ReadListStructure<CostumeLinkGroup>(2400000, fieldMask == false); break;
-                    case 14: this.AdditionalColorLinkConst = reader.ReadListString(2400000, fieldMask == false); break;
-                    case 15: this.bfParamsSpecified = reader.ReadArrayInt32(1, fieldMask == false); break;
+                    case 3: this.Prices = reader.ReadListStructure<CostumePrices>(2400000, leadingFlag == false); break;
+                    case 4: this.MountRiderScaleBlend = reader.ReadValueFloat(leadingFlag == false); break;
+                    case 5: this.DisablePlayerActiveChange = reader.ReadValueBit(65536, leadingFlag == false); break;
+                    case 6: this.InvalidCostumesAreFreeToChange = reader.ReadValueBit(65537, leadingFlag == false); break;
+                    case 7: this.EnableItemCategoryAddedBones = reader.ReadValueBit(65538, leadingFlag == false); break;
+                    case 8: this.AllowEmptyPlayerCreatedCostumes = reader.ReadValueBit(65539, leadingFlag == false); break;
+                    case 9: this.RejectCostumeParts = reader.ReadValueBit(65540, leadingFlag == false); break;
+                    case 10: this.AllowCostume2Parts = reader.ReadValueBit(65541, leadingFlag == false); break;
+                    case 11: this.AllowAnyCostumeScales = reader.ReadValueBit(65542, leadingFlag == false); break;
+                    case 12: this.Gender = reader.ReadListStructure<CostumeGenderConfig>(2400000, leadingFlag == false); break;
+                    case 13: this.LinkGroup = reader.ReadListStructure<CostumeLinkGroup>(2400000, leadingFlag == false); break;
+                    case 14: this.AdditionalColorLinkConst = reader.ReadListString(2400000, leadingFlag == false); break;
+                    case 15: this.bfParamsSpecified = reader.ReadArrayInt32(1, leadingFlag == false); break;
                     case 16: throw new System.InvalidOperationException("cannot serialize }");
                     default: throw new System.InvalidOperationException("cannot serialize unknown field");
                 }

@@ -46,8 +46,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
             // A leading true is rejected, so later reads always get true as their argument.
-            var fieldMask = reader.ReadNativeBoolean();
-            if (fieldMask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -73,8 +73,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new System.InvalidOperationException("cannot serialize {");
                     // Fields not sent in the packet keep their earlier values, since the loop only
                     // assigns the indexes it receives.
-                    case 2: this.Costume = reader.ReadValueReference(fieldMask == false); break;
-                    case 3: this.WLCostume = reader.ReadValueReference(fieldMask == false); break;
+                    case 2: this.Costume = reader.ReadValueReference(leadingFlag == false); break;
+                    case 3: this.WLCostume = reader.ReadValueReference(leadingFlag == false); break;
                     case 4: throw new System.InvalidOperationException("cannot serialize }");
                     default: throw new System.InvalidOperationException("cannot serialize unknown field");
                 }

@@ -58,8 +58,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
             // A leading true is rejected, so every read below gets true as its argument.
-            var fieldMask = reader.ReadNativeBoolean();
-            if (fieldMask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -85,7 +85,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new System.InvalidOperationException("cannot serialize {");
                     // If ColorLink is sent more than once, the last value wins; if it is never
                     // sent, the current value stays.
-                    case 2: this.ColorLink = reader.ReadValueInt32Enum<PCColorLink>(fieldMask == false); break;
+                    case 2: this.ColorLink = reader.ReadValueInt32Enum<PCColorLink>(leadingFlag == false); break;
                     case 3: throw new System.InvalidOperationException("cannot serialize }");
                     default: throw new System.InvalidOperationException("cannot serialize unknown field");
                 }

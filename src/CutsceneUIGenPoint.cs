@@ -108,13 +108,13 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Throws FormatException if the record is flagged optional, so !optional is always true
+        /// Throws FormatException if the leading flag is true, so !leadingFlag is always true
         /// below.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -146,67 +146,67 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 3:
                     {
-                        this.Time = reader.ReadValueFloat(!optional);
+                        this.Time = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.Length = reader.ReadValueFloat(!optional);
+                        this.Length = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.FixedLength = reader.ReadValueByte(!optional);
+                        this.FixedLength = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.UniqueMessageIndex = reader.ReadValueInt32(!optional);
+                        this.UniqueMessageIndex = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.ActionType = reader.ReadValueInt32Enum<StaticDefineList.CutsceneUIGenActionType>(!optional);
+                        this.ActionType = reader.ReadValueInt32Enum<StaticDefineList.CutsceneUIGenActionType>(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.Message = reader.ReadValueString(!optional);
+                        this.Message = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.Variable = reader.ReadValueString(!optional);
+                        this.Variable = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.StringValue = reader.ReadValueString(!optional);
+                        this.StringValue = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 11:
                     {
-                        this.MissionName = reader.ReadValueString(!optional);
+                        this.MissionName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 12:
                     {
-                        this.FloatValue = reader.ReadValueFloat(!optional);
+                        this.FloatValue = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 13:
                     {
-                        this.MessageValue = reader.ReadValueStructure<DisplayMessage>(false, !optional);
+                        this.MessageValue = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
                     case 14:
                     {
-                        this.MessageValueVariable = reader.ReadValueString(!optional);
+                        this.MessageValueVariable = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 15:
                     {
-                        this.TranslatedMessage = reader.ReadValueString(!optional);
+                        this.TranslatedMessage = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 16:

@@ -94,8 +94,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -121,7 +121,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.WorldVars = reader.ReadListStructure<WorldVariable>(2400000, !optional);
+                        this.WorldVars = reader.ReadListStructure<WorldVariable>(2400000, !leadingFlag);
                         break;
                     }
                     case 3:

@@ -204,13 +204,13 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// A leading true flag makes the record optional, which this type rejects, so for every
-        /// value read below optional is false and !optional is true.
+        /// A leading true flag is rejected, so for every
+        /// value read below leadingFlag is false and !leadingFlag is true.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -239,77 +239,77 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Key = reader.ReadValueInt32(!optional);
+                        this.Key = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Category = reader.ReadValueInt32Enum<StaticDefineList.CxErrorCategory>(!optional);
+                        this.Category = reader.ReadValueInt32Enum<StaticDefineList.CxErrorCategory>(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.TimeStamp = reader.ReadValueInt32(!optional);
+                        this.TimeStamp = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.ErrorString = reader.ReadValueString(!optional);
+                        this.ErrorString = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.Flags = reader.ReadValueInt32Enum<StaticDefineList.CxErrorFlags>(!optional);
+                        this.Flags = reader.ReadValueInt32Enum<StaticDefineList.CxErrorFlags>(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.SourceFileName = reader.ReadValueString(!optional);
+                        this.SourceFileName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.SourceLineNum = reader.ReadValueInt32(!optional);
+                        this.SourceLineNum = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.DataFileName = reader.ReadValueString(!optional);
+                        this.DataFileName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.DataLineNum = reader.ReadValueInt32(!optional);
+                        this.DataLineNum = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 11:
                     {
-                        this.DataFileName_FullPath = reader.ReadValueString(!optional);
+                        this.DataFileName_FullPath = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 12:
                     {
-                        this.BlameStatus = reader.ReadValueInt32Enum<StaticDefineList.CxErrorBlameStatus>(!optional);
+                        this.BlameStatus = reader.ReadValueInt32Enum<StaticDefineList.CxErrorBlameStatus>(!leadingFlag);
                         break;
                     }
                     case 13:
                     {
-                        this.Blamee = reader.ReadValueString(!optional);
+                        this.Blamee = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 14:
                     {
-                        this.CRC = reader.ReadValueInt32(!optional);
+                        this.CRC = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 15:
                     {
-                        this.ErrorArgs = reader.ReadListStructure<NameValuePair>(2400000, !optional);
+                        this.ErrorArgs = reader.ReadListStructure<NameValuePair>(2400000, !leadingFlag);
                         break;
                     }
                     case 16:
                     {
-                        this.Trivia = reader.ReadListStructure<NameValuePair>(2400000, !optional);
+                        this.Trivia = reader.ReadListStructure<NameValuePair>(2400000, !leadingFlag);
                         break;
                     }
                     case 17:

@@ -88,8 +88,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -118,12 +118,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.standardName = reader.ReadValueString(!optional);
+                        this.standardName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.daylightName = reader.ReadValueString(!optional);
+                        this.daylightName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
@@ -132,32 +132,32 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 5:
                     {
-                        this.standardBiasMinutes = reader.ReadValueInt16(!optional);
+                        this.standardBiasMinutes = reader.ReadValueInt16(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.daylightBiasMinutes = reader.ReadValueInt16(!optional);
+                        this.daylightBiasMinutes = reader.ReadValueInt16(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.standard = reader.ReadValueStructure<CxTimeZoneDateBegin>(false, !optional);
+                        this.standard = reader.ReadValueStructure<CxTimeZoneDateBegin>(false, !leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.daylight = reader.ReadValueStructure<CxTimeZoneDateBegin>(false, !optional);
+                        this.daylight = reader.ReadValueStructure<CxTimeZoneDateBegin>(false, !leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.Kind = reader.ReadValueInt32Enum<StaticDefineList.CxTimeZoneKind>(!optional);
+                        this.Kind = reader.ReadValueInt32Enum<StaticDefineList.CxTimeZoneKind>(!leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.SouthernHemisphere = reader.ReadValueBit(0x10000, !optional);
+                        this.SouthernHemisphere = reader.ReadValueBit(0x10000, !leadingFlag);
                         break;
                     }
                     case 11:

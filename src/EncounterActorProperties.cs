@@ -549,8 +549,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 			// The packet must begin with a false flag; a true flag means a delta against an
 			// earlier state, which this type does not accept, so it is rejected with a
 			// FormatException before any field is read.
-			bool changed = reader.ReadNativeBoolean();
-			if (changed == true)
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new System.FormatException();
 			}
@@ -577,24 +577,24 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x01: // "" [String]
 					{
-						// Since a true flag was already rejected above, !changed is always true
+						// Since a true flag was already rejected above, !leadingFlag is always true
 						// here and in every case below, so each field is read as a full value.
-						this.Name = reader.ReadValueString(!changed);
+						this.Name = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x02: // "OverrideCritterGroupDisplayName" [U8]
 					{
-						this.OverrideCritterGroupDisplayName = reader.ReadValueByte(!changed);
+						this.OverrideCritterGroupDisplayName = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x03: // "OverrideDisplayName" [U8]
 					{
-						this.OverrideDisplayName = reader.ReadValueByte(!changed);
+						this.OverrideDisplayName = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x04: // "OverrideDisplaySubName" [U8]
 					{
-						this.OverrideDisplaySubName = reader.ReadValueByte(!changed);
+						this.OverrideDisplaySubName = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					// This grouped index is rejected just like the other grouped indices below.
@@ -604,32 +604,32 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x06: // "CritterGroupDisplayNameType" [EncounterCritterOverrideType]
 					{
-						this.CritterGroupDisplayNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!changed);
+						this.CritterGroupDisplayNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x07: // "CritterGroupDisplayName" [DisplayMessage]
 					{
-						this.CritterGroupDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !changed);
+						this.CritterGroupDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
 						break;
 					}
 					case 0x08: // "DisplayNameType" [EncounterCritterOverrideType]
 					{
-						this.DisplayNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!changed);
+						this.DisplayNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x09: // "DisplayName" [DisplayMessage]
 					{
-						this.DisplayName = reader.ReadValueStructure<DisplayMessage>(false, !changed);
+						this.DisplayName = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
 						break;
 					}
 					case 0x0A: // "DisplaySubNameType" [EncounterCritterOverrideType]
 					{
-						this.DisplaySubNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!changed);
+						this.DisplaySubNameType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x0B: // "DisplaySubName" [DisplayMessage]
 					{
-						this.DisplaySubName = reader.ReadValueStructure<DisplayMessage>(false, !changed);
+						this.DisplaySubName = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
 						break;
 					}
 					// A Comments field arriving at a non-server reader breaks the server-only
@@ -640,7 +640,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 						{
 							throw new System.FormatException("got field Comments, but reader is not a server");
 						}
-						this.Comments = reader.ReadValueString(!changed);
+						this.Comments = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					// The second Comments index is checked for server-only like the first, but it
@@ -655,23 +655,23 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x0E: // "OverrideSpawnConditions" [U8]
 					{
-						this.OverrideSpawnConditions = reader.ReadValueByte(!changed);
+						this.OverrideSpawnConditions = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x0F: // "SpawnAtTeamSize" [List<EncounterActorSpawnProperties>]
 					{
 						// The list replaces the current one instead of merging into it.
-						this.SpawnAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000, !changed);
+						this.SpawnAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000, !leadingFlag);
 						break;
 					}
 					case 0x10: // "BossAtTeamSize" [List<EncounterActorSpawnProperties>]
 					{
-						this.BossAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000, !changed);
+						this.BossAtTeamSize = reader.ReadListStructure<EncounterActorSpawnProperties>(2400000, !leadingFlag);
 						break;
 					}
 					case 0x11: // "OverrideCritterType" [U8]
 					{
-						this.OverrideCritterType = reader.ReadValueByte(!changed);
+						this.OverrideCritterType = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x12: // "" [EncounterCritterProperties]
@@ -680,67 +680,67 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x13: // "CritterType" [ActorCritterType]
 					{
-						this.CritterType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.ActorCritterType>(!changed);
+						this.CritterType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.ActorCritterType>(!leadingFlag);
 						break;
 					}
 					case 0x14: // "CritterDef" [String] // reference
 					{
-						this.CritterDef = reader.ReadValueReference(!changed);
+						this.CritterDef = reader.ReadValueReference(!leadingFlag);
 						break;
 					}
 					case 0x15: // "CritterGroup" [String] // reference
 					{
-						this.CritterGroup = reader.ReadValueReference(!changed);
+						this.CritterGroup = reader.ReadValueReference(!leadingFlag);
 						break;
 					}
 					case 0x16: // "CritterRank" [String]
 					{
-						this.CritterRank = reader.ReadValueString(!changed);
+						this.CritterRank = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x17: // "CritterSubRank" [String]
 					{
-						this.CritterSubRank = reader.ReadValueString(!changed);
+						this.CritterSubRank = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x18: // "LevelOffset" [S32]
 					{
-						this.LevelOffset = reader.ReadValueInt32(!changed);
+						this.LevelOffset = reader.ReadValueInt32(!leadingFlag);
 						break;
 					}
 					case 0x19: // "BossBarDistance" [F32]
 					{
-						this.BossBarDistance = reader.ReadValueFloat(!changed);
+						this.BossBarDistance = reader.ReadValueFloat(!leadingFlag);
 						break;
 					}
 					case 0x1A: // "BossBarViewOrder" [S32]
 					{
-						this.BossBarViewOrder = reader.ReadValueInt32(!changed);
+						this.BossBarViewOrder = reader.ReadValueInt32(!leadingFlag);
 						break;
 					}
 					case 0x1B: // "BossBarNonCombat" [S32]
 					{
-						this.BossBarNonCombat = reader.ReadValueInt32(!changed);
+						this.BossBarNonCombat = reader.ReadValueInt32(!leadingFlag);
 						break;
 					}
 					case 0x1C: // "CritterMapVariable" [String]
 					{
-						this.CritterMapVariable = reader.ReadValueString(!changed);
+						this.CritterMapVariable = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x1D: // "NemesisLeaderTeam" [U8]
 					{
-						this.NemesisLeaderTeam = reader.ReadValueByte(!changed);
+						this.NemesisLeaderTeam = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x1E: // "NemesisTeamIndex" [S32]
 					{
-						this.NemesisTeamIndex = reader.ReadValueInt32(!changed);
+						this.NemesisTeamIndex = reader.ReadValueInt32(!leadingFlag);
 						break;
 					}
 					case 0x1F: // "OverrideFaction" [U8]
 					{
-						this.OverrideFaction = reader.ReadValueByte(!changed);
+						this.OverrideFaction = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x20: // "" [EncounterCritterFactionProperties]
@@ -749,22 +749,22 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x21: // "CritterFactionType" [EncounterTemplateOverrideType]
 					{
-						this.CritterFactionType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!changed);
+						this.CritterFactionType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x22: // "CritterFaction" [String] // reference
 					{
-						this.CritterFaction = reader.ReadValueReference(!changed);
+						this.CritterFaction = reader.ReadValueReference(!leadingFlag);
 						break;
 					}
 					case 0x23: // "CritterGang" [S32]
 					{
-						this.CritterGang = reader.ReadValueInt32(!changed);
+						this.CritterGang = reader.ReadValueInt32(!leadingFlag);
 						break;
 					}
 					case 0x24: // "OverrideCritterSpawnInfo" [U8]
 					{
-						this.OverrideCritterSpawnInfo = reader.ReadValueByte(!changed);
+						this.OverrideCritterSpawnInfo = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x25: // "" [EncounterSpawnAnimProperties]
@@ -773,27 +773,27 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x26: // "SpawnAnimType" [EncounterTemplateOverrideType]
 					{
-						this.SpawnAnimType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!changed);
+						this.SpawnAnimType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x27: // "SpawnAnim" [String]
 					{
-						this.SpawnAnim = reader.ReadValueString(!changed);
+						this.SpawnAnim = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x28: // "SpawnLockdownTime" [F32]
 					{
-						this.SpawnLockdownTime = reader.ReadValueFloat(!changed);
+						this.SpawnLockdownTime = reader.ReadValueFloat(!leadingFlag);
 						break;
 					}
 					case 0x29: // "SupportedWorldSpawnTypes" [List<CritterWorldSpawnAnimType>]
 					{
-						this.SupportedWorldSpawnTypes = reader.ReadListInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.CritterWorldSpawnAnimType>(2400000, !changed);
+						this.SupportedWorldSpawnTypes = reader.ReadListInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.CritterWorldSpawnAnimType>(2400000, !leadingFlag);
 						break;
 					}
 					case 0x2A: // "OverrideMisc" [U8]
 					{
-						this.OverrideMisc = reader.ReadValueByte(!changed);
+						this.OverrideMisc = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x2B: // "" [EncounterMiscProperties]
@@ -802,22 +802,22 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x2C: // "IsNonCombatant" [U8]
 					{
-						this.IsNonCombatant = reader.ReadValueByte(!changed);
+						this.IsNonCombatant = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x2D: // "PetContactList" [String] // reference
 					{
-						this.PetContactList = reader.ReadValueReference(!changed);
+						this.PetContactList = reader.ReadValueReference(!leadingFlag);
 						break;
 					}
 					case 0x2E: // "CombatRole" [String]
 					{
-						this.CombatRole = reader.ReadValueString(!changed);
+						this.CombatRole = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x2F: // "OverrideFSMInfo" [U8]
 					{
-						this.OverrideFSMInfo = reader.ReadValueByte(!changed);
+						this.OverrideFSMInfo = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x30: // "" [EncounterFSMProperties]
@@ -826,17 +826,17 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x31: // "FSMType" [EncounterTemplateOverrideType]
 					{
-						this.FSMType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!changed);
+						this.FSMType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x32: // "FSM" [String] // reference
 					{
-						this.FSM = reader.ReadValueReference(!changed);
+						this.FSM = reader.ReadValueReference(!leadingFlag);
 						break;
 					}
 					case 0x33: // "OverrideAimBotInfo" [U8]
 					{
-						this.OverrideAimBotInfo = reader.ReadValueByte(!changed);
+						this.OverrideAimBotInfo = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					case 0x34: // "" [EncounterAimBotProperties]
@@ -845,50 +845,50 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 0x35: // "BehaviorTreeType" [EncounterTemplateOverrideType]
 					{
-						this.BehaviorTreeType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!changed);
+						this.BehaviorTreeType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x36: // "BehaviorTree" [String]
 					{
-						this.BehaviorTree = reader.ReadValueString(!changed);
+						this.BehaviorTree = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x37: // "BlackboardConfigType" [EncounterTemplateOverrideType]
 					{
-						this.BlackboardConfigType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!changed);
+						this.BlackboardConfigType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterTemplateOverrideType>(!leadingFlag);
 						break;
 					}
 					case 0x38: // "BlackboardConfig" [String]
 					{
-						this.BlackboardConfig = reader.ReadValueString(!changed);
+						this.BlackboardConfig = reader.ReadValueString(!leadingFlag);
 						break;
 					}
 					case 0x39: // "VariableDef" [List<WorldVariableDef>]
 					{
-						this.VariableDef = reader.ReadListStructure<WorldVariableDef>(2400000, !changed);
+						this.VariableDef = reader.ReadListStructure<WorldVariableDef>(2400000, !leadingFlag);
 						break;
 					}
 					case 0x3A: // "OverrideInteractionInfo" [U8]
 					{
-						this.OverrideInteractionInfo = reader.ReadValueByte(!changed);
+						this.OverrideInteractionInfo = reader.ReadValueByte(!leadingFlag);
 						break;
 					}
 					// Unlike the other grouped indices, this one is read into a member, using the
 					// same structure flag as the file format.
 					case 0x3B: // "" [GameSpecificEncounterActorProperties] // GameSpecificProperties
 					{
-						this.GameSpecificProperties = reader.ReadValueStructure<GameSpecificEncounterActorProperties>(true, !changed);
+						this.GameSpecificProperties = reader.ReadValueStructure<GameSpecificEncounterActorProperties>(true, !leadingFlag);
 						break;
 					}
 					case 0x3C: // "InteractionType" [EncounterCritterOverrideType]
 					{
-						this.InteractionType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!changed);
+						this.InteractionType = reader.ReadValueInt32Enum<Gibbed.StarTrekOnline.Serialization.StaticDefineList.EncounterCritterOverrideType>(!leadingFlag);
 						break;
 					}
 					// Read with the same structure flag as in the file format.
 					case 0x3D: // "" [WorldInteractionProperties]
 					{
-						this.InteractionProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, !changed);
+						this.InteractionProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, !leadingFlag);
 						break;
 					}
 					// The end marker is never expected as a field index, because the loop's false

@@ -142,9 +142,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            // Only mode false is accepted, so every read below receives true as its argument.
-            bool mode = reader.ReadNativeBoolean();
-            if (mode != false)
+            // Only leadingFlag false is accepted, so every read below receives true as its argument.
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag != false)
             {
                 throw new System.FormatException();
             }
@@ -180,13 +180,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!(mode == true));
+                        this.Name = reader.ReadValueString(!(leadingFlag == true));
                         break;
                     }
 
                     case 3:
                     {
-                        this.Module = reader.ReadListStructure<FX2Module>(2400000, !(mode == true));
+                        this.Module = reader.ReadListStructure<FX2Module>(2400000, !(leadingFlag == true));
                         break;
                     }
 
@@ -197,31 +197,31 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 5:
                     {
-                        this.TempProperty = reader.ReadListStructure<FX2Property>(2400000, !(mode == true));
+                        this.TempProperty = reader.ReadListStructure<FX2Property>(2400000, !(leadingFlag == true));
                         break;
                     }
 
                     case 6:
                     {
-                        this.uUidInDoc = reader.ReadValueInt32(!(mode == true));
+                        this.uUidInDoc = reader.ReadValueInt32(!(leadingFlag == true));
                         break;
                     }
 
                     case 7:
                     {
-                        this.CustomEmitterEvent = reader.ReadValueByte(!(mode == true));
+                        this.CustomEmitterEvent = reader.ReadValueByte(!(leadingFlag == true));
                         break;
                     }
 
                     case 8:
                     {
-                        this.CustomParticleEvent = reader.ReadValueByte(!(mode == true));
+                        this.CustomParticleEvent = reader.ReadValueByte(!(leadingFlag == true));
                         break;
                     }
                     
                     case 9:
                     {
-                        this.PreviewDirty = reader.ReadValueByte(!(mode == true));
+                        this.PreviewDirty = reader.ReadValueByte(!(leadingFlag == true));
                         break;
                     }
 

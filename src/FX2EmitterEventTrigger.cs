@@ -45,13 +45,13 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Same packet scheme as FX2EmitterEvent: a leading mode flag that must be false, then
+        /// Same packet scheme as FX2EmitterEvent: a leading flag that must be false, then
         /// flagged field indices until a false flag.
         /// </summary>
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
-            bool mode = reader.ReadNativeBoolean();
-            if (mode != false)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag != false)
             {
                 throw new System.FormatException();
             }
@@ -87,19 +87,19 @@ namespace Gibbed.StarTrekOnline.Serialization
                     // keeps earlier values for them.
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!(mode == true));
+                        this.Name = reader.ReadValueString(!(leadingFlag == true));
                         break;
                     }
 
                     case 3:
                     {
-                        this.Time = reader.ReadValueFloat(!(mode == true));
+                        this.Time = reader.ReadValueFloat(!(leadingFlag == true));
                         break;
                     }
 
                     case 4:
                     {
-                        this.uUidInDoc = reader.ReadValueInt32(!(mode == true));
+                        this.uUidInDoc = reader.ReadValueInt32(!(leadingFlag == true));
                         break;
                     }
 

@@ -403,10 +403,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			bool allow = reader.ReadNativeBoolean();
-			// The leading flag must be false, or the packet is rejected. Past this check allow is
-			// always false, so every read below receives !allow as true.
-			if (allow == true) throw new FormatException();
+			bool leadingFlag = reader.ReadNativeBoolean();
+			// The leading flag must be false, or the packet is rejected. Past this check leadingFlag is
+			// always false, so every read below receives !leadingFlag as true.
+			if (leadingFlag == true) throw new FormatException();
 
 			// Each true flag announces one field index plus its value, and a false flag ends the
 			// structure. Fields can come in any order, and any field not sent keeps whatever value
@@ -430,65 +430,65 @@ namespace Gibbed.StarTrekOnline.Serialization
 					// where one is declared. For example, index 3 is Type (Order 3) and index 19
 					// is ModelMode (Order 19). Renumbering either side alone would put values into
 					// the wrong members.
-					case 2: Name = reader.ReadValueString(!allow); break;
-					case 3: Type = reader.ReadValueInt32Enum<FX2EmitterType>(!allow); break;
-					case 4: EmitterUserProperty = reader.ReadListStructure<FX2Property>(2400000, !allow); break;
-					case 5: Event = reader.ReadListStructure<FX2EmitterEvent>(2400000, !allow); break;
+					case 2: Name = reader.ReadValueString(!leadingFlag); break;
+					case 3: Type = reader.ReadValueInt32Enum<FX2EmitterType>(!leadingFlag); break;
+					case 4: EmitterUserProperty = reader.ReadListStructure<FX2Property>(2400000, !leadingFlag); break;
+					case 5: Event = reader.ReadListStructure<FX2EmitterEvent>(2400000, !leadingFlag); break;
 					case 6: throw new InvalidOperationException("cannot serialize Events");
-					case 7: State = reader.ReadListStructure<FX2EmitterState>(2400000, !allow); break;
+					case 7: State = reader.ReadListStructure<FX2EmitterState>(2400000, !leadingFlag); break;
 					case 8: throw new InvalidOperationException("cannot serialize States");
-					case 9: UidInParent = reader.ReadValueInt32(!allow); break;
+					case 9: UidInParent = reader.ReadValueInt32(!leadingFlag); break;
 					case 10: throw new InvalidOperationException("cannot serialize Uuidinparent");
-					case 11: uUidInDoc = reader.ReadValueInt32(!allow); break;
-					case 12: PreviewState = reader.ReadValueInt32(!allow); break;
-					case 13: PreviewHidden = reader.ReadValueByte(!allow); break;
-					case 14: PreviewSolo = reader.ReadValueByte(!allow); break;
-					case 15: PreviewDirty = reader.ReadValueByte(!allow); break;
-					case 16: ParticleUserProperty = reader.ReadListStructure<FX2Property>(2400000, !allow); break;
-					case 17: Fx2Model = reader.ReadValueString(!allow); break;
-					case 18: Fx2MorphModel = reader.ReadValueString(!allow); break;
-					case 19: ModelMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 20: ModelBindValue = reader.ReadValueString(!allow); break;
-					case 21: Fx2MaterialRender = reader.ReadValueString(!allow); break;
-					case 22: MaterialRenderMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 23: MaterialRenderBindValue = reader.ReadValueString(!allow); break;
-					case 24: Fx2MaterialRender2 = reader.ReadValueString(!allow); break;
-					case 25: MaterialRender2Mode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 26: MaterialRender2BindValue = reader.ReadValueString(!allow); break;
-					case 27: Fx2MaterialGeoDissolve = reader.ReadValueString(!allow); break;
-					case 28: MaterialGeoDissolveMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 29: MaterialGeoDissolveBindValue = reader.ReadValueString(!allow); break;
-					case 30: Fx2MaterialRenderTexture = reader.ReadValueString(!allow); break;
-					case 31: MaterialRenderTextureMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 32: MaterialRenderTextureBindValue = reader.ReadValueString(!allow); break;
-					case 33: Fx2MaterialRenderTexture2 = reader.ReadValueString(!allow); break;
-					case 34: MaterialRenderTexture2Mode = reader.ReadValueInt32Enum<FX2ParameterMode>(!allow); break;
-					case 35: MaterialRenderTexture2BindValue = reader.ReadValueString(!allow); break;
-					case 36: Fx2MaterialsGeoAdd = reader.ReadListString(2400000, !allow); break;
-					case 37: Fx2MaxParticleAge = reader.ReadValueFloat(!allow); break;
-					case 38: Fx2MaxParticleCount = reader.ReadValueInt32(!allow); break;
-					case 39: Fx2RenderMode = reader.ReadValueInt32Enum<Fx2RenderMode>(!allow); break;
-					case 40: MaterialTimerSource = reader.ReadValueInt32Enum<Fx2MaterialTimerSource>(!allow); break;
-					case 41: SortMode = reader.ReadValueInt32Enum<Fx2SortMode>(!allow); break;
-					case 42: RibbonMode = reader.ReadValueInt32Enum<Fx2RibbonMode>(!allow); break;
-					case 43: RibbonCount = reader.ReadValueInt32(!allow); break;
-					case 44: BoundsCenterType = reader.ReadValueInt32Enum<Fx2BoundsCenterType>(!allow); break;
-					case 45: BoundsUserNode = reader.ReadValueString(!allow); break;
-					case 46: BoundsShapeType = reader.ReadValueInt32Enum<Fx2BoundsShapeType>(!allow); break;
-					case 47: BoundsRadius = reader.ReadValueFloat(!allow); break;
-					case 48: BoundsWidth = reader.ReadValueFloat(!allow); break;
-					case 49: BoundsHeight = reader.ReadValueFloat(!allow); break;
-					case 50: BoundsDepth = reader.ReadValueFloat(!allow); break;
-					case 51: Fx2SplatType = reader.ReadValueInt32Enum<Fx2SplatType>(!allow); break;
+					case 11: uUidInDoc = reader.ReadValueInt32(!leadingFlag); break;
+					case 12: PreviewState = reader.ReadValueInt32(!leadingFlag); break;
+					case 13: PreviewHidden = reader.ReadValueByte(!leadingFlag); break;
+					case 14: PreviewSolo = reader.ReadValueByte(!leadingFlag); break;
+					case 15: PreviewDirty = reader.ReadValueByte(!leadingFlag); break;
+					case 16: ParticleUserProperty = reader.ReadListStructure<FX2Property>(2400000, !leadingFlag); break;
+					case 17: Fx2Model = reader.ReadValueString(!leadingFlag); break;
+					case 18: Fx2MorphModel = reader.ReadValueString(!leadingFlag); break;
+					case 19: ModelMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 20: ModelBindValue = reader.ReadValueString(!leadingFlag); break;
+					case 21: Fx2MaterialRender = reader.ReadValueString(!leadingFlag); break;
+					case 22: MaterialRenderMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 23: MaterialRenderBindValue = reader.ReadValueString(!leadingFlag); break;
+					case 24: Fx2MaterialRender2 = reader.ReadValueString(!leadingFlag); break;
+					case 25: MaterialRender2Mode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 26: MaterialRender2BindValue = reader.ReadValueString(!leadingFlag); break;
+					case 27: Fx2MaterialGeoDissolve = reader.ReadValueString(!leadingFlag); break;
+					case 28: MaterialGeoDissolveMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 29: MaterialGeoDissolveBindValue = reader.ReadValueString(!leadingFlag); break;
+					case 30: Fx2MaterialRenderTexture = reader.ReadValueString(!leadingFlag); break;
+					case 31: MaterialRenderTextureMode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 32: MaterialRenderTextureBindValue = reader.ReadValueString(!leadingFlag); break;
+					case 33: Fx2MaterialRenderTexture2 = reader.ReadValueString(!leadingFlag); break;
+					case 34: MaterialRenderTexture2Mode = reader.ReadValueInt32Enum<FX2ParameterMode>(!leadingFlag); break;
+					case 35: MaterialRenderTexture2BindValue = reader.ReadValueString(!leadingFlag); break;
+					case 36: Fx2MaterialsGeoAdd = reader.ReadListString(2400000, !leadingFlag); break;
+					case 37: Fx2MaxParticleAge = reader.ReadValueFloat(!leadingFlag); break;
+					case 38: Fx2MaxParticleCount = reader.ReadValueInt32(!leadingFlag); break;
+					case 39: Fx2RenderMode = reader.ReadValueInt32Enum<Fx2RenderMode>(!leadingFlag); break;
+					case 40: MaterialTimerSource = reader.ReadValueInt32Enum<Fx2MaterialTimerSource>(!leadingFlag); break;
+					case 41: SortMode = reader.ReadValueInt32Enum<Fx2SortMode>(!leadingFlag); break;
+					case 42: RibbonMode = reader.ReadValueInt32Enum<Fx2RibbonMode>(!leadingFlag); break;
+					case 43: RibbonCount = reader.ReadValueInt32(!leadingFlag); break;
+					case 44: BoundsCenterType = reader.ReadValueInt32Enum<Fx2BoundsCenterType>(!leadingFlag); break;
+					case 45: BoundsUserNode = reader.ReadValueString(!leadingFlag); break;
+					case 46: BoundsShapeType = reader.ReadValueInt32Enum<Fx2BoundsShapeType>(!leadingFlag); break;
+					case 47: BoundsRadius = reader.ReadValueFloat(!leadingFlag); break;
+					case 48: BoundsWidth = reader.ReadValueFloat(!leadingFlag); break;
+					case 49: BoundsHeight = reader.ReadValueFloat(!leadingFlag); break;
+					case 50: BoundsDepth = reader.ReadValueFloat(!leadingFlag); break;
+					case 51: Fx2SplatType = reader.ReadValueInt32Enum<Fx2SplatType>(!leadingFlag); break;
 					// The array length of 3 must equal the count used in Serialize and in the file
 					// Deserialize.
-					case 52: Fx2Gravity = reader.ReadArrayFloat(3, !allow); break;
-					case 53: ZBias = reader.ReadValueFloat(!allow); break;
+					case 52: Fx2Gravity = reader.ReadArrayFloat(3, !leadingFlag); break;
+					case 53: ZBias = reader.ReadValueFloat(!leadingFlag); break;
 					// The 65536 argument is passed unchanged on every path that reads or writes
 					// Fx2ScreenSpace. Keep all of them equal.
-					case 54: Fx2ScreenSpace = reader.ReadValueBit(65536, !allow); break;
-					case 55: SourceFilterType = reader.ReadValueInt32Enum<FX2FilterType>(!allow); break;
-					case 56: TargetFilterType = reader.ReadValueInt32Enum<FX2FilterType>(!allow); break;
+					case 54: Fx2ScreenSpace = reader.ReadValueBit(65536, !leadingFlag); break;
+					case 55: SourceFilterType = reader.ReadValueInt32Enum<FX2FilterType>(!leadingFlag); break;
+					case 56: TargetFilterType = reader.ReadValueInt32Enum<FX2FilterType>(!leadingFlag); break;
 					case 57: throw new InvalidOperationException("cannot serialize vFx2SplatDir");
 					case 58: throw new InvalidOperationException("cannot serialize bFx2SplatForceDown");
 					case 59: throw new InvalidOperationException("cannot serialize }");

@@ -137,8 +137,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A leading true flag is rejected, so only streams that open with false are read.
-            var hasMembers = reader.ReadNativeBoolean();
-            if (hasMembers) { throw new System.FormatException(); }
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag) { throw new System.FormatException(); }
             // Each field is preceded by a flag; a false flag ends the field list.
             while (true)
             {
@@ -168,43 +168,43 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                 case 2:
                 {
-                    this.Type = reader.ReadValueInt32Enum<StaticDefineList.FX2ModuleParameterType>(!hasMembers);
+                    this.Type = reader.ReadValueInt32Enum<StaticDefineList.FX2ModuleParameterType>(!leadingFlag);
                     break;
                 }
 
                 case 3:
                 {
-                    this.BindValue = reader.ReadValueString(!hasMembers);
+                    this.BindValue = reader.ReadValueString(!leadingFlag);
                     break;
                 }
 
                 case 4:
                 {
-                    this.ModuleDef = reader.ReadValueReference(!hasMembers);
+                    this.ModuleDef = reader.ReadValueReference(!leadingFlag);
                     break;
                 }
 
                 case 5:
                 {
-                    this.Parameter = reader.ReadListStructure<FX2ParameterKeyValue>(2400000, !hasMembers);
+                    this.Parameter = reader.ReadListStructure<FX2ParameterKeyValue>(2400000, !leadingFlag);
                     break;
                 }
 
                 case 6:
                 {
-                    this.UseBindingValue = reader.ReadValueByte(!hasMembers);
+                    this.UseBindingValue = reader.ReadValueByte(!leadingFlag);
                     break;
                 }
 
                 case 7:
                 {
-                    this.UseDynamicInput = reader.ReadValueByte(!hasMembers);
+                    this.UseDynamicInput = reader.ReadValueByte(!leadingFlag);
                     break;
                 }
 
                 case 8:
                 {
-                    this.ColorRGBA = reader.ReadArrayFloat(4, !hasMembers);
+                    this.ColorRGBA = reader.ReadArrayFloat(4, !leadingFlag);
                     break;
                 }
 

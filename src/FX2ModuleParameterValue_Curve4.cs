@@ -123,10 +123,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // Only the non-prefixed form is accepted, so every `!prePostFixed` passed to the reads
+            // Only a false leading flag is accepted, so every `!leadingFlag` passed to the reads
             // below is always true.
-            var prePostFixed = reader.ReadNativeBoolean();
-            if (prePostFixed)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -167,43 +167,43 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.Type = reader.ReadValueInt32Enum<FX2ModuleParameterType>(!prePostFixed);
+                        this.Type = reader.ReadValueInt32Enum<FX2ModuleParameterType>(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.BindValue = reader.ReadValueString(!prePostFixed);
+                        this.BindValue = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.ModuleDef = reader.ReadValueReference(!prePostFixed);
+                        this.ModuleDef = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.Parameter = reader.ReadListStructure<FX2ParameterKeyValue>(2400000, !prePostFixed);
+                        this.Parameter = reader.ReadListStructure<FX2ParameterKeyValue>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.UseBindingValue = reader.ReadValueByte(!prePostFixed);
+                        this.UseBindingValue = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.UseDynamicInput = reader.ReadValueByte(!prePostFixed);
+                        this.UseDynamicInput = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.curveData = reader.ReadValueStructure<TUICurveData>(true, !prePostFixed);
+                        this.curveData = reader.ReadValueStructure<TUICurveData>(true, !leadingFlag);
                         break;
                     }
 

@@ -610,8 +610,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // The first flag marks a net copy; only the non-net-copy form is accepted, so every
             // read below is called with its flag set to true.
-            bool isNetCopy = reader.ReadNativeBoolean();
-            if (isNetCopy == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -643,79 +643,79 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // Each read gets the same flag, true here because net copies were rejected
                         // above.
-                        this.nameuid = reader.ReadValueInt32(isNetCopy == false);
+                        this.nameuid = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
 
                 case 2:
                     {
-                        this.Name = reader.ReadValueString(isNetCopy == false);
+                        this.Name = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 3:
                     {
-                        this.FN = reader.ReadValueCurrentFile(isNetCopy == false);
+                        this.FN = reader.ReadValueCurrentFile(leadingFlag == false);
                         break;
                     }
 
                 case 4:
                     {
-                        this.Scope = reader.ReadValueString(isNetCopy == false);
+                        this.Scope = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 5:
                     {
-                        this.Tags = reader.ReadValueString(isNetCopy == false);
+                        this.Tags = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 6:
                     {
-                        this.Version = reader.ReadValueByte(isNetCopy == false);
+                        this.Version = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
 
                 case 7:
                     {
-                        this.RootID = reader.ReadValueInt32(isNetCopy == false);
+                        this.RootID = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
 
                 case 8:
                     {
-                        this.Group = reader.ReadListStructure<GroupChild>(2400000, isNetCopy == false);
+                        this.Group = reader.ReadListStructure<GroupChild>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 9:
                     {
-                        this.ReplaceMaterial = reader.ReadValueString(isNetCopy == false);
+                        this.ReplaceMaterial = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 10:
                     {
-                        this.MaterialProperty = reader.ReadListStructure<MaterialNamedConstant>(2400000, isNetCopy == false);
+                        this.MaterialProperty = reader.ReadListStructure<MaterialNamedConstant>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 11:
                     {
-                        this.ModelScale = reader.ReadArrayFloat(3, isNetCopy == false);
+                        this.ModelScale = reader.ReadArrayFloat(3, leadingFlag == false);
                         break;
                     }
 
                 case 12:
                     {
-                        this.WindParams = reader.ReadArrayFloat(4, isNetCopy == false);
+                        this.WindParams = reader.ReadArrayFloat(4, leadingFlag == false);
                         break;
                     }
 
                 case 13:
                     {
-                        this.LogicalGroup = reader.ReadListStructure<LogicalGroup>(2400000, isNetCopy == false);
+                        this.LogicalGroup = reader.ReadListStructure<LogicalGroup>(2400000, leadingFlag == false);
                         break;
                     }
 
@@ -737,85 +737,85 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // order and these indices must be kept in step by hand.
                 case 16:
                     {
-                        this.ActionVolume = reader.ReadValueStructure<WorldActionVolumeProperties>(true, isNetCopy == false);
+                        this.ActionVolume = reader.ReadValueStructure<WorldActionVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 17:
                     {
-                        this.PowerVolume = reader.ReadValueStructure<WorldPowerVolumeProperties>(true, isNetCopy == false);
+                        this.PowerVolume = reader.ReadValueStructure<WorldPowerVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 18:
                     {
-                        this.WarpVolume = reader.ReadValueStructure<WorldWarpVolumeProperties>(true, isNetCopy == false);
+                        this.WarpVolume = reader.ReadValueStructure<WorldWarpVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 19:
                     {
-                        this.LandmarkVolume = reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true, isNetCopy == false);
+                        this.LandmarkVolume = reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 20:
                     {
-                        this.NeighborhoodVolume = reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true, isNetCopy == false);
+                        this.NeighborhoodVolume = reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 21:
                     {
-                        this.InteractionVolume = reader.ReadValueStructure<WorldInteractionProperties>(true, isNetCopy == false);
+                        this.InteractionVolume = reader.ReadValueStructure<WorldInteractionProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 22:
                     {
-                        this.OptionalActionVolume = reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true, isNetCopy == false);
+                        this.OptionalActionVolume = reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 23:
                     {
-                        this.AIVolume = reader.ReadValueStructure<WorldAIVolumeProperties>(true, isNetCopy == false);
+                        this.AIVolume = reader.ReadValueStructure<WorldAIVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 24:
                     {
-                        this.BcnVolume = reader.ReadValueStructure<WorldBeaconVolumeProperties>(true, isNetCopy == false);
+                        this.BcnVolume = reader.ReadValueStructure<WorldBeaconVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 25:
                     {
-                        this.EventVolume = reader.ReadValueStructure<WorldEventVolumeProperties>(true, isNetCopy == false);
+                        this.EventVolume = reader.ReadValueStructure<WorldEventVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 26:
                     {
-                        this.CivilianVolume = reader.ReadValueStructure<WorldCivilianVolumeProperties>(true, isNetCopy == false);
+                        this.CivilianVolume = reader.ReadValueStructure<WorldCivilianVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 27:
                     {
-                        this.MastermindVolume = reader.ReadValueStructure<WorldMastermindVolumeProperties>(true, isNetCopy == false);
+                        this.MastermindVolume = reader.ReadValueStructure<WorldMastermindVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 28:
                     {
-                        this.MapLevelVolume = reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true, isNetCopy == false);
+                        this.MapLevelVolume = reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 29:
                     {
-                        this.DirectorVolume = reader.ReadValueStructure<WorldDirectorVolumeProperties>(true, isNetCopy == false);
+                        this.DirectorVolume = reader.ReadValueStructure<WorldDirectorVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
@@ -828,109 +828,109 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                 case 31:
                     {
-                        this.SkyVolume = reader.ReadValueStructure<WorldSkyVolumeProperties>(true, isNetCopy == false);
+                        this.SkyVolume = reader.ReadValueStructure<WorldSkyVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 32:
                     {
-                        this.WaterVolume = reader.ReadValueStructure<WorldWaterVolumeProperties>(true, isNetCopy == false);
+                        this.WaterVolume = reader.ReadValueStructure<WorldWaterVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 33:
                     {
-                        this.IndoorVolume = reader.ReadValueStructure<WorldIndoorVolumeProperties>(true, isNetCopy == false);
+                        this.IndoorVolume = reader.ReadValueStructure<WorldIndoorVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 34:
                     {
-                        this.SoundVolume = reader.ReadValueStructure<WorldSoundVolumeProperties>(true, isNetCopy == false);
+                        this.SoundVolume = reader.ReadValueStructure<WorldSoundVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 35:
                     {
-                        this.FXVolume = reader.ReadValueStructure<WorldFXVolumeProperties>(true, isNetCopy == false);
+                        this.FXVolume = reader.ReadValueStructure<WorldFXVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 36:
                     {
-                        this.CameraVolumePreset = reader.ReadValueString(isNetCopy == false);
+                        this.CameraVolumePreset = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 37:
                     {
-                        this.CameraVolume = reader.ReadValueStructure<WorldCameraOverrideProperties>(true, isNetCopy == false);
+                        this.CameraVolume = reader.ReadValueStructure<WorldCameraOverrideProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 38:
                     {
-                        this.Volume = reader.ReadValueStructure<GroupVolumeProperties>(true, isNetCopy == false);
+                        this.Volume = reader.ReadValueStructure<GroupVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 39:
                     {
-                        this.HullProperties = reader.ReadValueStructure<GroupHullProperties>(true, isNetCopy == false);
+                        this.HullProperties = reader.ReadValueStructure<GroupHullProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 40:
                     {
-                        this.RoomProperties = reader.ReadValueStructure<WorldRoomProperties>(true, isNetCopy == false);
+                        this.RoomProperties = reader.ReadValueStructure<WorldRoomProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 41:
                     {
-                        this.WindSource = reader.ReadValueStructure<WorldWindSourceProperties>(true, isNetCopy == false);
+                        this.WindSource = reader.ReadValueStructure<WorldWindSourceProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 42:
                     {
-                        this.Animation = reader.ReadValueStructure<WorldAnimationProperties>(true, isNetCopy == false);
+                        this.Animation = reader.ReadValueStructure<WorldAnimationProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 43:
                     {
-                        this.SoundConn = reader.ReadValueStructure<WorldSoundConnProperties>(true, isNetCopy == false);
+                        this.SoundConn = reader.ReadValueStructure<WorldSoundConnProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 44:
                     {
-                        this.SoundSphere = reader.ReadValueStructure<WorldSoundSphereProperties>(true, isNetCopy == false);
+                        this.SoundSphere = reader.ReadValueStructure<WorldSoundSphereProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 45:
                     {
-                        this.FXProperties = reader.ReadValueStructure<WorldFXProperties>(true, isNetCopy == false);
+                        this.FXProperties = reader.ReadValueStructure<WorldFXProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 46:
                     {
-                        this.LightProperties = reader.ReadValueStructure<WorldLightProperties>(true, isNetCopy == false);
+                        this.LightProperties = reader.ReadValueStructure<WorldLightProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 47:
                     {
-                        this.LightProbeProperties = reader.ReadValueStructure<WorldLightProbeProperties>(true, isNetCopy == false);
+                        this.LightProbeProperties = reader.ReadValueStructure<WorldLightProbeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 48:
                     {
-                        this.InteractLocation = reader.ReadValueStructure<WorldInteractLocationProperties>(true, isNetCopy == false);
+                        this.InteractLocation = reader.ReadValueStructure<WorldInteractLocationProperties>(true, leadingFlag == false);
                         break;
                     }
 
@@ -943,133 +943,133 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                 case 50:
                     {
-                        this.DistanceFieldProperties = reader.ReadValueStructure<WorldDistanceFieldProperties>(true, isNetCopy == false);
+                        this.DistanceFieldProperties = reader.ReadValueStructure<WorldDistanceFieldProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 51:
                     {
-                        this.Curve = reader.ReadValueStructure<WorldCurve>(true, isNetCopy == false);
+                        this.Curve = reader.ReadValueStructure<WorldCurve>(true, leadingFlag == false);
                         break;
                     }
 
                 case 52:
                     {
-                        this.CuveGaps = reader.ReadValueStructure<WorldCurveGaps>(true, isNetCopy == false);
+                        this.CuveGaps = reader.ReadValueStructure<WorldCurveGaps>(true, leadingFlag == false);
                         break;
                     }
 
                 case 53:
                     {
-                        this.ChildCurve = reader.ReadValueStructure<WorldChildCurve>(true, isNetCopy == false);
+                        this.ChildCurve = reader.ReadValueStructure<WorldChildCurve>(true, leadingFlag == false);
                         break;
                     }
 
                 case 54:
                     {
-                        this.LODOverride = reader.ReadValueStructure<WorldLODOverride>(true, isNetCopy == false);
+                        this.LODOverride = reader.ReadValueStructure<WorldLODOverride>(true, leadingFlag == false);
                         break;
                     }
 
                 case 55:
                     {
-                        this.Planet = reader.ReadValueStructure<WorldPlanetProperties>(true, isNetCopy == false);
+                        this.Planet = reader.ReadValueStructure<WorldPlanetProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 56:
                     {
-                        this.Building = reader.ReadValueStructure<WorldBuildingProperties>(true, isNetCopy == false);
+                        this.Building = reader.ReadValueStructure<WorldBuildingProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 57:
                     {
-                        this.DebrisField = reader.ReadValueStructure<WorldDebrisFieldProperties>(true, isNetCopy == false);
+                        this.DebrisField = reader.ReadValueStructure<WorldDebrisFieldProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 58:
                     {
-                        this.EncounterLayer = reader.ReadValueStructure<WorldEncounterLayerProperties>(true, isNetCopy == false);
+                        this.EncounterLayer = reader.ReadValueStructure<WorldEncounterLayerProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 59:
                     {
-                        this.EncounterDef = reader.ReadValueStructure<EncounterInstanceProperties>(true, isNetCopy == false);
+                        this.EncounterDef = reader.ReadValueStructure<EncounterInstanceProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 60:
                     {
-                        this.Encounter = reader.ReadValueStructure<WorldEncounterHackProperties>(true, isNetCopy == false);
+                        this.Encounter = reader.ReadValueStructure<WorldEncounterHackProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 61:
                     {
-                        this.SpawnPoint = reader.ReadValueStructure<WorldSpawnProperties>(true, isNetCopy == false);
+                        this.SpawnPoint = reader.ReadValueStructure<WorldSpawnProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 62:
                     {
-                        this.PatrolRoute = reader.ReadValueStructure<WorldPatrolProperties>(true, isNetCopy == false);
+                        this.PatrolRoute = reader.ReadValueStructure<WorldPatrolProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 63:
                     {
-                        this.TriggerCondition = reader.ReadValueStructure<WorldTriggerConditionProperties>(true, isNetCopy == false);
+                        this.TriggerCondition = reader.ReadValueStructure<WorldTriggerConditionProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 64:
                     {
-                        this.LayerFSM = reader.ReadValueStructure<WorldLayerFSMProperties>(true, isNetCopy == false);
+                        this.LayerFSM = reader.ReadValueStructure<WorldLayerFSMProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 65:
                     {
-                        this.AutoPlacement = reader.ReadValueStructure<WorldAutoPlacementProperties>(true, isNetCopy == false);
+                        this.AutoPlacement = reader.ReadValueStructure<WorldAutoPlacementProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 66:
                     {
-                        this.PathNode = reader.ReadValueStructure<WorldPathNodeProperties>(true, isNetCopy == false);
+                        this.PathNode = reader.ReadValueStructure<WorldPathNodeProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 67:
                     {
-                        this.NavMeshMarker = reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true, isNetCopy == false);
+                        this.NavMeshMarker = reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 68:
                     {
-                        this.DirectorMarker = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, isNetCopy == false);
+                        this.DirectorMarker = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 69:
                     {
-                        this.InteractProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, isNetCopy == false);
+                        this.InteractProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 70:
                     {
-                        this.GenesisProperties = reader.ReadValueStructure<WorldGenesisProperties>(true, isNetCopy == false);
+                        this.GenesisProperties = reader.ReadValueStructure<WorldGenesisProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 71:
                     {
-                        this.GenesisChallenge = reader.ReadValueStructure<WorldGenesisChallengeProperties>(true, isNetCopy == false);
+                        this.GenesisChallenge = reader.ReadValueStructure<WorldGenesisChallengeProperties>(true, leadingFlag == false);
                         break;
                     }
 
@@ -1078,91 +1078,91 @@ namespace Gibbed.StarTrekOnline.Serialization
                 // stream.
                 case 72:
                     {
-                        this.Terrain = reader.ReadValueStructure<WorldTerrainProperties>(false, isNetCopy == false);
+                        this.Terrain = reader.ReadValueStructure<WorldTerrainProperties>(false, leadingFlag == false);
                         break;
                     }
 
                 case 73:
                     {
-                        this.TerrainExclusion = reader.ReadValueStructure<WorldTerrainExclusionProperties>(true, isNetCopy == false);
+                        this.TerrainExclusion = reader.ReadValueStructure<WorldTerrainExclusionProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 74:
                     {
-                        this.UGCRoomObjectProperties = reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true, isNetCopy == false);
+                        this.UGCRoomObjectProperties = reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true, leadingFlag == false);
                         break;
                     }
 
                 case 75:
                     {
-                        this.Wind = reader.ReadValueStructure<WorldWindProperties>(false, isNetCopy == false);
+                        this.Wind = reader.ReadValueStructure<WorldWindProperties>(false, leadingFlag == false);
                         break;
                     }
 
                 case 76:
                     {
-                        this.Physical = reader.ReadValueStructure<WorldPhysicalProperties>(false, isNetCopy == false);
+                        this.Physical = reader.ReadValueStructure<WorldPhysicalProperties>(false, leadingFlag == false);
                         break;
                     }
 
                 case 77:
                     {
-                        this.Model = reader.ReadValueString(isNetCopy == false);
+                        this.Model = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
 
                 case 78:
                     {
-                        this.Property = reader.ReadListStructure<PropertyLoad>(2400000, isNetCopy == false);
+                        this.Property = reader.ReadListStructure<PropertyLoad>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 79:
                     {
-                        this.TexSwap = reader.ReadListStructure<TexSwapLoad>(2400000, isNetCopy == false);
+                        this.TexSwap = reader.ReadListStructure<TexSwapLoad>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 80:
                     {
-                        this.ScopeEntry = reader.ReadListStructure<ScopeTableLoad>(2400000, isNetCopy == false);
+                        this.ScopeEntry = reader.ReadListStructure<ScopeTableLoad>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 81:
                     {
-                        this.InstanceData = reader.ReadListStructure<InstanceDataLoad>(2400000, isNetCopy == false);
+                        this.InstanceData = reader.ReadListStructure<InstanceDataLoad>(2400000, leadingFlag == false);
                         break;
                     }
 
                 case 82:
                     {
-                        this.HasTint0 = reader.ReadValueBooleanFlag(isNetCopy == false);
+                        this.HasTint0 = reader.ReadValueBooleanFlag(leadingFlag == false);
                         break;
                     }
 
                 case 83:
                     {
-                        this.TintColorHSV0 = reader.ReadArrayFloat(3, isNetCopy == false);
+                        this.TintColorHSV0 = reader.ReadArrayFloat(3, leadingFlag == false);
                         break;
                     }
 
                 case 84:
                     {
-                        this.HasTintOffset0 = reader.ReadValueBooleanFlag(isNetCopy == false);
+                        this.HasTintOffset0 = reader.ReadValueBooleanFlag(leadingFlag == false);
                         break;
                     }
 
                 case 85:
                     {
-                        this.TintColorOffsetHSV0 = reader.ReadArrayFloat(3, isNetCopy == false);
+                        this.TintColorOffsetHSV0 = reader.ReadArrayFloat(3, leadingFlag == false);
                         break;
                     }
 
                 case 86:
                     {
-                        this.bfParamsSpecified = reader.ReadArrayInt32(3, isNetCopy == false);
+                        this.bfParamsSpecified = reader.ReadArrayInt32(3, leadingFlag == false);
                         break;
                     }
 

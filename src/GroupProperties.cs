@@ -377,10 +377,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(Gibbed.Cryptic.FileFormats.Serialization.IPacketReader reader, object state)
         {
             // The leading boolean must be false. When it is true, the stream is refused with
-            // FormatException before any field is touched. Past this check hasPrev is always
-            // false, so every hasPrev == false argument below is always true.
-            var hasPrev = reader.ReadNativeBoolean();
-            if (hasPrev == true)
+            // FormatException before any field is touched. Past this check leadingFlag is always
+            // false, so every leadingFlag == false argument below is always true.
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -438,7 +438,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         // true as in the file read. The indices from here to 63 follow the same
                         // property order as the file format, with the non-readable entries
                         // interleaved.
-                        this.ActionVolume = reader.ReadValueStructure<WorldActionVolumeProperties>(true, hasPrev == false);
+                        this.ActionVolume = reader.ReadValueStructure<WorldActionVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -446,7 +446,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 04 - Field: PowerVolume
                     case 4:
                     {
-                        this.PowerVolume = reader.ReadValueStructure<WorldPowerVolumeProperties>(true, hasPrev == false);
+                        this.PowerVolume = reader.ReadValueStructure<WorldPowerVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -454,7 +454,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 05 - Field: WarpVolume
                     case 5:
                     {
-                        this.WarpVolume = reader.ReadValueStructure<WorldWarpVolumeProperties>(true, hasPrev == false);
+                        this.WarpVolume = reader.ReadValueStructure<WorldWarpVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -462,7 +462,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 06 - Field: LandmarkVolume
                     case 6:
                     {
-                        this.LandmarkVolume = reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true, hasPrev == false);
+                        this.LandmarkVolume = reader.ReadValueStructure<WorldLandmarkVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -470,7 +470,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 07 - Field: NeighborhoodVolume
                     case 7:
                     {
-                        this.NeighborhoodVolume = reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true, hasPrev == false);
+                        this.NeighborhoodVolume = reader.ReadValueStructure<WorldNeighborhoodVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -480,7 +480,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // Index 8 fills InteractionVolume. Index 56 reads the same type but fills
                         // InteractProperties.
-                        this.InteractionVolume = reader.ReadValueStructure<WorldInteractionProperties>(true, hasPrev == false);
+                        this.InteractionVolume = reader.ReadValueStructure<WorldInteractionProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -488,7 +488,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 09 - Field: OptionalActionVolume
                     case 9:
                     {
-                        this.OptionalActionVolume = reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true, hasPrev == false);
+                        this.OptionalActionVolume = reader.ReadValueStructure<WorldOptionalActionVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -496,7 +496,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 10 - Field: AIVolume
                     case 10:
                     {
-                        this.AIVolume = reader.ReadValueStructure<WorldAIVolumeProperties>(true, hasPrev == false);
+                        this.AIVolume = reader.ReadValueStructure<WorldAIVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -504,7 +504,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 11 - Field: BcnVolume
                     case 11:
                     {
-                        this.BcnVolume = reader.ReadValueStructure<WorldBeaconVolumeProperties>(true, hasPrev == false);
+                        this.BcnVolume = reader.ReadValueStructure<WorldBeaconVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -512,7 +512,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 12 - Field: EventVolume
                     case 12:
                     {
-                        this.EventVolume = reader.ReadValueStructure<WorldEventVolumeProperties>(true, hasPrev == false);
+                        this.EventVolume = reader.ReadValueStructure<WorldEventVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -520,7 +520,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 13 - Field: CivilianVolume
                     case 13:
                     {
-                        this.CivilianVolume = reader.ReadValueStructure<WorldCivilianVolumeProperties>(true, hasPrev == false);
+                        this.CivilianVolume = reader.ReadValueStructure<WorldCivilianVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -528,7 +528,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 14 - Field: MastermindVolume
                     case 14:
                     {
-                        this.MastermindVolume = reader.ReadValueStructure<WorldMastermindVolumeProperties>(true, hasPrev == false);
+                        this.MastermindVolume = reader.ReadValueStructure<WorldMastermindVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -536,7 +536,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 15 - Field: MapLevelVolume
                     case 15:
                     {
-                        this.MapLevelVolume = reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true, hasPrev == false);
+                        this.MapLevelVolume = reader.ReadValueStructure<WorldMapLevelOverrideVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -544,7 +544,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 16 - Field: DirectorVolume
                     case 16:
                     {
-                        this.DirectorVolume = reader.ReadValueStructure<WorldDirectorVolumeProperties>(true, hasPrev == false);
+                        this.DirectorVolume = reader.ReadValueStructure<WorldDirectorVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -561,7 +561,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 18 - Field: SkyVolume
                     case 18:
                     {
-                        this.SkyVolume = reader.ReadValueStructure<WorldSkyVolumeProperties>(true, hasPrev == false);
+                        this.SkyVolume = reader.ReadValueStructure<WorldSkyVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -569,7 +569,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 19 - Field: WaterVolume
                     case 19:
                     {
-                        this.WaterVolume = reader.ReadValueStructure<WorldWaterVolumeProperties>(true, hasPrev == false);
+                        this.WaterVolume = reader.ReadValueStructure<WorldWaterVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -577,7 +577,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 20 - Field: IndoorVolume
                     case 20:
                     {
-                        this.IndoorVolume = reader.ReadValueStructure<WorldIndoorVolumeProperties>(true, hasPrev == false);
+                        this.IndoorVolume = reader.ReadValueStructure<WorldIndoorVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -585,7 +585,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 21 - Field: SoundVolume
                     case 21:
                     {
-                        this.SoundVolume = reader.ReadValueStructure<WorldSoundVolumeProperties>(true, hasPrev == false);
+                        this.SoundVolume = reader.ReadValueStructure<WorldSoundVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -593,7 +593,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 22 - Field: FXVolume
                     case 22:
                     {
-                        this.FXVolume = reader.ReadValueStructure<WorldFXVolumeProperties>(true, hasPrev == false);
+                        this.FXVolume = reader.ReadValueStructure<WorldFXVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -602,8 +602,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 23:
                     {
                         // This is the only entry read as a string rather than a structure. It
-                        // still receives the hasPrev flag.
-                        this.CameraVolumePreset = reader.ReadValueString(hasPrev == false);
+                        // still receives the leading flag.
+                        this.CameraVolumePreset = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -611,7 +611,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 24 - Field: CameraVolume
                     case 24:
                     {
-                        this.CameraVolume = reader.ReadValueStructure<WorldCameraOverrideProperties>(true, hasPrev == false);
+                        this.CameraVolume = reader.ReadValueStructure<WorldCameraOverrideProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -619,7 +619,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 25 - Field: Volume
                     case 25:
                     {
-                        this.Volume = reader.ReadValueStructure<GroupVolumeProperties>(true, hasPrev == false);
+                        this.Volume = reader.ReadValueStructure<GroupVolumeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -627,7 +627,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 26 - Field: HullProperties
                     case 26:
                     {
-                        this.HullProperties = reader.ReadValueStructure<GroupHullProperties>(true, hasPrev == false);
+                        this.HullProperties = reader.ReadValueStructure<GroupHullProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -635,7 +635,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 27 - Field: RoomProperties
                     case 27:
                     {
-                        this.RoomProperties = reader.ReadValueStructure<WorldRoomProperties>(true, hasPrev == false);
+                        this.RoomProperties = reader.ReadValueStructure<WorldRoomProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -643,7 +643,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 28 - Field: WindSource
                     case 28:
                     {
-                        this.WindSource = reader.ReadValueStructure<WorldWindSourceProperties>(true, hasPrev == false);
+                        this.WindSource = reader.ReadValueStructure<WorldWindSourceProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -651,7 +651,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 29 - Field: Animation
                     case 29:
                     {
-                        this.Animation = reader.ReadValueStructure<WorldAnimationProperties>(true, hasPrev == false);
+                        this.Animation = reader.ReadValueStructure<WorldAnimationProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -659,7 +659,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 30 - Field: SoundConn
                     case 30:
                     {
-                        this.SoundConn = reader.ReadValueStructure<WorldSoundConnProperties>(true, hasPrev == false);
+                        this.SoundConn = reader.ReadValueStructure<WorldSoundConnProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -667,7 +667,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 31 - Field: SoundSphere
                     case 31:
                     {
-                        this.SoundSphere = reader.ReadValueStructure<WorldSoundSphereProperties>(true, hasPrev == false);
+                        this.SoundSphere = reader.ReadValueStructure<WorldSoundSphereProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -675,7 +675,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 32 - Field: FXProperties
                     case 32:
                     {
-                        this.FXProperties = reader.ReadValueStructure<WorldFXProperties>(true, hasPrev == false);
+                        this.FXProperties = reader.ReadValueStructure<WorldFXProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -683,7 +683,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 33 - Field: LightProperties
                     case 33:
                     {
-                        this.LightProperties = reader.ReadValueStructure<WorldLightProperties>(true, hasPrev == false);
+                        this.LightProperties = reader.ReadValueStructure<WorldLightProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -691,7 +691,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 34 - Field: LightProbeProperties
                     case 34:
                     {
-                        this.LightProbeProperties = reader.ReadValueStructure<WorldLightProbeProperties>(true, hasPrev == false);
+                        this.LightProbeProperties = reader.ReadValueStructure<WorldLightProbeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -699,7 +699,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 35 - Field: InteractLocation
                     case 35:
                     {
-                        this.InteractLocation = reader.ReadValueStructure<WorldInteractLocationProperties>(true, hasPrev == false);
+                        this.InteractLocation = reader.ReadValueStructure<WorldInteractLocationProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -716,7 +716,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 37 - Field: DistanceFieldProperties
                     case 37:
                     {
-                        this.DistanceFieldProperties = reader.ReadValueStructure<WorldDistanceFieldProperties>(true, hasPrev == false);
+                        this.DistanceFieldProperties = reader.ReadValueStructure<WorldDistanceFieldProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -724,7 +724,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 38 - Field: Curve
                     case 38:
                     {
-                        this.Curve = reader.ReadValueStructure<WorldCurve>(true, hasPrev == false);
+                        this.Curve = reader.ReadValueStructure<WorldCurve>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -734,7 +734,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // The property name CuveGaps is kept as spelled, because the table entry
                         // uses the same name.
-                        this.CuveGaps = reader.ReadValueStructure<WorldCurveGaps>(true, hasPrev == false);
+                        this.CuveGaps = reader.ReadValueStructure<WorldCurveGaps>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -742,7 +742,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 40 - Field: ChildCurve
                     case 40:
                     {
-                        this.ChildCurve = reader.ReadValueStructure<WorldChildCurve>(true, hasPrev == false);
+                        this.ChildCurve = reader.ReadValueStructure<WorldChildCurve>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -750,7 +750,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 41 - Field: LODOverride
                     case 41:
                     {
-                        this.LODOverride = reader.ReadValueStructure<WorldLODOverride>(true, hasPrev == false);
+                        this.LODOverride = reader.ReadValueStructure<WorldLODOverride>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -758,7 +758,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 42 - Field: Planet
                     case 42:
                     {
-                        this.Planet = reader.ReadValueStructure<WorldPlanetProperties>(true, hasPrev == false);
+                        this.Planet = reader.ReadValueStructure<WorldPlanetProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -766,7 +766,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 43 - Field: Building
                     case 43:
                     {
-                        this.Building = reader.ReadValueStructure<WorldBuildingProperties>(true, hasPrev == false);
+                        this.Building = reader.ReadValueStructure<WorldBuildingProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -774,7 +774,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 44 - Field: DebrisField
                     case 44:
                     {
-                        this.DebrisField = reader.ReadValueStructure<WorldDebrisFieldProperties>(true, hasPrev == false);
+                        this.DebrisField = reader.ReadValueStructure<WorldDebrisFieldProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -782,7 +782,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 45 - Field: EncounterLayer
                     case 45:
                     {
-                        this.EncounterLayer = reader.ReadValueStructure<WorldEncounterLayerProperties>(true, hasPrev == false);
+                        this.EncounterLayer = reader.ReadValueStructure<WorldEncounterLayerProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -790,7 +790,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 46 - Field: EncounterDef
                     case 46:
                     {
-                        this.EncounterDef = reader.ReadValueStructure<EncounterInstanceProperties>(true, hasPrev == false);
+                        this.EncounterDef = reader.ReadValueStructure<EncounterInstanceProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -798,7 +798,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 47 - Field: Encounter
                     case 47:
                     {
-                        this.Encounter = reader.ReadValueStructure<WorldEncounterHackProperties>(true, hasPrev == false);
+                        this.Encounter = reader.ReadValueStructure<WorldEncounterHackProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -806,7 +806,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 48 - Field: SpawnPoint
                     case 48:
                     {
-                        this.SpawnPoint = reader.ReadValueStructure<WorldSpawnProperties>(true, hasPrev == false);
+                        this.SpawnPoint = reader.ReadValueStructure<WorldSpawnProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -814,7 +814,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 49 - Field: PatrolRoute
                     case 49:
                     {
-                        this.PatrolRoute = reader.ReadValueStructure<WorldPatrolProperties>(true, hasPrev == false);
+                        this.PatrolRoute = reader.ReadValueStructure<WorldPatrolProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -822,7 +822,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 50 - Field: TriggerCondition
                     case 50:
                     {
-                        this.TriggerCondition = reader.ReadValueStructure<WorldTriggerConditionProperties>(true, hasPrev == false);
+                        this.TriggerCondition = reader.ReadValueStructure<WorldTriggerConditionProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -830,7 +830,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 51 - Field: LayerFSM
                     case 51:
                     {
-                        this.LayerFSM = reader.ReadValueStructure<WorldLayerFSMProperties>(true, hasPrev == false);
+                        this.LayerFSM = reader.ReadValueStructure<WorldLayerFSMProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -838,7 +838,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 52 - Field: AutoPlacement
                     case 52:
                     {
-                        this.AutoPlacement = reader.ReadValueStructure<WorldAutoPlacementProperties>(true, hasPrev == false);
+                        this.AutoPlacement = reader.ReadValueStructure<WorldAutoPlacementProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -846,7 +846,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 53 - Field: PathNode
                     case 53:
                     {
-                        this.PathNode = reader.ReadValueStructure<WorldPathNodeProperties>(true, hasPrev == false);
+                        this.PathNode = reader.ReadValueStructure<WorldPathNodeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -854,7 +854,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 54 - Field: NavMeshMarker
                     case 54:
                     {
-                        this.NavMeshMarker = reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true, hasPrev == false);
+                        this.NavMeshMarker = reader.ReadValueStructure<WorldNavMeshMarkerProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -862,7 +862,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 55 - Field: DirectorMarker
                     case 55:
                     {
-                        this.DirectorMarker = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, hasPrev == false);
+                        this.DirectorMarker = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -871,7 +871,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 56:
                     {
                         // This reads the same type as index 8, but stores into InteractProperties.
-                        this.InteractProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, hasPrev == false);
+                        this.InteractProperties = reader.ReadValueStructure<WorldInteractionProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -879,7 +879,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 57 - Field: GenesisProperties
                     case 57:
                     {
-                        this.GenesisProperties = reader.ReadValueStructure<WorldGenesisProperties>(true, hasPrev == false);
+                        this.GenesisProperties = reader.ReadValueStructure<WorldGenesisProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -887,7 +887,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 58 - Field: GenesisChallenge
                     case 58:
                     {
-                        this.GenesisChallenge = reader.ReadValueStructure<WorldGenesisChallengeProperties>(true, hasPrev == false);
+                        this.GenesisChallenge = reader.ReadValueStructure<WorldGenesisChallengeProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -897,7 +897,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // Terrain is read with the structure flag false, matching both file
                         // methods.
-                        this.Terrain = reader.ReadValueStructure<WorldTerrainProperties>(false, hasPrev == false);
+                        this.Terrain = reader.ReadValueStructure<WorldTerrainProperties>(false, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -905,7 +905,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 60 - Field: TerrainExclusion
                     case 60:
                     {
-                        this.TerrainExclusion = reader.ReadValueStructure<WorldTerrainExclusionProperties>(true, hasPrev == false);
+                        this.TerrainExclusion = reader.ReadValueStructure<WorldTerrainExclusionProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -913,7 +913,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     #region 61 - Field: UGCRoomObjectProperties
                     case 61:
                     {
-                        this.UGCRoomObjectProperties = reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true, hasPrev == false);
+                        this.UGCRoomObjectProperties = reader.ReadValueStructure<WorldUGCRoomObjectProperties>(true, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -922,7 +922,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 62:
                     {
                         // Wind is read with the structure flag false, as in the file read.
-                        this.Wind = reader.ReadValueStructure<WorldWindProperties>(false, hasPrev == false);
+                        this.Wind = reader.ReadValueStructure<WorldWindProperties>(false, leadingFlag == false);
                         break;
                     }
                     #endregion
@@ -931,7 +931,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 63:
                     {
                         // Physical is read with the structure flag false, as in the file read.
-                        this.Physical = reader.ReadValueStructure<WorldPhysicalProperties>(false, hasPrev == false);
+                        this.Physical = reader.ReadValueStructure<WorldPhysicalProperties>(false, leadingFlag == false);
                         break;
                     }
                     #endregion

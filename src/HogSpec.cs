@@ -89,10 +89,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // The packet form starts with a flag; a set flag is rejected, so decomp_mask is always
+            // The packet form starts with a flag; a set flag is rejected, so leadingFlag is always
             // false below and every read gets true.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -113,22 +113,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.FileName = reader.ReadValueString(!decomp_mask);
+                        this.FileName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.strip = reader.ReadValueString(!decomp_mask);
+                        this.strip = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.FileSpecs = reader.ReadListStructure<Spec>(2400000, !decomp_mask);
+                        this.FileSpecs = reader.ReadListStructure<Spec>(2400000, !leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.mirror_stripped = reader.ReadValueByte(!decomp_mask);
+                        this.mirror_stripped = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 6: throw new InvalidOperationException("cannot serialize }");

@@ -47,8 +47,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A set leading flag is rejected, so every field read below receives true.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -68,12 +68,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.HttpAPI_ConnectionType>(!decomp_mask);
+                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.HttpAPI_ConnectionType>(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Info = reader.ReadValueStructure<HttpAPI_ConnectionInfo>(true, !decomp_mask);
+                        this.Info = reader.ReadValueStructure<HttpAPI_ConnectionInfo>(true, !leadingFlag);
                         break;
                     }
                     // Stats is a known field index but cannot be read from a packet, so any packet

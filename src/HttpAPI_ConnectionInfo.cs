@@ -104,8 +104,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // The leading flag must be false; anything else throws before any field is read.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -126,67 +126,67 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.hostURL = reader.ReadValueString(!decomp_mask);
+                        this.hostURL = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.linkURL = reader.ReadValueString(!decomp_mask);
+                        this.linkURL = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.linkPort = reader.ReadValueInt32(!decomp_mask);
+                        this.linkPort = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.secretKey = reader.ReadValueString(!decomp_mask);
+                        this.secretKey = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.customData = reader.ReadValueString(!decomp_mask);
+                        this.customData = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.MaxConcurrentLinks = reader.ReadValueInt32(!decomp_mask);
+                        this.MaxConcurrentLinks = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.maxLinkCreationsPerSecond = reader.ReadValueInt32(!decomp_mask);
+                        this.maxLinkCreationsPerSecond = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.MaxRequestsPerLink = reader.ReadValueInt32(!decomp_mask);
+                        this.MaxRequestsPerLink = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.MaxLinkLifespan = reader.ReadValueInt32(!decomp_mask);
+                        this.MaxLinkLifespan = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 11:
                     {
-                        this.LinkInactivityTimeout = reader.ReadValueInt32(!decomp_mask);
+                        this.LinkInactivityTimeout = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 12:
                     {
-                        this.UseSSL = reader.ReadValueByte(!decomp_mask);
+                        this.UseSSL = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 13:
                     {
-                        this.ClientFlags = reader.ReadValueInt32Enum<StaticDefineList.HttpClientFlags>(!decomp_mask);
+                        this.ClientFlags = reader.ReadValueInt32Enum<StaticDefineList.HttpClientFlags>(!leadingFlag);
                         break;
                     }
                     case 14:
                     {
-                        this.Group = reader.ReadValueString(!decomp_mask);
+                        this.Group = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 15: throw new InvalidOperationException("cannot serialize }");

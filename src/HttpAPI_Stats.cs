@@ -92,8 +92,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A set leading flag is rejected, so all reads below receive true.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -113,27 +113,27 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!decomp_mask);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.All = reader.ReadValueStructure<WrappedEventCounter>(false, !decomp_mask);
+                        this.All = reader.ReadValueStructure<WrappedEventCounter>(false, !leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.failed = reader.ReadValueStructure<WrappedEventCounter>(false, !decomp_mask);
+                        this.failed = reader.ReadValueStructure<WrappedEventCounter>(false, !leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.CountsByResponse = reader.ReadListStructure<EventCountsByCode>(2400000, !decomp_mask);
+                        this.CountsByResponse = reader.ReadListStructure<EventCountsByCode>(2400000, !leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.timeCounter = reader.ReadValueStructure<PacketTimeCounters>(false, !decomp_mask);
+                        this.timeCounter = reader.ReadValueStructure<PacketTimeCounters>(false, !leadingFlag);
                         break;
                     }
                     case 7: throw new InvalidOperationException("cannot serialize }");

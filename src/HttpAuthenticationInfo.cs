@@ -99,8 +99,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A set leading flag is rejected, so every read below gets true.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -121,37 +121,37 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.AuthUserName = reader.ReadValueString(!decomp_mask);
+                        this.AuthUserName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.AuthStringCRC = reader.ReadValueInt32(!decomp_mask);
+                        this.AuthStringCRC = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.Ticket = reader.ReadValueString(!decomp_mask);
+                        this.Ticket = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.SessionStructs = reader.ReadListStructure<HttpSessionStruct>(2400000, !decomp_mask);
+                        this.SessionStructs = reader.ReadListStructure<HttpSessionStruct>(2400000, !leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.port = reader.ReadValueInt32(!decomp_mask);
+                        this.port = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.access_level = reader.ReadValueInt32(!decomp_mask);
+                        this.access_level = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.time_last_used = reader.ReadValueInt32(!decomp_mask);
+                        this.time_last_used = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 9: throw new InvalidOperationException("cannot serialize }");

@@ -39,8 +39,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // The leading flag must be false; a set flag throws before any field is read.
-            var decomp_mask = reader.ReadNativeBoolean();
-            if (decomp_mask == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -61,12 +61,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!decomp_mask);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Value = reader.ReadValueString(!decomp_mask);
+                        this.Value = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     // A packet that names the closing-brace marker is treated as an error rather

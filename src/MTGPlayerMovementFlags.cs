@@ -94,8 +94,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -121,64 +121,64 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 2:
 					{
-						// isDefault is always false at this point, so the state argument is always
+						// leadingFlag is always false at this point, so the state argument is always
 						// true.
-						this.inputDirIsCurrent = reader.ReadValueBit(65536, state: isDefault == false ? true : false);
+						this.inputDirIsCurrent = reader.ReadValueBit(65536, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:
 					{
-						this.hasOverrideMaxSpeed = reader.ReadValueBit(65537, state: isDefault == false ? true : false);
+						this.hasOverrideMaxSpeed = reader.ReadValueBit(65537, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 4:
 					{
-						this.hasInput = reader.ReadValueBit(65538, state: isDefault == false ? true : false);
+						this.hasInput = reader.ReadValueBit(65538, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 5:
 					{
-						this.isSettled = reader.ReadValueBit(65539, state: isDefault == false ? true : false);
+						this.isSettled = reader.ReadValueBit(65539, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 6:
 					{
-						this.knockStart = reader.ReadValueBit(65540, state: isDefault == false ? true : false);
+						this.knockStart = reader.ReadValueBit(65540, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 7:
 					{
-						this.knockActive = reader.ReadValueBit(65541, state: isDefault == false ? true : false);
+						this.knockActive = reader.ReadValueBit(65541, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 8:
 					{
-						this.impact = reader.ReadValueBit(65542, state: isDefault == false ? true : false);
+						this.impact = reader.ReadValueBit(65542, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 9:
 					{
-						this.prone = reader.ReadValueBit(65543, state: isDefault == false ? true : false);
+						this.prone = reader.ReadValueBit(65543, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 10:
 					{
-						this.gettingUp = reader.ReadValueBit(65536, state: isDefault == false ? true : false);
+						this.gettingUp = reader.ReadValueBit(65536, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 11:
 					{
-						this.needsNavmeshPing = reader.ReadValueBit(65537, state: isDefault == false ? true : false);
+						this.needsNavmeshPing = reader.ReadValueBit(65537, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 12:
 					{
-						this.releaseAnimBit = reader.ReadValueBit(65538, state: isDefault == false ? true : false);
+						this.releaseAnimBit = reader.ReadValueBit(65538, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 13:
 					{
-						this.hasStanceMask = reader.ReadValueBit(655360, state: isDefault == false ? true : false);
+						this.hasStanceMask = reader.ReadValueBit(655360, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 14:

@@ -75,8 +75,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -101,47 +101,47 @@ namespace Gibbed.StarTrekOnline.Serialization
 					{
 						// The state argument is always true because the default case has already
 						// thrown above.
-						this.inputDir = reader.ReadArrayFloat(3, state: isDefault == false ? true : false);
+						this.inputDir = reader.ReadArrayFloat(3, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:
 					{
-						this.maxSpeedOverride = reader.ReadValueFloat(state: isDefault == false ? true : false);
+						this.maxSpeedOverride = reader.ReadValueFloat(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 4:
 					{
-						this.knockTarget = reader.ReadArrayFloat(3, state: isDefault == false ? true : false);
+						this.knockTarget = reader.ReadArrayFloat(3, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 5:
 					{
-						this.StartTime = reader.ReadValueInt32(state: isDefault == false ? true : false);
+						this.StartTime = reader.ReadValueInt32(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 6:
 					{
-						this.InstantFacePlant = reader.ReadValueByte(state: isDefault == false ? true : false);
+						this.InstantFacePlant = reader.ReadValueByte(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 7:
 					{
-						this.proneAtEnd = reader.ReadValueByte(state: isDefault == false ? true : false);
+						this.proneAtEnd = reader.ReadValueByte(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 8:
 					{
-						this.proneTimer = reader.ReadValueFloat(state: isDefault == false ? true : false);
+						this.proneTimer = reader.ReadValueFloat(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 9:
 					{
-						this.speedAdjust = reader.ReadValueStructure<RequesterSpeedAdjustLocalBG>(false, isDefault == false ? true : false);
+						this.speedAdjust = reader.ReadValueStructure<RequesterSpeedAdjustLocalBG>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 10:
 					{
-						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, isDefault == false ? true : false);
+						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 11:

@@ -32,8 +32,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -56,7 +56,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 2:
 					{
-						this.uiUnused = reader.ReadValueInt32(state: isDefault == false ? true : false);
+						this.uiUnused = reader.ReadValueInt32(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:

@@ -109,8 +109,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -134,42 +134,42 @@ namespace Gibbed.StarTrekOnline.Serialization
 					case 2:
 					{
 						// This replaces the whole list rather than appending to it.
-						this.speedPenalties = reader.ReadListStructure<RequesterSpeedAdjust>(2400000, state: isDefault == false ? true : false);
+						this.speedPenalties = reader.ReadListStructure<RequesterSpeedAdjust>(2400000, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:
 					{
-						this.knockTarget = reader.ReadArrayFloat(3, state: isDefault == false ? true : false);
+						this.knockTarget = reader.ReadArrayFloat(3, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 4:
 					{
-						this.StartTime = reader.ReadValueInt32(state: isDefault == false ? true : false);
+						this.StartTime = reader.ReadValueInt32(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 5:
 					{
-						this.InstantFacePlant = reader.ReadValueByte(state: isDefault == false ? true : false);
+						this.InstantFacePlant = reader.ReadValueByte(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 6:
 					{
-						this.proneAtEnd = reader.ReadValueByte(state: isDefault == false ? true : false);
+						this.proneAtEnd = reader.ReadValueByte(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 7:
 					{
-						this.proneTimer = reader.ReadValueFloat(state: isDefault == false ? true : false);
+						this.proneTimer = reader.ReadValueFloat(state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 8:
 					{
-						this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, isDefault == false ? true : false);
+						this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 9:
 					{
-						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, isDefault == false ? true : false);
+						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 10:

@@ -37,8 +37,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -61,12 +61,12 @@ namespace Gibbed.StarTrekOnline.Serialization
 					}
 					case 2:
 					{
-						this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, isDefault == false ? true : false);
+						this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:
 					{
-						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, isDefault == false ? true : false);
+						this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, leadingFlag == false ? true : false);
 						break;
 					}
 					case 4:

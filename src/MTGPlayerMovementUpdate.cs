@@ -62,8 +62,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			var isDefault = reader.ReadNativeBoolean();
-			if (isDefault == true)
+			var leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -88,37 +88,37 @@ namespace Gibbed.StarTrekOnline.Serialization
 					{
 						// The state argument is always true here because a default marker has
 						// already thrown.
-						this.Pos = reader.ReadValueBit(65536, state: isDefault == false ? true : false);
+						this.Pos = reader.ReadValueBit(65536, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 3:
 					{
-						this.Rotation = reader.ReadValueBit(65537, state: isDefault == false ? true : false);
+						this.Rotation = reader.ReadValueBit(65537, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 4:
 					{
-						this.Speed = reader.ReadValueBit(65538, state: isDefault == false ? true : false);
+						this.Speed = reader.ReadValueBit(65538, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 5:
 					{
-						this.Input = reader.ReadValueBit(65539, state: isDefault == false ? true : false);
+						this.Input = reader.ReadValueBit(65539, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 6:
 					{
-						this.knock = reader.ReadValueBit(65540, state: isDefault == false ? true : false);
+						this.knock = reader.ReadValueBit(65540, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 7:
 					{
-						this.combat = reader.ReadValueBit(65541, state: isDefault == false ? true : false);
+						this.combat = reader.ReadValueBit(65541, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 8:
 					{
-						this.navmeshPing = reader.ReadValueBit(65542, state: isDefault == false ? true : false);
+						this.navmeshPing = reader.ReadValueBit(65542, state: leadingFlag == false ? true : false);
 						break;
 					}
 					case 9:

@@ -1596,8 +1596,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // Only the uncompressed encoding is handled. A set flag aborts the read before any
             // field is touched.
-            var isCompressed = reader.ReadNativeBoolean();
-            if (isCompressed == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 // No field is read when this exception is thrown.
                 throw new FormatException();
@@ -1638,9 +1638,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        // isCompressed is always false once the check above passes, so every read
+                        // leadingFlag is always false once the check above passes, so every read
                         // gets true here.
-                        this.Name = reader.ReadValueString(!isCompressed);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -1653,7 +1653,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field Scope, but reader is not a server");
                         }
-                        this.Scope = reader.ReadValueString(!isCompressed);
+                        this.Scope = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -1661,13 +1661,13 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // The file name is read through the current-file reader, the same as in
                         // the binary form.
-                        this.FileName = reader.ReadValueCurrentFile(!isCompressed);
+                        this.FileName = reader.ReadValueCurrentFile(!leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.Version = reader.ReadValueInt32(!isCompressed);
+                        this.Version = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -1677,25 +1677,25 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field editorPos, but reader is not a server");
                         }
-                        this.editorPos = reader.ReadArrayFloat(2, !isCompressed);
+                        this.editorPos = reader.ReadArrayFloat(2, !leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.parentDef = reader.ReadValueReference(!isCompressed);
+                        this.parentDef = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.genesisZonemap = reader.ReadValueString(!isCompressed);
+                        this.genesisZonemap = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.missionType = reader.ReadValueInt32Enum<MissionType>(!isCompressed);
+                        this.missionType = reader.ReadValueInt32Enum<MissionType>(!leadingFlag);
                         break;
                     }
 
@@ -1703,91 +1703,91 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // The list read replaces the whole existing list. Items are not appended
                         // to it.
-                        this.ObjectiveMap = reader.ReadListStructure<MissionMap>(2400000, !isCompressed);
+                        this.ObjectiveMap = reader.ReadListStructure<MissionMap>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 11:
                     {
-                        this.JournalMap = reader.ReadValueString(!isCompressed);
+                        this.JournalMap = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 12:
                     {
-                        this.ObjecitveMapsIncludesAllStaticMaps = reader.ReadValueByte(!isCompressed);
+                        this.ObjecitveMapsIncludesAllStaticMaps = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 13:
                     {
-                        this.ReturnMap = reader.ReadValueString(!isCompressed);
+                        this.ReturnMap = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 14:
                     {
-                        this.WarpToMissionDoor = reader.ReadValueStructure<MissionMapWarpData>(true, !isCompressed);
+                        this.WarpToMissionDoor = reader.ReadValueStructure<MissionMapWarpData>(true, !leadingFlag);
                         break;
                     }
 
                     case 15:
                     {
-                        this.Category = reader.ReadValueReference(!isCompressed);
+                        this.Category = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 16:
                     {
-                        this.OpenMissionVolume = reader.ReadListString(2400000, !isCompressed);
+                        this.OpenMissionVolume = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 17:
                     {
-                        this.OpenMissionVolumeWaypointPositionOverride = reader.ReadListString(2400000, !isCompressed);
+                        this.OpenMissionVolumeWaypointPositionOverride = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 18:
                     {
-                        this.OpenMission_IsHotspot = reader.ReadValueByte(!isCompressed);
+                        this.OpenMission_IsHotspot = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 19:
                     {
-                        this.OpenMission_ShowHotspotInNeighborhood = reader.ReadValueByte(!isCompressed);
+                        this.OpenMission_ShowHotspotInNeighborhood = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 20:
                     {
-                        this.HotspotUIStyle = reader.ReadValueInt32Enum<MissionWaypointUIStyle>(!isCompressed);
+                        this.HotspotUIStyle = reader.ReadValueInt32Enum<MissionWaypointUIStyle>(!leadingFlag);
                         break;
                     }
 
                     case 21:
                     {
-                        this.HotspotMapSymbolTexName = reader.ReadValueString(!isCompressed);
+                        this.HotspotMapSymbolTexName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 22:
                     {
-                        this.HotspotTrackerIconTexName = reader.ReadValueString(!isCompressed);
+                        this.HotspotTrackerIconTexName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 23:
                     {
-                        this.TeamUpName = reader.ReadValueString(!isCompressed);
+                        this.TeamUpName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 24:
                     {
-                        this.TeamUpDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.TeamUpDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
@@ -1797,7 +1797,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field MissionTemplate, but reader is not a server");
                         }
-                        this.MissionTemplate = reader.ReadValueStructure<MissionTemplate>(true, !isCompressed);
+                        this.MissionTemplate = reader.ReadValueStructure<MissionTemplate>(true, !leadingFlag);
                         break;
                     }
 
@@ -1807,7 +1807,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field Comments, but reader is not a server");
                         }
-                        this.Comments = reader.ReadValueString(!isCompressed);
+                        this.Comments = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -1825,109 +1825,109 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 28:
                     {
-                        this.SoundOnContactOffer = reader.ReadValueString(!isCompressed);
+                        this.SoundOnContactOffer = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 29:
                     {
-                        this.SoundOnStart = reader.ReadValueString(!isCompressed);
+                        this.SoundOnStart = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 30:
                     {
-                        this.SoundCombat = reader.ReadValueString(!isCompressed);
+                        this.SoundCombat = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 31:
                     {
-                        this.SoundAmbient = reader.ReadValueString(!isCompressed);
+                        this.SoundAmbient = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 32:
                     {
-                        this.SoundOnComplete = reader.ReadValueString(!isCompressed);
+                        this.SoundOnComplete = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 33:
                     {
-                        this.DisplayNameMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.DisplayNameMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 34:
                     {
-                        this.uiStringMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.uiStringMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 35:
                     {
-                        this.detailStringMsg = reader.ReadValueStructure<DisplayMessageWithVO>(false, !isCompressed);
+                        this.detailStringMsg = reader.ReadValueStructure<DisplayMessageWithVO>(false, !leadingFlag);
                         break;
                     }
 
                     case 36:
                     {
-                        this.summaryMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.summaryMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 37:
                     {
-                        this.failureMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.failureMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 38:
                     {
-                        this.failReturnMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.failReturnMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 39:
                     {
-                        this.splatDisplayMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.splatDisplayMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
                     case 40:
                     {
-                        this.ContactForOfferVO = reader.ReadValueReference(!isCompressed);
+                        this.ContactForOfferVO = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 41:
                     {
-                        this.MiniContactForUI = reader.ReadValueReference(!isCompressed);
+                        this.MiniContactForUI = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 42:
                     {
-                        this.SplatFX = reader.ReadValueString(!isCompressed);
+                        this.SplatFX = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 43:
                     {
-                        this.MissionDisplayOverride = reader.ReadListStructure<MissionDisplayOverride>(2400000, !isCompressed);
+                        this.MissionDisplayOverride = reader.ReadListStructure<MissionDisplayOverride>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 44:
                     {
-                        this.MapVariableDisplay = reader.ReadListStructure<MissionMapVariableDisplay>(2400000, !isCompressed);
+                        this.MapVariableDisplay = reader.ReadListStructure<MissionMapVariableDisplay>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 45:
                     {
-                        this.IconName = reader.ReadValueString(!isCompressed);
+                        this.IconName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -1940,7 +1940,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 47:
                     {
-                        this.LevelType = reader.ReadValueInt32Enum<MissionLevelType>(!isCompressed);
+                        this.LevelType = reader.ReadValueInt32Enum<MissionLevelType>(!leadingFlag);
                         break;
                     }
 
@@ -1951,7 +1951,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 49:
                     {
-                        this.Level = reader.ReadValueInt32(!isCompressed);
+                        this.Level = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -1962,43 +1962,43 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 51:
                     {
-                        this.MapVariableForLevel = reader.ReadValueString(!isCompressed);
+                        this.MapVariableForLevel = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 52:
                     {
-                        this.LevelClamp = reader.ReadValueStructure<MissionLevelClamp>(true, !isCompressed);
+                        this.LevelClamp = reader.ReadValueStructure<MissionLevelClamp>(true, !leadingFlag);
                         break;
                     }
 
                     case 53:
                     {
-                        this.EventName = reader.ReadValueString(!isCompressed);
+                        this.EventName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 54:
                     {
-                        this.MinLevelOverride = reader.ReadValueInt32(!isCompressed);
+                        this.MinLevelOverride = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 55:
                     {
-                        this.SuggestedTeamSize = reader.ReadValueInt32(!isCompressed);
+                        this.SuggestedTeamSize = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 56:
                     {
-                        this.ScalesForTeamSize = reader.ReadValueByte(!isCompressed);
+                        this.ScalesForTeamSize = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 57:
                     {
-                        this.TimeToComplete = reader.ReadValueInt32(!isCompressed);
+                        this.TimeToComplete = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -2009,7 +2009,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 59:
                     {
-                        this.IntervalModeTimeout = reader.ReadValueInt32Enum<ShardIntervalTimingMode>(!isCompressed);
+                        this.IntervalModeTimeout = reader.ReadValueInt32Enum<ShardIntervalTimingMode>(!leadingFlag);
                         break;
                     }
 
@@ -2019,7 +2019,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field GrantOnMap, but reader is not a server");
                         }
-                        this.GrantOnMap = reader.ReadValueString(!isCompressed);
+                        this.GrantOnMap = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -2038,7 +2038,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OpenMissionGrants, but reader is not a server");
                         }
-                        this.OpenMissionGrants = reader.ReadListString(2400000, !isCompressed);
+                        this.OpenMissionGrants = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2048,7 +2048,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field RequiresBlock, but reader is not a server");
                         }
-                        this.RequiresBlock = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.RequiresBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2067,7 +2067,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field DisableInteractionBlock, but reader is not a server");
                         }
-                        this.DisableInteractionBlock = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.DisableInteractionBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2082,7 +2082,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 67:
                     {
-                        this.disableInteractionMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.disableInteractionMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
@@ -2092,7 +2092,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field MapRequiresBlock, but reader is not a server");
                         }
-                        this.MapRequiresBlock = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.MapRequiresBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2102,7 +2102,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field MapSuccessBlock, but reader is not a server");
                         }
-                        this.MapSuccessBlock = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.MapSuccessBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2112,31 +2112,31 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field MapFailureBlock, but reader is not a server");
                         }
-                        this.MapFailureBlock = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.MapFailureBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
                     case 71:
                     {
-                        this.RequiresActivityAnd = reader.ReadListString(2400000, !isCompressed);
+                        this.RequiresActivityAnd = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 72:
                     {
-                        this.RequiresActivityOr = reader.ReadListString(2400000, !isCompressed);
+                        this.RequiresActivityOr = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 73:
                     {
-                        this.RelatedEvent = reader.ReadValueString(!isCompressed);
+                        this.RelatedEvent = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 74:
                     {
-                        this.GearRatingMin = reader.ReadValueInt32(!isCompressed);
+                        this.GearRatingMin = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -2147,7 +2147,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 76:
                     {
-                        this.GearRatingMax = reader.ReadValueInt32(!isCompressed);
+                        this.GearRatingMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -2158,7 +2158,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 78:
                     {
-                        this.CanRepeat = reader.ReadValueByte(!isCompressed);
+                        this.CanRepeat = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
@@ -2169,61 +2169,61 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 80:
                     {
-                        this.IntervalMode = reader.ReadValueInt32Enum<ShardIntervalTimingMode>(!isCompressed);
+                        this.IntervalMode = reader.ReadValueInt32Enum<ShardIntervalTimingMode>(!leadingFlag);
                         break;
                     }
 
                     case 81:
                     {
-                        this.IntervalSequenceCount = reader.ReadValueInt32(!isCompressed);
+                        this.IntervalSequenceCount = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 82:
                     {
-                        this.IntervalSequenceNumber = reader.ReadValueInt32(!isCompressed);
+                        this.IntervalSequenceNumber = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 83:
                     {
-                        this.IntervalRandomSeed = reader.ReadValueString(!isCompressed);
+                        this.IntervalRandomSeed = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 84:
                     {
-                        this.RepeatCooldownHours = reader.ReadValueFloat(!isCompressed);
+                        this.RepeatCooldownHours = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 85:
                     {
-                        this.RepeatCooldownHoursFromStart = reader.ReadValueFloat(!isCompressed);
+                        this.RepeatCooldownHoursFromStart = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 86:
                     {
-                        this.RepeatCooldownBlockTime = reader.ReadValueByte(!isCompressed);
+                        this.RepeatCooldownBlockTime = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 87:
                     {
-                        this.RepeatCooldownCount = reader.ReadValueInt32(!isCompressed);
+                        this.RepeatCooldownCount = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 88:
                     {
-                        this.CooldownOnlyOnSuccess = reader.ReadValueByte(!isCompressed);
+                        this.CooldownOnlyOnSuccess = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 89:
                     {
-                        this.NeedsReturn = reader.ReadValueByte(!isCompressed);
+                        this.NeedsReturn = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
@@ -2238,7 +2238,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field lockoutType, but reader is not a server");
                         }
-                        this.lockoutType = reader.ReadValueInt32Enum<MissionLockoutType>(!isCompressed);
+                        this.lockoutType = reader.ReadValueInt32Enum<MissionLockoutType>(!leadingFlag);
                         break;
                     }
 
@@ -2248,7 +2248,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field Parameters, but reader is not a server");
                         }
-                        this.Parameters = reader.ReadValueStructure<MissionDefParams>(true, !isCompressed);
+                        this.Parameters = reader.ReadValueStructure<MissionDefParams>(true, !leadingFlag);
                         break;
                     }
 
@@ -2267,7 +2267,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field SuccessWhen, but reader is not a server");
                         }
-                        this.SuccessWhen = reader.ReadValueStructure<MissionEditCond>(true, !isCompressed);
+                        this.SuccessWhen = reader.ReadValueStructure<MissionEditCond>(true, !leadingFlag);
                         break;
                     }
 
@@ -2277,7 +2277,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field FailureWhen, but reader is not a server");
                         }
-                        this.FailureWhen = reader.ReadValueStructure<MissionEditCond>(true, !isCompressed);
+                        this.FailureWhen = reader.ReadValueStructure<MissionEditCond>(true, !leadingFlag);
                         break;
                     }
 
@@ -2287,7 +2287,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field ResetWhen, but reader is not a server");
                         }
-                        this.ResetWhen = reader.ReadValueStructure<MissionEditCond>(true, !isCompressed);
+                        this.ResetWhen = reader.ReadValueStructure<MissionEditCond>(true, !leadingFlag);
                         break;
                     }
 
@@ -2297,7 +2297,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OnStartAction, but reader is not a server");
                         }
-                        this.OnStartAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !isCompressed);
+                        this.OnStartAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2307,7 +2307,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OnSuccessAction, but reader is not a server");
                         }
-                        this.OnSuccessAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !isCompressed);
+                        this.OnSuccessAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2317,7 +2317,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OnFailureAction, but reader is not a server");
                         }
-                        this.OnFailureAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !isCompressed);
+                        this.OnFailureAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2327,7 +2327,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OnReturnAction, but reader is not a server");
                         }
-                        this.OnReturnAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !isCompressed);
+                        this.OnReturnAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2337,13 +2337,13 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OnDropAction, but reader is not a server");
                         }
-                        this.OnDropAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !isCompressed);
+                        this.OnDropAction = reader.ReadListStructure<WorldGameActionProperties>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 102:
                     {
-                        this.OpenMissionAcquiredCustomNotification = reader.ReadValueStructure<WorldSendNotificationActionProperties>(true, !isCompressed);
+                        this.OpenMissionAcquiredCustomNotification = reader.ReadValueStructure<WorldSendNotificationActionProperties>(true, !leadingFlag);
                         break;
                     }
 
@@ -2353,7 +2353,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field InteractableOverrides, but reader is not a server");
                         }
-                        this.InteractableOverrides = reader.ReadListStructure<InteractableOverride>(2400000, !isCompressed);
+                        this.InteractableOverrides = reader.ReadListStructure<InteractableOverride>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2363,7 +2363,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field SpecialDialogOverrides, but reader is not a server");
                         }
-                        this.SpecialDialogOverrides = reader.ReadListStructure<SpecialDialogOverride>(2400000, !isCompressed);
+                        this.SpecialDialogOverrides = reader.ReadListStructure<SpecialDialogOverride>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2373,7 +2373,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field SpecialActionBlockOverrides, but reader is not a server");
                         }
-                        this.SpecialActionBlockOverrides = reader.ReadListStructure<ActionBlockOverride>(2400000, !isCompressed);
+                        this.SpecialActionBlockOverrides = reader.ReadListStructure<ActionBlockOverride>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2383,7 +2383,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field MissionOfferOverrides, but reader is not a server");
                         }
-                        this.MissionOfferOverrides = reader.ReadListStructure<MissionOfferOverride>(2400000, !isCompressed);
+                        this.MissionOfferOverrides = reader.ReadListStructure<MissionOfferOverride>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2393,14 +2393,14 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field ImageMenuItemOverrides, but reader is not a server");
                         }
-                        this.ImageMenuItemOverrides = reader.ReadListStructure<ImageMenuItemOverride>(2400000, !isCompressed);
+                        this.ImageMenuItemOverrides = reader.ReadListStructure<ImageMenuItemOverride>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 108:
                     {
                         // Child missions are read recursively through this same packet method.
-                        this.SubMission = reader.ReadListStructure<MissionDef>(2400000, !isCompressed);
+                        this.SubMission = reader.ReadListStructure<MissionDef>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2415,19 +2415,19 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field Waypoint, but reader is not a server");
                         }
-                        this.Waypoint = reader.ReadListStructure<MissionWaypoint>(2400000, !isCompressed);
+                        this.Waypoint = reader.ReadListStructure<MissionWaypoint>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 111:
                     {
-                        this.ReturnType = reader.ReadValueInt32Enum<MissionReturnType>(!isCompressed);
+                        this.ReturnType = reader.ReadValueInt32Enum<MissionReturnType>(!leadingFlag);
                         break;
                     }
 
                     case 112:
                     {
-                        this.msgReturnStringMsg = reader.ReadValueStructure<DisplayMessage>(false, !isCompressed);
+                        this.msgReturnStringMsg = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                         break;
                     }
 
@@ -2437,7 +2437,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field DiscoverCond, but reader is not a server");
                         }
-                        this.DiscoverCond = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.DiscoverCond = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2447,7 +2447,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field TrackedEvents, but reader is not a server");
                         }
-                        this.TrackedEvents = reader.ReadListStructure<GameEvent>(2400000, !isCompressed);
+                        this.TrackedEvents = reader.ReadListStructure<GameEvent>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2457,37 +2457,37 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field OpenMissionScoreEvents, but reader is not a server");
                         }
-                        this.OpenMissionScoreEvents = reader.ReadListStructure<OpenMissionScoreEvent>(2400000, !isCompressed);
+                        this.OpenMissionScoreEvents = reader.ReadListStructure<OpenMissionScoreEvent>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 116:
                     {
-                        this.ppchProgressionNodes = reader.ReadListString(2400000, !isCompressed);
+                        this.ppchProgressionNodes = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 117:
                     {
-                        this.MinLevel = reader.ReadValueInt32(!isCompressed);
+                        this.MinLevel = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 118:
                     {
-                        this.RequiredAllegiance = reader.ReadListStructure<AllegianceRef>(2400000, !isCompressed);
+                        this.RequiredAllegiance = reader.ReadListStructure<AllegianceRef>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 119:
                     {
-                        this.RequireAllAllegiances = reader.ReadValueByte(!isCompressed);
+                        this.RequireAllAllegiances = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 120:
                     {
-                        this.RelatedMission = reader.ReadValueString(!isCompressed);
+                        this.RelatedMission = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
@@ -2502,49 +2502,49 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field Requests, but reader is not a server");
                         }
-                        this.Requests = reader.ReadListStructure<MissionDefRequest>(2400000, !isCompressed);
+                        this.Requests = reader.ReadListStructure<MissionDefRequest>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 123:
                     {
-                        this.PerkPoints = reader.ReadValueInt32(!isCompressed);
+                        this.PerkPoints = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 124:
                     {
-                        this.SortPriority = reader.ReadValueInt32(!isCompressed);
+                        this.SortPriority = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 125:
                     {
-                        this.IsHandoff = reader.ReadValueByte(!isCompressed);
+                        this.IsHandoff = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 126:
                     {
-                        this.doNotUncomplete = reader.ReadValueByte(!isCompressed);
+                        this.doNotUncomplete = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 127:
                     {
-                        this.doNotAllowDrop = reader.ReadValueByte(!isCompressed);
+                        this.doNotAllowDrop = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 128:
                     {
-                        this.Shareable = reader.ReadValueInt32Enum<MissionShareableType>(!isCompressed);
+                        this.Shareable = reader.ReadValueInt32Enum<MissionShareableType>(!leadingFlag);
                         break;
                     }
 
                     case 129:
                     {
-                        this.RequestGrantType = reader.ReadValueInt32Enum<MissionRequestGrantType>(!isCompressed);
+                        this.RequestGrantType = reader.ReadValueInt32Enum<MissionRequestGrantType>(!leadingFlag);
                         break;
                     }
 
@@ -2554,37 +2554,37 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field VariableDefs, but reader is not a server");
                         }
-                        this.VariableDefs = reader.ReadListStructure<WorldVariableDef>(2400000, !isCompressed);
+                        this.VariableDefs = reader.ReadListStructure<WorldVariableDef>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 131:
                     {
-                        this.AuthorSource = reader.ReadValueInt32Enum<ContentAuthorSource>(!isCompressed);
+                        this.AuthorSource = reader.ReadValueInt32Enum<ContentAuthorSource>(!leadingFlag);
                         break;
                     }
 
                     case 132:
                     {
-                        this.PlayType = reader.ReadValueInt32Enum<MissionPlayType>(!isCompressed);
+                        this.PlayType = reader.ReadValueInt32Enum<MissionPlayType>(!leadingFlag);
                         break;
                     }
 
                     case 133:
                     {
-                        this.UGCProjectID = reader.ReadValueInt32(!isCompressed);
+                        this.UGCProjectID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 134:
                     {
-                        this.RefString = reader.ReadValueString(!isCompressed);
+                        this.RefString = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 135:
                     {
-                        this.varMessageList = reader.ReadValueStructure<DisplayMessageList>(false, !isCompressed);
+                        this.varMessageList = reader.ReadValueStructure<DisplayMessageList>(false, !leadingFlag);
                         break;
                     }
 
@@ -2594,7 +2594,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field successCount, but reader is not a server");
                         }
-                        this.successCount = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.successCount = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
@@ -2604,13 +2604,13 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field successTarget, but reader is not a server");
                         }
-                        this.successTarget = reader.ReadValueStructure<Expression>(true, !isCompressed);
+                        this.successTarget = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 
                     case 138:
                     {
-                        this.ShowCount = reader.ReadValueInt32Enum<MDEShowCount>(!isCompressed);
+                        this.ShowCount = reader.ReadValueInt32Enum<MDEShowCount>(!leadingFlag);
                         break;
                     }
 
@@ -2620,7 +2620,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field NotifyCountEveryMultiple, but reader is not a server");
                         }
-                        this.NotifyCountEveryMultiple = reader.ReadValueInt32(!isCompressed);
+                        this.NotifyCountEveryMultiple = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -2630,7 +2630,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field NotifyOnFirstCount, but reader is not a server");
                         }
-                        this.NotifyOnFirstCount = reader.ReadValueInt32Enum<MissionCountUpdateNotify>(!isCompressed);
+                        this.NotifyOnFirstCount = reader.ReadValueInt32Enum<MissionCountUpdateNotify>(!leadingFlag);
                         break;
                     }
 
@@ -2640,7 +2640,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field NotifyOnLastCount, but reader is not a server");
                         }
-                        this.NotifyOnLastCount = reader.ReadValueInt32Enum<MissionCountUpdateNotify>(!isCompressed);
+                        this.NotifyOnLastCount = reader.ReadValueInt32Enum<MissionCountUpdateNotify>(!leadingFlag);
                         break;
                     }
 
@@ -2652,7 +2652,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         }
                         // The mask must equal the one used when the file is read and written, so
                         // that this flag is taken from the same bit.
-                        this.isRequired = reader.ReadValueBit((1 << 16), !isCompressed);
+                        this.isRequired = reader.ReadValueBit((1 << 16), !leadingFlag);
                         break;
                     }
 
@@ -2662,7 +2662,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field TrackedEventsNoSave, but reader is not a server");
                         }
-                        this.TrackedEventsNoSave = reader.ReadListStructure<GameEvent>(2400000, !isCompressed);
+                        this.TrackedEventsNoSave = reader.ReadListStructure<GameEvent>(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2672,7 +2672,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field TrackedStats, but reader is not a server");
                         }
-                        this.TrackedStats = reader.ReadListString(2400000, !isCompressed);
+                        this.TrackedStats = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
@@ -2682,25 +2682,25 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field TrackedMission, but reader is not a server");
                         }
-                        this.TrackedMission = reader.ReadValueString(!isCompressed);
+                        this.TrackedMission = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 146:
                     {
-                        this.RefreshCharacterPowersOnComplete = reader.ReadValueByte(!isCompressed);
+                        this.RefreshCharacterPowersOnComplete = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 147:
                     {
-                        this.OmitFromMissionTracker = reader.ReadValueByte(!isCompressed);
+                        this.OmitFromMissionTracker = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 148:
                     {
-                        this.SendStateChangeNotify = reader.ReadValueByte(!isCompressed);
+                        this.SendStateChangeNotify = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
@@ -2711,217 +2711,217 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 150:
                     {
-                        this.MissionTag = reader.ReadListInt32Enum<MissionTag>(2400000, !isCompressed);
+                        this.MissionTag = reader.ReadListInt32Enum<MissionTag>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 151:
                     {
-                        this.ObjectiveTag = reader.ReadListInt32Enum<MissionObjectiveTag>(2400000, !isCompressed);
+                        this.ObjectiveTag = reader.ReadListInt32Enum<MissionObjectiveTag>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 152:
                     {
-                        this.missionUIType = reader.ReadValueInt32Enum<MissionUIType>(!isCompressed);
+                        this.missionUIType = reader.ReadValueInt32Enum<MissionUIType>(!leadingFlag);
                         break;
                     }
 
                     case 153:
                     {
-                        this.IsTutorialPerk = reader.ReadValueByte(!isCompressed);
+                        this.IsTutorialPerk = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 154:
                     {
-                        this.OnlyRewardIfScored = reader.ReadValueByte(!isCompressed);
+                        this.OnlyRewardIfScored = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 155:
                     {
-                        this.OpenMissionScores = reader.ReadValueByte(!isCompressed);
+                        this.OpenMissionScores = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 156:
                     {
-                        this.uFirstPlaceScore = reader.ReadValueFloat(!isCompressed);
+                        this.uFirstPlaceScore = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 157:
                     {
-                        this.uSecondPlaceScore = reader.ReadValueFloat(!isCompressed);
+                        this.uSecondPlaceScore = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 158:
                     {
-                        this.uThirdPlaceScore = reader.ReadValueFloat(!isCompressed);
+                        this.uThirdPlaceScore = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 159:
                     {
-                        this.UseOpenMissionRewardScale = reader.ReadValueByte(!isCompressed);
+                        this.UseOpenMissionRewardScale = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 160:
                     {
-                        this.OpenMissionSuccessGrantsScoreboardRewards = reader.ReadValueByte(!isCompressed);
+                        this.OpenMissionSuccessGrantsScoreboardRewards = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 161:
                     {
-                        this.OpenMissionCanGrantFailRewards = reader.ReadValueByte(!isCompressed);
+                        this.OpenMissionCanGrantFailRewards = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 162:
                     {
-                        this.OpenMissionSuccessGrantsStoredRewards = reader.ReadValueByte(!isCompressed);
+                        this.OpenMissionSuccessGrantsStoredRewards = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 163:
                     {
-                        this.OpenMissionSuccessLocksStoredRewards = reader.ReadValueByte(!isCompressed);
+                        this.OpenMissionSuccessLocksStoredRewards = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 164:
                     {
-                        this.FirstPlaceScale = reader.ReadValueFloat(!isCompressed);
+                        this.FirstPlaceScale = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 165:
                     {
-                        this.SecondPlaceScale = reader.ReadValueFloat(!isCompressed);
+                        this.SecondPlaceScale = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 166:
                     {
-                        this.ThirdPlaceScale = reader.ReadValueFloat(!isCompressed);
+                        this.ThirdPlaceScale = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 167:
                     {
-                        this.DefaultScale = reader.ReadValueFloat(!isCompressed);
+                        this.DefaultScale = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 168:
                     {
-                        this.uOpenMissionDecayAmt = reader.ReadValueFloat(!isCompressed);
+                        this.uOpenMissionDecayAmt = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 169:
                     {
-                        this.uOpenMissionDecayRate = reader.ReadValueFloat(!isCompressed);
+                        this.uOpenMissionDecayRate = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 170:
                     {
-                        this.uOpenMissionDecayMultiplier = reader.ReadValueFloat(!isCompressed);
+                        this.uOpenMissionDecayMultiplier = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 171:
                     {
-                        this.SuppressUnreliableOpenRewardErrors = reader.ReadValueByte(!isCompressed);
+                        this.SuppressUnreliableOpenRewardErrors = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 172:
                     {
-                        this.TutorialScreenRegion = reader.ReadValueInt32Enum<TutorialScreenRegion>(!isCompressed);
+                        this.TutorialScreenRegion = reader.ReadValueInt32Enum<TutorialScreenRegion>(!leadingFlag);
                         break;
                     }
 
                     case 173:
                     {
-                        this.esCooldownClearItems = reader.ReadListString(2400000, !isCompressed);
+                        this.esCooldownClearItems = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 174:
                     {
-                        this.HaltCountWhenNotInProgress = reader.ReadValueByte(!isCompressed);
+                        this.HaltCountWhenNotInProgress = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 175:
                     {
-                        this.IsTimerVisible = reader.ReadValueByte(!isCompressed);
+                        this.IsTimerVisible = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 176:
                     {
-                        this.LastUpdated = reader.ReadValueString(!isCompressed);
+                        this.LastUpdated = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 177:
                     {
-                        this.QueueToJoin = reader.ReadValueReference(!isCompressed);
+                        this.QueueToJoin = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                     case 178:
                     {
-                        this.HideRewardsInUI = reader.ReadValueByte(!isCompressed);
+                        this.HideRewardsInUI = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 179:
                     {
-                        this.ShowSubMissionTimerUI = reader.ReadValueByte(!isCompressed);
+                        this.ShowSubMissionTimerUI = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 180:
                     {
-                        this.RequireTakeItem = reader.ReadValueByte(!isCompressed);
+                        this.RequireTakeItem = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 181:
                     {
-                        this.EvalPriority = reader.ReadValueInt32Enum<ConditionEvalPriority>(!isCompressed);
+                        this.EvalPriority = reader.ReadValueInt32Enum<ConditionEvalPriority>(!leadingFlag);
                         break;
                     }
 
                     case 182:
                     {
-                        this.MissionIsObsolete = reader.ReadValueByte(!isCompressed);
+                        this.MissionIsObsolete = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 183:
                     {
-                        this.MissionInOutDisplay = reader.ReadValueInt32Enum<MissionInOutDisplay>(!isCompressed);
+                        this.MissionInOutDisplay = reader.ReadValueInt32Enum<MissionInOutDisplay>(!leadingFlag);
                         break;
                     }
 
                     case 184:
                     {
-                        this.SubMissionPerk = reader.ReadListStructure<SubMissionPerkDef>(2400000, !isCompressed);
+                        this.SubMissionPerk = reader.ReadListStructure<SubMissionPerkDef>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 185:
                     {
-                        this.SubMissionPerkSettings = reader.ReadValueStructure<SubMissionPerkSettings>(true, !isCompressed);
+                        this.SubMissionPerkSettings = reader.ReadValueStructure<SubMissionPerkSettings>(true, !leadingFlag);
                         break;
                     }
 
@@ -2931,7 +2931,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field GameSpecificData, but reader is not a server");
                         }
-                        this.GameSpecificData = reader.ReadValueStructure<GameSpecificMissionDefData>(true, !isCompressed);
+                        this.GameSpecificData = reader.ReadValueStructure<GameSpecificMissionDefData>(true, !leadingFlag);
                         break;
                     }
 

@@ -57,10 +57,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A leading flag marks persisted data; only the non-persisted form is accepted, so
-            // !isPersisted is always true below.
-            bool isPersisted = reader.ReadNativeBoolean();
-            if (isPersisted == true)
+            // Only a false leading flag is accepted, so
+            // !leadingFlag is always true below.
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -92,19 +92,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                 case 2:
                     {
-                        this.Type = reader.ReadValueInt32Enum<StaticDefine.ChatLogEntryType>(!isPersisted);
+                        this.Type = reader.ReadValueInt32Enum<StaticDefine.ChatLogEntryType>(!leadingFlag);
                         break;
                     }
 
                 case 3:
                     {
-                        this.StripSMF = reader.ReadValueByte(!isPersisted);
+                        this.StripSMF = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                 case 4:
                     {
-                        this.DisplayStringOverride = reader.ReadValueStructure<Expression>(true, !isPersisted);
+                        this.DisplayStringOverride = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
 

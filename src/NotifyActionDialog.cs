@@ -103,9 +103,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // Persisted data is rejected, so !isPersisted is always true in the reads below.
-            bool isPersisted = reader.ReadNativeBoolean();
-            if (isPersisted == true)
+            // A true leading flag is rejected, so !leadingFlag is always true in the reads below.
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new System.FormatException();
             }
@@ -134,25 +134,25 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                 case 2:
                     {
-                        this.Title = reader.ReadValueReference(!isPersisted);
+                        this.Title = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
                 case 3:
                     {
-                        this.Close = reader.ReadListInt32Enum<StaticDefine.NotifyType>(2400000, !isPersisted);
+                        this.Close = reader.ReadListInt32Enum<StaticDefine.NotifyType>(2400000, !leadingFlag);
                         break;
                     }
 
                 case 4:
                     {
-                        this.OnlyInUGC = reader.ReadValueByte(!isPersisted);
+                        this.OnlyInUGC = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                 case 5:
                     {
-                        this.OKLabel = reader.ReadValueReference(!isPersisted);
+                        this.OKLabel = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 

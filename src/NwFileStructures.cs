@@ -89,8 +89,8 @@ namespace Gibbed.StarTrekOnline.Serialization
             // A packet structure opens with a flag, and a set flag means the structure is absent,
             // which is rejected as malformed. Past this check the flag is always false, so every
             // field read below is passed true.
-            bool notPresent = reader.ReadNativeBoolean();
-            if (notPresent == true) { throw new FormatException(); }
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) { throw new FormatException(); }
             // Each field is preceded by a continue bit, and false ends the structure. Fields may
             // arrive in any order or more than once, and the last value read wins.
             while (reader.ReadNativeBoolean() != false)
@@ -109,42 +109,42 @@ namespace Gibbed.StarTrekOnline.Serialization
                         }
                     case 1:
                         {
-                            CritterGroupType = reader.ReadValueInt32Enum<StaticDefineList.EncounterSharedCritterGroupSource>(!notPresent);
+                            CritterGroupType = reader.ReadValueInt32Enum<StaticDefineList.EncounterSharedCritterGroupSource>(!leadingFlag);
                             break;
                         }
                     case 2:
                         {
-                            CritterGroup = reader.ReadValueReference(!notPresent);
+                            CritterGroup = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 3:
                         {
-                            CritterGroupMapVar = reader.ReadValueString(!notPresent);
+                            CritterGroupMapVar = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 4:
                         {
-                            CritterFactionType = reader.ReadValueInt32Enum<StaticDefineList.EncounterCritterOverrideType>(!notPresent);
+                            CritterFactionType = reader.ReadValueInt32Enum<StaticDefineList.EncounterCritterOverrideType>(!leadingFlag);
                             break;
                         }
                     case 5:
                         {
-                            CritterFaction = reader.ReadValueReference(!notPresent);
+                            CritterFaction = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 6:
                         {
-                            OverrideSendDistance = reader.ReadValueFloat(!notPresent);
+                            OverrideSendDistance = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 7:
                         {
-                            Gang = reader.ReadValueInt32(!notPresent);
+                            Gang = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 8:
                         {
-                            OverrideParentValues = reader.ReadValueByte(!notPresent);
+                            OverrideParentValues = reader.ReadValueByte(!leadingFlag);
                             break;
                         }
                     case 9:
@@ -205,8 +205,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool notPresent = reader.ReadNativeBoolean();
-            if (notPresent == true) { throw new FormatException(); }
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) { throw new FormatException(); }
             while (reader.ReadNativeBoolean() != false)
             {
                 int index = reader.ReadNativeInt32Packed();
@@ -224,12 +224,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                         }
                     case 2:
                         {
-                            SpawnAtTeamSize = reader.ReadValueInt32Enum<StaticDefineList.TeamSizeFlags>(!notPresent);
+                            SpawnAtTeamSize = reader.ReadValueInt32Enum<StaticDefineList.TeamSizeFlags>(!leadingFlag);
                             break;
                         }
                     case 3:
                         {
-                            SpawnAtDifficulty = reader.ReadValueInt32Enum<StaticDefineList.EncounterDifficulty>(!notPresent);
+                            SpawnAtDifficulty = reader.ReadValueInt32Enum<StaticDefineList.EncounterDifficulty>(!leadingFlag);
                             break;
                         }
                     case 4:
@@ -319,8 +319,8 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool notPresent = reader.ReadNativeBoolean();
-            if (notPresent == true) { throw new FormatException(); }
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) { throw new FormatException(); }
             while (reader.ReadNativeBoolean() != false)
             {
                 int index = reader.ReadNativeInt32Packed();
@@ -340,7 +340,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             // Replaces the whole beacon list rather than appending to the current
                             // one.
-                            EncBeacons = reader.ReadListStructure<EncounterDebugBeacon>(2400000, !notPresent);
+                            EncBeacons = reader.ReadListStructure<EncounterDebugBeacon>(2400000, !leadingFlag);
                             break;
                         }
                     case 3:

@@ -101,14 +101,14 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Leading flag set means the packet is rejected before any field, so lostData is false for
+        /// Leading flag set means the packet is rejected before any field, so leadingFlag is false for
         /// the list read.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var lostData = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -137,7 +137,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
 
                         // Replaces the whole list; a packet cannot add to existing entries.
-                        this.PlayerMatchStats = reader.ReadListStructure<PlayerMatchInfo>(2400000, lostData == false);
+                        this.PlayerMatchStats = reader.ReadListStructure<PlayerMatchInfo>(2400000, leadingFlag == false);
 
                         break;
                     }

@@ -57,10 +57,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A set leading flag rejects the packet outright, so the field reads below always see
-            // lostData as false.
-            var lostData = reader.ReadNativeBoolean();
+            // leadingFlag as false.
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -90,21 +90,21 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        this.TimerName = reader.ReadValueString(lostData == false);
+                        this.TimerName = reader.ReadValueString(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.TotalTime = reader.ReadValueFloat(lostData == false);
+                        this.TotalTime = reader.ReadValueFloat(leadingFlag == false);
 
                         break;
                     }
                     case 4:
                     {
 
-                        this.TotalSelfTime = reader.ReadValueFloat(lostData == false);
+                        this.TotalSelfTime = reader.ReadValueFloat(leadingFlag == false);
 
                         break;
                     }

@@ -60,10 +60,10 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A set leading flag aborts the read, so lostData is false for every field call below.
-            var lostData = reader.ReadNativeBoolean();
+            // A set leading flag aborts the read, so leadingFlag is false for every field call below.
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -91,28 +91,28 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        this.Timer = reader.ReadValueInt32(lostData == false);
+                        this.Timer = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.Parent = reader.ReadValueInt32(lostData == false);
+                        this.Parent = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 4:
                     {
 
-                        this.Time = reader.ReadValueFloat(lostData == false);
+                        this.Time = reader.ReadValueFloat(leadingFlag == false);
 
                         break;
                     }
                     case 5:
                     {
 
-                        this.SelfTime = reader.ReadValueFloat(lostData == false);
+                        this.SelfTime = reader.ReadValueFloat(leadingFlag == false);
 
                         break;
                     }

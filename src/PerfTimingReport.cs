@@ -116,11 +116,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var lostData = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
 
             // The packet is rejected outright when its leading flag is set, so every list read
-            // below gets lostData as false.
-            if (lostData == true)
+            // below gets leadingFlag as false.
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -149,14 +149,14 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
 
                         // A packet field replaces the whole list rather than appending to it.
-                        this.CollectedTimes = reader.ReadListStructure<PerfTimingEntry>(2400000, lostData == false);
+                        this.CollectedTimes = reader.ReadListStructure<PerfTimingEntry>(2400000, leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.Timers = reader.ReadListStructure<PerfTimerInfo>(2400000, lostData == false);
+                        this.Timers = reader.ReadListStructure<PerfTimerInfo>(2400000, leadingFlag == false);
 
                         break;
                     }

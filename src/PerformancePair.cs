@@ -51,11 +51,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A set leading flag rejects the whole packet before any field is read, so lostData is
+            // A set leading flag rejects the whole packet before any field is read, so leadingFlag is
             // always false past this check.
-            var lostData = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -87,15 +87,15 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        // lostData is always false here, so true is passed to the reader.
-                        this.Name = reader.ReadValueString(lostData == false);
+                        // leadingFlag is always false here, so true is passed to the reader.
+                        this.Name = reader.ReadValueString(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.Value = reader.ReadValueString(lostData == false);
+                        this.Value = reader.ReadValueString(leadingFlag == false);
 
                         break;
                     }

@@ -145,11 +145,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A set leading flag rejects the packet outright, so all reads below get lostData as
+            // A set leading flag rejects the packet outright, so all reads below get leadingFlag as
             // false.
-            var lostData = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -177,35 +177,35 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        this.uContainerID = reader.ReadValueInt32(lostData == false);
+                        this.uContainerID = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.hStoreDef = reader.ReadValueReference(lostData == false);
+                        this.hStoreDef = reader.ReadValueReference(leadingFlag == false);
 
                         break;
                     }
                     case 4:
                     {
 
-                        this.uNextUpdateTime = reader.ReadValueInt32(lostData == false);
+                        this.uNextUpdateTime = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 5:
                     {
 
-                        this.uVersion = reader.ReadValueInt32(lostData == false);
+                        this.uVersion = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 6:
                     {
 
-                        this.uMaxID = reader.ReadValueInt32(lostData == false);
+                        this.uMaxID = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
@@ -214,14 +214,14 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                         // A packet field replaces the whole list rather than merging with the
                         // current one.
-                        this.eaInventory = reader.ReadListStructure<PersistedStoreItem>(2400000, lostData == false);
+                        this.eaInventory = reader.ReadListStructure<PersistedStoreItem>(2400000, leadingFlag == false);
 
                         break;
                     }
                     case 8:
                     {
 
-                        this.eaRestockData = reader.ReadListStructure<PersistedStoreRestockData>(2400000, lostData == false);
+                        this.eaRestockData = reader.ReadListStructure<PersistedStoreRestockData>(2400000, leadingFlag == false);
 
                         break;
                     }

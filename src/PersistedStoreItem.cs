@@ -65,11 +65,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // Packets whose leading flag is set are refused outright, so lostData is false for
+            // Packets whose leading flag is set are refused outright, so leadingFlag is false for
             // each field read.
-            var lostData = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -97,35 +97,35 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        this.pchRestockDef = reader.ReadValueString(lostData == false);
+                        this.pchRestockDef = reader.ReadValueString(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.UID = reader.ReadValueInt32(lostData == false);
+                        this.UID = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 4:
                     {
 
-                        this.uSeed = reader.ReadValueInt32(lostData == false);
+                        this.uSeed = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 5:
                     {
 
-                        this.uExpireTime = reader.ReadValueInt32(lostData == false);
+                        this.uExpireTime = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }
                     case 6:
                     {
 
-                        this.iRewardIndex = reader.ReadValueInt32(lostData == false);
+                        this.iRewardIndex = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }

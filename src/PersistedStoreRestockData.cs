@@ -50,10 +50,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         public override void Deserialize(IPacketReader reader, object state)
         {
             // A set leading flag rejects the packet outright, so the field reads below always see
-            // lostData as false.
-            var lostData = reader.ReadNativeBoolean();
+            // leadingFlag as false.
+            var leadingFlag = reader.ReadNativeBoolean();
 
-            if (lostData == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -81,14 +81,14 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 2:
                     {
 
-                        this.pchRestockDef = reader.ReadValueString(lostData == false);
+                        this.pchRestockDef = reader.ReadValueString(leadingFlag == false);
 
                         break;
                     }
                     case 3:
                     {
 
-                        this.uNextReplenishTime = reader.ReadValueInt32(lostData == false);
+                        this.uNextReplenishTime = reader.ReadValueInt32(leadingFlag == false);
 
                         break;
                     }

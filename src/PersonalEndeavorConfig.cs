@@ -213,8 +213,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // A true value here is rejected, so every read below passes true as the argument to
             // the reader.
-            bool hasFlags = reader.ReadNativeBoolean();
-            if (hasFlags == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -246,7 +246,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.PersonalEndeavorOn = reader.ReadValueByte(!hasFlags);
+                        this.PersonalEndeavorOn = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
@@ -254,79 +254,79 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // A list sent in a packet replaces the whole list, and it uses the same
                         // 2400000 limit as the file format.
-                        this.MissionList = reader.ReadListString(2400000, !hasFlags);
+                        this.MissionList = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.MissionsMax = reader.ReadValueInt32(!hasFlags);
+                        this.MissionsMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.PersonalEndeavorPowerNumeric = reader.ReadListStructure<PersonalEndeavorPowerNumeric>(2400000, !hasFlags);
+                        this.PersonalEndeavorPowerNumeric = reader.ReadListStructure<PersonalEndeavorPowerNumeric>(2400000, !leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.RewardChoicesMax = reader.ReadValueInt32(!hasFlags);
+                        this.RewardChoicesMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.PowerLevelMax = reader.ReadValueInt32(!hasFlags);
+                        this.PowerLevelMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.GiveRewardNumeric = reader.ReadValueString(!hasFlags);
+                        this.GiveRewardNumeric = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.SpentRewardNumeric = reader.ReadValueString(!hasFlags);
+                        this.SpentRewardNumeric = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 10:
                     {
-                        this.ExperienceNumeric = reader.ReadValueString(!hasFlags);
+                        this.ExperienceNumeric = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 11:
                     {
-                        this.TimeLimitHours = reader.ReadValueInt32(!hasFlags);
+                        this.TimeLimitHours = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 12:
                     {
-                        this.RewardGatedNames = reader.ReadListString(2400000, !hasFlags);
+                        this.RewardGatedNames = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 13:
                     {
-                        this.RerollMissionNumeric = reader.ReadValueString(!hasFlags);
+                        this.RerollMissionNumeric = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 14:
                     {
-                        this.TimeLimitOffsetHours = reader.ReadValueInt32(!hasFlags);
+                        this.TimeLimitOffsetHours = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 15:
                     {
-                        this.PersonalEndeavorVersionNumber = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorVersionNumber = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 

@@ -169,8 +169,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool hasFlags = reader.ReadNativeBoolean();
-            if (hasFlags == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -200,49 +200,49 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.CurrentMissionsStartTime = reader.ReadValueInt32(!hasFlags);
+                        this.CurrentMissionsStartTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.OrderedMissionList = reader.ReadListString(2400000, !hasFlags);
+                        this.OrderedMissionList = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.CurrentMissionList = reader.ReadListString(2400000, !hasFlags);
+                        this.CurrentMissionList = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.RewardItemList = reader.ReadListString(2400000, !hasFlags);
+                        this.RewardItemList = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.PowersUpdatedTime = reader.ReadValueInt32(!hasFlags);
+                        this.PowersUpdatedTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.RewardItemListUpdatedTime = reader.ReadValueInt32(!hasFlags);
+                        this.RewardItemListUpdatedTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.CurrentMissionListUpdatedTime = reader.ReadValueInt32(!hasFlags);
+                        this.CurrentMissionListUpdatedTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.PersonalEndeavorVersionNumber = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorVersionNumber = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 

@@ -59,8 +59,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool hasFlags = reader.ReadNativeBoolean();
-            if (hasFlags == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -90,19 +90,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!hasFlags);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.ValuePerNumeric = reader.ReadValueFloat(!hasFlags);
+                        this.ValuePerNumeric = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.ShowAsPercent = reader.ReadValueByte(!hasFlags);
+                        this.ShowAsPercent = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 

@@ -73,8 +73,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool hasFlags = reader.ReadNativeBoolean();
-            if (hasFlags == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -104,13 +104,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.Timer = reader.ReadValueInt32(!hasFlags);
+                        this.Timer = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.StrengthUIRowType = reader.ReadValueInt32Enum<PersonalEndeavorPowerStrengthUIRowType>(!hasFlags);
+                        this.StrengthUIRowType = reader.ReadValueInt32Enum<PersonalEndeavorPowerStrengthUIRowType>(!leadingFlag);
                         break;
                     }
 

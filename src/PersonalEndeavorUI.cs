@@ -121,8 +121,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool hasFlags = reader.ReadNativeBoolean();
-            if (hasFlags == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -152,79 +152,79 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.ExperienceNumeric = reader.ReadValueInt32(!hasFlags);
+                        this.ExperienceNumeric = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.ExperienceNumericMax = reader.ReadValueInt32(!hasFlags);
+                        this.ExperienceNumericMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.PersonalEndeavorTalentpoint = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorTalentpoint = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.PersonalEndeavorTalentpointSpent = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorTalentpointSpent = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.PersonalEndeavorTalentpointsAvailable = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorTalentpointsAvailable = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.PersonalEndeavorRerollToken = reader.ReadValueInt32(!hasFlags);
+                        this.PersonalEndeavorRerollToken = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.PowerLevelMax = reader.ReadValueInt32(!hasFlags);
+                        this.PowerLevelMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.uSecondsUntilPersonalEndeavorsReset = reader.ReadValueInt32(!hasFlags);
+                        this.uSecondsUntilPersonalEndeavorsReset = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 10:
                     {
-                        this.PerkUpgradeAnimationTimer = reader.ReadValueFloat(!hasFlags);
+                        this.PerkUpgradeAnimationTimer = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 11:
                     {
-                        this.PerkUpgradeAnimationTimerDuration = reader.ReadValueFloat(!hasFlags);
+                        this.PerkUpgradeAnimationTimerDuration = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 12:
                     {
-                        this.Easy = reader.ReadValueString(!hasFlags);
+                        this.Easy = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 13:
                     {
-                        this.Medium = reader.ReadValueString(!hasFlags);
+                        this.Medium = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 
                     case 14:
                     {
-                        this.Hard = reader.ReadValueString(!hasFlags);
+                        this.Hard = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 

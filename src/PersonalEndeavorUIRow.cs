@@ -97,10 +97,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A set leading flag is rejected, so negate is always false past this point and every
+            // A set leading flag is rejected, so leadingFlag is always false past this point and every
             // read below receives true.
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -135,59 +135,59 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.PowerString = reader.ReadValueString(!negate);
+                        this.PowerString = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.DisplayName = reader.ReadValueString(!negate);
+                        this.DisplayName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.ItemDescription = reader.ReadValueString(!negate);
+                        this.ItemDescription = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.PowerLevelCurrent = reader.ReadValueInt32(!negate);
+                        this.PowerLevelCurrent = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 6:
                     {
-                        this.PowerLevelMax = reader.ReadValueInt32(!negate);
+                        this.PowerLevelMax = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 7:
                     {
-                        this.ValuePerNumeric = reader.ReadValueFloat(!negate);
+                        this.ValuePerNumeric = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 8:
                     {
-                        this.CurrentTotalStatBonus = reader.ReadValueFloat(!negate);
+                        this.CurrentTotalStatBonus = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 9:
                     {
-                        this.NextTotalStatBonus = reader.ReadValueFloat(!negate);
+                        this.NextTotalStatBonus = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 10:
                     {
-                        this.ShowAsPercent = reader.ReadValueByte(!negate);
+                        this.ShowAsPercent = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 11:
                     {
-                        this.PowerIcon = reader.ReadValueString(!negate);
+                        this.PowerIcon = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 12:
                     {
                         // Index 12 maps to hItemDef; index n reads the field written (n-2)th by
                         // Serialize.
-                        this.hItemDef = reader.ReadValueReference(!negate);
+                        this.hItemDef = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
                     case 13:

@@ -47,8 +47,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -82,12 +82,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!negate);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.MaxCount = reader.ReadValueInt32(!negate);
+                        this.MaxCount = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 4:

@@ -48,8 +48,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -82,12 +82,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Category = reader.ReadValueString(!negate);
+                        this.Category = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.BolsterBonus = reader.ReadValueFloat(!negate);
+                        this.BolsterBonus = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 4:

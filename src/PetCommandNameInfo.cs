@@ -57,8 +57,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -91,22 +91,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!negate);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.DisplayName = reader.ReadValueReference(!negate);
+                        this.DisplayName = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.Icon = reader.ReadValueString(!negate);
+                        this.Icon = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.Hidden = reader.ReadValueByte(!negate);
+                        this.Hidden = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 6:

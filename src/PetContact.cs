@@ -65,8 +65,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -98,12 +98,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!negate);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.ConditionBlock = reader.ReadValueStructure<Expression>(true, !negate);
+                        this.ConditionBlock = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                         break;
                     }
                     case 4:
@@ -113,7 +113,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 5:
                     {
-                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.PetContactType>(!negate);
+                        this.Type = reader.ReadValueInt32Enum<StaticDefineList.PetContactType>(!leadingFlag);
                         break;
                     }
                     case 6:

@@ -94,8 +94,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -127,22 +127,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Name = reader.ReadValueString(!negate);
+                        this.Name = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.PetContact = reader.ReadListStructure<PetContact>(2400000, !negate);
+                        this.PetContact = reader.ReadListStructure<PetContact>(2400000, !leadingFlag);
                         break;
                     }
                     case 4:
                     {
-                        this.DefaultCritter = reader.ReadValueReference(!negate);
+                        this.DefaultCritter = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
                     case 5:
                     {
-                        this.FileName = reader.ReadValueCurrentFile(!negate);
+                        this.FileName = reader.ReadValueCurrentFile(!leadingFlag);
                         break;
                     }
                     case 6:

@@ -74,8 +74,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -107,7 +107,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     // Index 2 replaces Names with the list just read.
                     case 2:
                     {
-                        this.Names = reader.ReadListStructure<NameNamePair>(2400000, !negate);
+                        this.Names = reader.ReadListStructure<NameNamePair>(2400000, !leadingFlag);
                         break;
                     }
                     case 3:

@@ -47,8 +47,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool negate = reader.ReadNativeBoolean();
-            if (negate)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag)
             {
                 throw new FormatException();
             }
@@ -79,12 +79,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.PowerCategory = reader.ReadValueInt32(!negate);
+                        this.PowerCategory = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 3:
                     {
-                        this.Cooldown = reader.ReadValueFloat(!negate);
+                        this.Cooldown = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
                     case 4:

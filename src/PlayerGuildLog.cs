@@ -124,10 +124,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var root = reader.ReadNativeBoolean() == true;
-            if (root == true)
+            var leadingFlag = reader.ReadNativeBoolean() == true;
+            if (leadingFlag == true)
             {
-                // A true leading flag is rejected; only the non-root form is handled, which is why
+                // A true leading flag is rejected; only a false one is handled, which is why
                 // every read below passes true.
                 throw new FormatException();
             }
@@ -162,47 +162,47 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.LogEntry = reader.ReadValueString(root == false);
+                        this.LogEntry = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.Time = reader.ReadValueInt32(root == false);
+                        this.Time = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
-                        this.NumberMoved = reader.ReadValueInt32(root == false);
+                        this.NumberMoved = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 5:
                     {
-                        this.EntID = reader.ReadValueInt32(root == false);
+                        this.EntID = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 6:
                     {
-                        this.EntName = reader.ReadValueString(root == false);
+                        this.EntName = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 7:
                     {
-                        this.EntAccount = reader.ReadValueString(root == false);
+                        this.EntAccount = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 8:
                     {
-                        this.ItemName = reader.ReadValueString(root == false);
+                        this.ItemName = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 9:
                     {
-                        this.TabName = reader.ReadValueString(root == false);
+                        this.TabName = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 10:
                     {
-                        this.bag = reader.ReadValueInt32Enum<StaticDefineList.InvBagIDs>(root == false);
+                        this.bag = reader.ReadValueInt32Enum<StaticDefineList.InvBagIDs>(leadingFlag == false);
                         break;
                     }
                     case 11:

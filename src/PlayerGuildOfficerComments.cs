@@ -80,8 +80,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var root = reader.ReadNativeBoolean() == true;
-            if (root == true)
+            var leadingFlag = reader.ReadNativeBoolean() == true;
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -116,22 +116,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.EntID = reader.ReadValueInt32(root == false);
+                        this.EntID = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.OfficerComment = reader.ReadValueString(root == false);
+                        this.OfficerComment = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
-                        this.WhoOfficerComment = reader.ReadValueString(root == false);
+                        this.WhoOfficerComment = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 5:
                     {
-                        this.OfficerCommentTime = reader.ReadValueInt32(root == false);
+                        this.OfficerCommentTime = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 6:

@@ -162,8 +162,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var root = reader.ReadNativeBoolean() == true;
-            if (root == true)
+            var leadingFlag = reader.ReadNativeBoolean() == true;
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -197,69 +197,69 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.Region = reader.ReadValueInt32Enum<StaticDefineList.ControlSchemeRegionType>(root == false);
+                        this.Region = reader.ReadValueInt32Enum<StaticDefineList.ControlSchemeRegionType>(leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.NotifyAudioMode = reader.ReadValueInt32Enum<StaticDefineList.PlayerNotifyAudioMode>(root == false);
+                        this.NotifyAudioMode = reader.ReadValueInt32Enum<StaticDefineList.PlayerNotifyAudioMode>(leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
                         // Builds a new ShowOverhead from the packet, replacing any existing
                         // instance.
-                        this.ShowOverhead = reader.ReadValueStructure<PlayerShowOverhead>(false, root == false);
+                        this.ShowOverhead = reader.ReadValueStructure<PlayerShowOverhead>(false, leadingFlag == false);
                         break;
                     }
                     case 5:
                     {
-                        this.BuffSortOrder = reader.ReadValueInt32Enum<StaticDefineList.BuffSortOrder>(root == false);
+                        this.BuffSortOrder = reader.ReadValueInt32Enum<StaticDefineList.BuffSortOrder>(leadingFlag == false);
                         break;
                     }
                     case 6:
                     {
-                        this.BuffScaleHUD = reader.ReadValueFloat(root == false);
+                        this.BuffScaleHUD = reader.ReadValueFloat(leadingFlag == false);
                         break;
                     }
                     case 7:
                     {
-                        this.TrayMode = reader.ReadValueInt32(root == false);
+                        this.TrayMode = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 8:
                     {
-                        this.PowerLevelsMode = reader.ReadValueByte(root == false);
+                        this.PowerLevelsMode = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 9:
                     {
-                        this.HideTrayTooltips = reader.ReadValueByte(root == false);
+                        this.HideTrayTooltips = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 10:
                     {
-                        this.ShowMinimap = reader.ReadValueByte(root == false);
+                        this.ShowMinimap = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 11:
                     {
-                        this.ShowLowLevelContactIndicator = reader.ReadValueByte(root == false);
+                        this.ShowLowLevelContactIndicator = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 12:
                     {
-                        this.ShowSmallHUD = reader.ReadValueInt32(root == false);
+                        this.ShowSmallHUD = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 13:
                     {
-                        this.MapIconFlags = reader.ReadValueInt32Enum<StaticDefineList.MapIconInfoType>(root == false);
+                        this.MapIconFlags = reader.ReadValueInt32Enum<StaticDefineList.MapIconInfoType>(leadingFlag == false);
                         break;
                     }
                     case 14:
                     {
-                        this.Version = reader.ReadValueInt32(root == false);
+                        this.Version = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 15:

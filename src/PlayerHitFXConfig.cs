@@ -113,8 +113,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var root = reader.ReadNativeBoolean() == true;
-            if (root == true)
+            var leadingFlag = reader.ReadNativeBoolean() == true;
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -147,7 +147,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.ConditionalPlayerHitFX = reader.ReadListStructure<ConditionalPlayerHitFX>(2400000, root == false);
+                        this.ConditionalPlayerHitFX = reader.ReadListStructure<ConditionalPlayerHitFX>(2400000, leadingFlag == false);
                         break;
                     }
                     case 3:

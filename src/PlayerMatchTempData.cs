@@ -398,10 +398,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // An encrypted packet is rejected outright, so every read below runs with encrypted
+            // A true leading flag is rejected outright, so every read below runs with leadingFlag
             // false and passes true for its final argument.
-            bool encrypted = reader.ReadNativeBoolean();
-            if (encrypted == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -426,31 +426,31 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2:
                     {
-                        this.AvailableLastUpdateSS2000 = reader.ReadValueInt32(!encrypted);
+                        this.AvailableLastUpdateSS2000 = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 3: throw new InvalidOperationException("cannot serialize uAvailableLastUpdateSS2000");
                     case 4:
                     {
-                        this.LastSentDigestUpdateSS2000 = reader.ReadValueInt32(!encrypted);
+                        this.LastSentDigestUpdateSS2000 = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 5: throw new InvalidOperationException("cannot serialize uLastSentDigestUpdateSS2000");
                     case 6:
                     {
-                        this.VoteKickAvailableSS2000 = reader.ReadValueInt32(!encrypted);
+                        this.VoteKickAvailableSS2000 = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 7: throw new InvalidOperationException("cannot serialize uVoteKickAvailableSS2000");
                     case 8:
                     {
-                        this.VoteAbandonAvailableSS2000 = reader.ReadValueInt32(!encrypted);
+                        this.VoteAbandonAvailableSS2000 = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 9: throw new InvalidOperationException("cannot serialize uVoteAbandonAvailableSS2000");
                     case 10:
                     {
-                        this.LeaveAutoTeamState = reader.ReadValueInt32Enum<MatchMapLeaveAutoTeamState>(!encrypted);
+                        this.LeaveAutoTeamState = reader.ReadValueInt32Enum<MatchMapLeaveAutoTeamState>(!leadingFlag);
                         break;
                     }
                     case 11: throw new InvalidOperationException("cannot serialize eLeaveAutoTeamState");
@@ -464,7 +464,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field JoinedMatchChannel, but reader is not a server");
                         }
-                        this.JoinedMatchChannel = reader.ReadListString(2400000, !encrypted);
+                        this.JoinedMatchChannel = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 13: 
@@ -481,7 +481,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field PlayerMatchPreviousTeamInfo, but reader is not a server");
                         }
-                        this.PlayerMatchPreviousTeamInfo = reader.ReadValueStructure<PlayerMatchPreviousTeamInfo>(true, !encrypted);
+                        this.PlayerMatchPreviousTeamInfo = reader.ReadValueStructure<PlayerMatchPreviousTeamInfo>(true, !leadingFlag);
                         break;
                     }
                     case 15:
@@ -494,48 +494,48 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 16:
                     {
-                        this.PlayerMatchTeamHistory = reader.ReadValueStructure<PlayerMatchTeamHistory>(true, !encrypted);
+                        this.PlayerMatchTeamHistory = reader.ReadValueStructure<PlayerMatchTeamHistory>(true, !leadingFlag);
                         break;
                     }
                     case 17: throw new InvalidOperationException("cannot serialize pPlayerMatchTeamHistory");
                     case 18:
                     {
-                        this.eaPlayerMatchRankings = reader.ReadListStructure<PlayerMatchRanking>(2400000, !encrypted);
+                        this.eaPlayerMatchRankings = reader.ReadListStructure<PlayerMatchRanking>(2400000, !leadingFlag);
                         break;
                     }
                     case 19:
                     {
-                        this.CompletedMatchDefName = reader.ReadListString(2400000, !encrypted);
+                        this.CompletedMatchDefName = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 20: throw new InvalidOperationException("cannot serialize eaCompletedMatchDefNames");
                     case 21:
                     {
-                        this.PlayerMatchDesc = reader.ReadListStructure<PlayerMatchDesc>(2400000, !encrypted);
+                        this.PlayerMatchDesc = reader.ReadListStructure<PlayerMatchDesc>(2400000, !leadingFlag);
                         break;
                     }
                     case 22: throw new InvalidOperationException("cannot serialize eaPlayerMatchDescs");
                     case 23:
                     {
-                        this.HighestLeaverPenaltyTime = reader.ReadValueInt32(!encrypted);
+                        this.HighestLeaverPenaltyTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 24: throw new InvalidOperationException("cannot serialize uHighestLeaverPenaltyTime");
                     case 25:
                     {
-                        this.PlayerOfLeaverPenalty = reader.ReadValueInt32(!encrypted);
+                        this.PlayerOfLeaverPenalty = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 26: throw new InvalidOperationException("cannot serialize uPlayerOfLeaverPenalty");
                     case 27:
                     {
-                        this.HighestAFKPenaltyTime = reader.ReadValueInt32(!encrypted);
+                        this.HighestAFKPenaltyTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 28: throw new InvalidOperationException("cannot serialize uHighestAFKPenaltyTime");
                     case 29:
                     {
-                        this.PlayerOfAFKPenalty = reader.ReadValueInt32(!encrypted);
+                        this.PlayerOfAFKPenalty = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 30: throw new InvalidOperationException("cannot serialize uPlayerOfAFKPenalty");
@@ -545,7 +545,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field eaMatchDefNamesToQueue, but reader is not a client");
                         }
-                        this.eaMatchDefNamesToQueue = reader.ReadListString(2400000, !encrypted);
+                        this.eaMatchDefNamesToQueue = reader.ReadListString(2400000, !leadingFlag);
                         break;
                     }
                     case 32:
@@ -554,7 +554,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field eaMatchDefNamesToQueue_ChangeCount, but reader is not a client");
                         }
-                        this.eaMatchDefNamesToQueue_ChangeCount = reader.ReadValueInt32(!encrypted);
+                        this.eaMatchDefNamesToQueue_ChangeCount = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 33:
@@ -563,22 +563,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field iRandomQueueIndexToQueue, but reader is not a client");
                         }
-                        this.iRandomQueueIndexToQueue = reader.ReadValueInt32(!encrypted);
+                        this.iRandomQueueIndexToQueue = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 34:
                     {
-                        this.pPlayerMatchVoteKickUIData = reader.ReadValueStructure<PlayerMatchVoteKickUIData>(true, !encrypted);
+                        this.pPlayerMatchVoteKickUIData = reader.ReadValueStructure<PlayerMatchVoteKickUIData>(true, !leadingFlag);
                         break;
                     }
                     case 35:
                     {
-                        this.eMatchMapVoteKickState = reader.ReadValueInt32Enum<MatchMapVoteKickState>(!encrypted);
+                        this.eMatchMapVoteKickState = reader.ReadValueInt32Enum<MatchMapVoteKickState>(!leadingFlag);
                         break;
                     }
                     case 36:
                     {
-                        this.pPlayerMatchVoteAbandonUIData = reader.ReadValueStructure<PlayerMatchVoteAbandonUIData>(true, !encrypted);
+                        this.pPlayerMatchVoteAbandonUIData = reader.ReadValueStructure<PlayerMatchVoteAbandonUIData>(true, !leadingFlag);
                         break;
                     }
                     case 37:
@@ -587,33 +587,33 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field uMatchModeFlags, but reader is not a client");
                         }
-                        this.uMatchModeFlags = reader.ReadValueInt32(!encrypted);
+                        this.uMatchModeFlags = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 38:
                     {
-                        this.pPlayerMatchHardcoreModeUIData = reader.ReadValueStructure<PlayerMatchHardcoreModeUIData>(true, !encrypted);
+                        this.pPlayerMatchHardcoreModeUIData = reader.ReadValueStructure<PlayerMatchHardcoreModeUIData>(true, !leadingFlag);
                         break;
                     }
                     case 39:
                     {
-                        this.eaMatchRewards = reader.ReadListStructure<InventoryMatchReward>(2400000, !encrypted);
+                        this.eaMatchRewards = reader.ReadListStructure<InventoryMatchReward>(2400000, !leadingFlag);
                         break;
                     }
                     case 40:
                     {
-                        this.uAcceptTimerExpiresTimestamp = reader.ReadValueInt32(!encrypted);
+                        this.uAcceptTimerExpiresTimestamp = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 41:
                     {
-                        this.TimeAskedForAcceptTimer = reader.ReadValueInt32(!encrypted);
+                        this.TimeAskedForAcceptTimer = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 42: throw new InvalidOperationException("cannot serialize uTimeAskedForAcceptTimer");
                     case 43:
                     {
-                        this.IsOnOrphanedMap = reader.ReadValueByte(!encrypted);
+                        this.IsOnOrphanedMap = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 44: throw new InvalidOperationException("cannot serialize bIsOnOrphanedMap");
@@ -623,7 +623,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field iFilterForPrivateMatches, but reader is not a client");
                         }
-                        this.iFilterForPrivateMatches = reader.ReadValueInt32(!encrypted);
+                        this.iFilterForPrivateMatches = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 46:
@@ -632,12 +632,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                         {
                             throw new FormatException("got field uLastAutomaticDequeueTimeSS2000, but reader is not a server");
                         }
-                        this.uLastAutomaticDequeueTimeSS2000 = reader.ReadValueInt32(!encrypted);
+                        this.uLastAutomaticDequeueTimeSS2000 = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     case 47:
                     {
-                        this.dirtyBit = reader.ReadValueByte(!encrypted);
+                        this.dirtyBit = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
                     case 48:
@@ -652,12 +652,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 49:
                     {
-                        this.LastMatchDefName = reader.ReadValueString(!encrypted);
+                        this.LastMatchDefName = reader.ReadValueString(!leadingFlag);
                         break;
                     }
                     case 50:
                     {
-                        this.LastMatchBlockUntilTime = reader.ReadValueInt32(!encrypted);
+                        this.LastMatchBlockUntilTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
                     // Slots 51 to 60 have no readers. Any packet that includes one stops

@@ -1768,10 +1768,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // A leading value of true is rejected as a format error. Past this check success is
-            // always false, so every !success passed below is true.
-            var success = reader.ReadNativeBoolean();
-            if (success == true)
+            // A leading value of true is rejected as a format error. Past this check leadingFlag is
+            // always false, so every !leadingFlag passed below is true.
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -1810,42 +1810,42 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field Inheritance, but reader is not a server");
                             }
                             
-                            this.Inheritance = reader.ReadValueStructure<InheritanceData>(true, !success);
+                            this.Inheritance = reader.ReadValueStructure<InheritanceData>(true, !leadingFlag);
                             break;
                         }
                     case 3:
                         {
-                            this.Name = reader.ReadValueString(!success);
+                            this.Name = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 4:
                         {
-                            this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false, !success);
+                            this.Tags = reader.ReadValueStructure<PowerTagsStruct>(false, !leadingFlag);
                             break;
                         }
                     case 5:
                         {
-                            this.Categories = reader.ReadListInt32Enum<PowerCategories>(2400000, !success);
+                            this.Categories = reader.ReadListInt32Enum<PowerCategories>(2400000, !leadingFlag);
                             break;
                         }
                     case 6:
                         {
-                            this.SecondaryCategories = reader.ReadListInt32Enum<PowerCategories>(2400000, !success);
+                            this.SecondaryCategories = reader.ReadListInt32Enum<PowerCategories>(2400000, !leadingFlag);
                             break;
                         }
                     case 7:
                         {
-                            this.CategoryList = reader.ReadListInt32(2400000, !success);
+                            this.CategoryList = reader.ReadListInt32(2400000, !leadingFlag);
                             break;
                         }
                     case 8:
                         {
-                            this.ConditionalTags = reader.ReadListStructure<PowerConditionalTags>(2400000, !success);
+                            this.ConditionalTags = reader.ReadListStructure<PowerConditionalTags>(2400000, !leadingFlag);
                             break;
                         }
                     case 9:
                         {
-                            this.PowerProp = reader.ReadValueStructure<PowerPropDef>(false, !success);
+                            this.PowerProp = reader.ReadValueStructure<PowerPropDef>(false, !leadingFlag);
                             break;
                         }
                     // Indices that have no member in this class throw rather than skip, because
@@ -1854,106 +1854,106 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 10: throw new InvalidOperationException("cannot serialize StandardAttribCost");
                     case 11:
                         {
-                            this.AttribCost = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.AttribCost = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 12:
                         {
-                            this.ExprBlockCost = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockCost = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 13: throw new InvalidOperationException("cannot serialize ExprCostBlock");
                     case 14: throw new InvalidOperationException("cannot serialize ExprCost");
                     case 15:
                         {
-                            this.ExprBlockCostPeriodic = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockCostPeriodic = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 16: throw new InvalidOperationException("cannot serialize ExprCostPeriodic");
                     case 17:
                         {
-                            this.PayFromAttrib = reader.ReadValueReference(!success);
+                            this.PayFromAttrib = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 18:
                         {
-                            this.AdditionalAttribCost = reader.ReadListStructure<PowerAttribCost>(2400000, !success);
+                            this.AdditionalAttribCost = reader.ReadListStructure<PowerAttribCost>(2400000, !leadingFlag);
                             break;
                         }
                     case 19:
                         {
-                            this.ExprBlockCostSecondary = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockCostSecondary = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 20:
                         {
-                            this.ExprBlockCostPeriodicSecondary = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockCostPeriodicSecondary = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 21:
                         {
                             // Field indices match the data-contract Order numbers on the wrappers.
                             // For example, CostPowerMode is index 21 and Order 21.
-                            this.CostPowerMode = reader.ReadValueInt32Enum<PowerMode>(!success);
+                            this.CostPowerMode = reader.ReadValueInt32Enum<PowerMode>(!leadingFlag);
                             break;
                         }
                     case 22:
                         {
-                            this.CostSinglePowerMode = reader.ReadValueInt32(!success);
+                            this.CostSinglePowerMode = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 23:
                         {
-                            this.CostRecipe = reader.ReadValueReference(!success);
+                            this.CostRecipe = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 24:
                         {
-                            this.TargetMain = reader.ReadValueReference(!success);
+                            this.TargetMain = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 25:
                         {
-                            this.TapTarget = reader.ReadValueReference(!success);
+                            this.TapTarget = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 26:
                         {
-                            this.TargetAffected = reader.ReadValueReference(!success);
+                            this.TargetAffected = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 27:
                         {
-                            this.TargetArc = reader.ReadValueFloat(!success);
+                            this.TargetArc = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 28:
                         {
-                            this.TargetYaw = reader.ReadValueFloat(!success);
+                            this.TargetYaw = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 29:
                         {
-                            this.MaxTargetsHit = reader.ReadValueInt32(!success);
+                            this.MaxTargetsHit = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 30:
                         {
-                            this.ExprBlockRadius = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockRadius = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 31: throw new InvalidOperationException("cannot serialize ExprRadiusBlock");
                     case 32: throw new InvalidOperationException("cannot serialize ExprRadius");
                     case 33:
                         {
-                            this.ExprBlockInnerRadius = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockInnerRadius = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 34: throw new InvalidOperationException("cannot serialize ExprInnerRadiusBlock");
                     case 35: throw new InvalidOperationException("cannot serialize ExprInnerRadius");
                     case 36:
                         {
-                            this.ExprBlockArc = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockArc = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 37: throw new InvalidOperationException("cannot serialize ArcBlock");
@@ -1962,244 +1962,244 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 40: throw new InvalidOperationException("cannot serialize Arc");
                     case 41:
                         {
-                            this.ExprBlockAoeTargetFilter = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockAoeTargetFilter = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 42:
                         {
-                            this.Yaw = reader.ReadValueFloat(!success);
+                            this.Yaw = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 43:
                         {
-                            this.Pitch = reader.ReadValueFloat(!success);
+                            this.Pitch = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 44:
                         {
-                            this.FrontOffset = reader.ReadValueFloat(!success);
+                            this.FrontOffset = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 45:
                         {
-                            this.RightOffset = reader.ReadValueFloat(!success);
+                            this.RightOffset = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 46:
                         {
-                            this.UpOffset = reader.ReadValueFloat(!success);
+                            this.UpOffset = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 47:
                         {
-                            this.Range = reader.ReadValueFloat(!success);
+                            this.Range = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 48:
                         {
-                            this.RangeMin = reader.ReadValueFloat(!success);
+                            this.RangeMin = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 49:
                         {
-                            this.RangeSecondary = reader.ReadValueFloat(!success);
+                            this.RangeSecondary = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 50:
                         {
-                            this.StartingRadius = reader.ReadValueFloat(!success);
+                            this.StartingRadius = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 51:
                         {
-                            this.ExprPowerSpeedScale = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprPowerSpeedScale = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 52:
                         {
-                            this.TimeCharge = reader.ReadValueFloat(!success);
+                            this.TimeCharge = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 53:
                         {
-                            this.TimeActivate = reader.ReadValueFloat(!success);
+                            this.TimeActivate = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 54:
                         {
-                            this.TimeActivatePeriod = reader.ReadValueFloat(!success);
+                            this.TimeActivatePeriod = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 55:
                         {
-                            this.PeriodsMax = reader.ReadValueInt32(!success);
+                            this.PeriodsMax = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 56:
                         {
-                            this.TimePreactivate = reader.ReadValueFloat(!success);
+                            this.TimePreactivate = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 57:
                         {
-                            this.TimeMaintain = reader.ReadValueFloat(!success);
+                            this.TimeMaintain = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 58:
                         {
-                            this.TimeRecharge = reader.ReadValueFloat(!success);
+                            this.TimeRecharge = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 59:
                         {
-                            this.ExprTimeRechargeSpeed = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprTimeRechargeSpeed = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 60:
                         {
-                            this.TimeOverride = reader.ReadValueFloat(!success);
+                            this.TimeOverride = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 61:
                         {
-                            this.TimeOverrideReactivePower = reader.ReadValueFloat(!success);
+                            this.TimeOverrideReactivePower = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 62:
                         {
-                            this.TimeAllowQueue = reader.ReadValueFloat(!success);
+                            this.TimeAllowQueue = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 63:
                         {
-                            this.TotalCastPeriod = reader.ReadValueFloat(!success);
+                            this.TotalCastPeriod = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 64:
                         {
-                            this.TimePostMaintain = reader.ReadValueFloat(!success);
+                            this.TimePostMaintain = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 65:
                         {
-                            this.ExprBlockRequiresQueue = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockRequiresQueue = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 66:
                         {
-                            this.ExprBlockRequiresCharge = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockRequiresCharge = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 67: throw new InvalidOperationException("cannot serialize ExprRequiresChargeBlock");
                     case 68: throw new InvalidOperationException("cannot serialize ExprRequiresCharge");
                     case 69:
                         {
-                            this.ChargeRequire = reader.ReadValueFloat(!success);
+                            this.ChargeRequire = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 70:
                         {
-                            this.ChargeForcedMinimum = reader.ReadValueFloat(!success);
+                            this.ChargeForcedMinimum = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 71:
                         {
-                            this.PowerModesRequired = reader.ReadListInt32Enum<PowerMode>(2400000, !success);
+                            this.PowerModesRequired = reader.ReadListInt32Enum<PowerMode>(2400000, !leadingFlag);
                             break;
                         }
                     case 72:
                         {
-                            this.PowerModesDisallowed = reader.ReadListInt32Enum<PowerMode>(2400000, !success);
+                            this.PowerModesDisallowed = reader.ReadListInt32Enum<PowerMode>(2400000, !leadingFlag);
                             break;
                         }
                     case 73:
                         {
-                            this.CombatEvents = reader.ReadListInt32Enum<CombatEvent>(2400000, !success);
+                            this.CombatEvents = reader.ReadListInt32Enum<CombatEvent>(2400000, !leadingFlag);
                             break;
                         }
                     case 74:
                         {
-                            this.CombatEventTime = reader.ReadValueFloat(!success);
+                            this.CombatEventTime = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 75:
                         {
-                            this.ExprBlockRequiresApply = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockRequiresApply = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 76:
                         {
-                            this.Charges = reader.ReadValueInt32(!success);
+                            this.Charges = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 77:
                         {
-                            this.ChargeRefillInterval = reader.ReadValueFloat(!success);
+                            this.ChargeRefillInterval = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 78:
                         {
-                            this.ExprChargeRefillSpeed = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprChargeRefillSpeed = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 79:
                         {
-                            this.LifetimeReal = reader.ReadValueFloat(!success);
+                            this.LifetimeReal = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 80:
                         {
-                            this.LifetimeGame = reader.ReadValueFloat(!success);
+                            this.LifetimeGame = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 81:
                         {
-                            this.LifetimeUsage = reader.ReadValueFloat(!success);
+                            this.LifetimeUsage = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 82:
                         {
-                            this.AmmoCapacity = reader.ReadValueInt32(!success);
+                            this.AmmoCapacity = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 83:
                         {
-                            this.AmmoUsePerShot = reader.ReadValueInt32(!success);
+                            this.AmmoUsePerShot = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 84:
                         {
-                            this.AmmoUsePerShotAtMaxCharge = reader.ReadValueInt32(!success);
+                            this.AmmoUsePerShotAtMaxCharge = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 85:
                         {
-                            this.TimeReload = reader.ReadValueFloat(!success);
+                            this.TimeReload = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 86:
                         {
-                            this.ReloadType = reader.ReadValueInt32Enum<PowerReloadType>(!success);
+                            this.ReloadType = reader.ReadValueInt32Enum<PowerReloadType>(!leadingFlag);
                             break;
                         }
                     case 87:
                         {
-                            this.TimeEnergyReloadDelay = reader.ReadValueFloat(!success);
+                            this.TimeEnergyReloadDelay = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 88:
                         {
-                            this.LimitedAmmo = reader.ReadValueByte(!success);
+                            this.LimitedAmmo = reader.ReadValueByte(!leadingFlag);
                             break;
                         }
                     case 89:
                         {
-                            this.LimitedAmmoCapacity = reader.ReadValueInt32(!success);
+                            this.LimitedAmmoCapacity = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 90:
                         {
-                            this.AttribKeyBlock = reader.ReadValueInt32(!success);
+                            this.AttribKeyBlock = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 91:
@@ -2209,7 +2209,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AttribMod, but reader is not a server");
                             }
                             
-                            this.AttribMod = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            this.AttribMod = reader.ReadListStructure<AttribModDef>(2400000, !leadingFlag);
                             break;
                         }
                     case 92:
@@ -2219,32 +2219,32 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field __unnamed_134, but reader is not a server");
                             }
                             
-                            this.__unnamed_134 = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            this.__unnamed_134 = reader.ReadListStructure<AttribModDef>(2400000, !leadingFlag);
                             break;
                         }
                     case 93:
                         {
-                            this.OrderedModsClient = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            this.OrderedModsClient = reader.ReadListStructure<AttribModDef>(2400000, !leadingFlag);
                             break;
                         }
                     case 94:
                         {
-                            this.SpecialModsClient = reader.ReadListStructure<AttribModDef>(2400000, !success);
+                            this.SpecialModsClient = reader.ReadListStructure<AttribModDef>(2400000, !leadingFlag);
                             break;
                         }
                     case 95:
                         {
-                            this.Combo = reader.ReadListStructure<PowerCombo>(2400000, !success);
+                            this.Combo = reader.ReadListStructure<PowerCombo>(2400000, !leadingFlag);
                             break;
                         }
                     case 96:
                         {
-                            this.__unnamed_144 = reader.ReadListStructure<PowerCombo>(2400000, !success);
+                            this.__unnamed_144 = reader.ReadListStructure<PowerCombo>(2400000, !leadingFlag);
                             break;
                         }
                     case 97:
                         {
-                            this.AttribIgnore = reader.ReadListInt32Enum<AttribType>(2400000, !success);
+                            this.AttribIgnore = reader.ReadListInt32Enum<AttribType>(2400000, !leadingFlag);
                             break;
                         }
                     case 98:
@@ -2254,7 +2254,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AttribDepend, but reader is not a server");
                             }
                             
-                            this.AttribDepend = reader.ReadListInt32(2400000, !success);
+                            this.AttribDepend = reader.ReadListInt32(2400000, !leadingFlag);
                             break;
                         }
                     case 99:
@@ -2264,146 +2264,146 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field HasInCombatExpr, but reader is not a server");
                             }
                             
-                            this.HasInCombatExpr = reader.ReadValueByte(!success);
+                            this.HasInCombatExpr = reader.ReadValueByte(!leadingFlag);
                             break;
                         }
                     case 100:
                         {
-                            this.ExprBlockEnhanceAttach = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockEnhanceAttach = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 101: throw new InvalidOperationException("cannot serialize ExprEnhanceBlock");
                     case 102: throw new InvalidOperationException("cannot serialize ExprEnhance");
                     case 103:
                         {
-                            this.ExprBlockEnhanceApply = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockEnhanceApply = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 104: throw new InvalidOperationException("cannot serialize ExprEnhanceApplyBlock");
                     case 105:
                         {
-                            this.ExprEnhanceEntCreate = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprEnhanceEntCreate = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 106: throw new InvalidOperationException("cannot serialize ExprEnhanceEntCreateBlock");
                     case 107:
                         {
-                            this.AttribHit = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.AttribHit = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 108:
                         {
-                            this.AttribMiss = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.AttribMiss = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 109:
                         {
-                            this.PreActivatePowerDef = reader.ReadValueReference(!success);
+                            this.PreActivatePowerDef = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 110:
                         {
-                            this.ItemLevel = reader.ReadValueInt32(!success);
+                            this.ItemLevel = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 111:
                         {
-                            this.ItemLevelPTNode = reader.ReadValueReference(!success);
+                            this.ItemLevelPTNode = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 112:
                         {
-                            this.ExprItemLevel = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprItemLevel = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 113:
                         {
-                            this.AnimFX = reader.ReadValueReference(!success);
+                            this.AnimFX = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 114:
                         {
-                            this.HueOverride = reader.ReadValueFloat(!success);
+                            this.HueOverride = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 115:
                         {
-                            this.EmitOverride = reader.ReadValueReference(!success);
+                            this.EmitOverride = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 116:
                         {
-                            this.IconName = reader.ReadValueString(!success);
+                            this.IconName = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 117:
                         {
-                            this.CoherentIcon = reader.ReadValueInt32Enum<PowerCoherentIcon>(!success);
+                            this.CoherentIcon = reader.ReadValueInt32Enum<PowerCoherentIcon>(!leadingFlag);
                             break;
                         }
                     case 118:
                         {
-                            this.Purpose = reader.ReadValueInt32Enum<PowerPurpose>(!success);
+                            this.Purpose = reader.ReadValueInt32Enum<PowerPurpose>(!leadingFlag);
                             break;
                         }
                     case 119:
                         {
-                            this.PurposeMinLevel = reader.ReadValueInt32(!success);
+                            this.PurposeMinLevel = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 120:
                         {
-                            this.CursorLocationTargetRadius = reader.ReadValueFloat(!success);
+                            this.CursorLocationTargetRadius = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 121:
                         {
-                            this.msgDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgDisplayName = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 122:
                         {
-                            this.msgDescription = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgDescription = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 123:
                         {
-                            this.msgDescriptionLong = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgDescriptionLong = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 124:
                         {
-                            this.msgDescriptionFlavor = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgDescriptionFlavor = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 125:
                         {
-                            this.msgAttribOverride = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgAttribOverride = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 126:
                         {
-                            this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgAutoDesc = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 127:
                         {
-                            this.msgRankChange = reader.ReadValueStructure<DisplayMessage>(false, !success);
+                            this.msgRankChange = reader.ReadValueStructure<DisplayMessage>(false, !leadingFlag);
                             break;
                         }
                     case 128:
                         {
-                            this.RequiresQueueFailMsgKey = reader.ReadValueString(!success);
+                            this.RequiresQueueFailMsgKey = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 129:
                         {
-                            this.TooltipDamagePowerDef = reader.ReadValueReference(!success);
+                            this.TooltipDamagePowerDef = reader.ReadValueReference(!leadingFlag);
                             break;
                         }
                     case 130:
                         {
-                            this.ExprHideAutoDesc = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprHideAutoDesc = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     case 131:
@@ -2413,7 +2413,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AITags, but reader is not a server");
                             }
                             
-                            this.AITags = reader.ReadValueInt32Enum<PowerAITags>(!success);
+                            this.AITags = reader.ReadValueInt32Enum<PowerAITags>(!leadingFlag);
                             break;
                         }
                     case 132:
@@ -2423,7 +2423,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AIMinRange, but reader is not a server");
                             }
                             
-                            this.AIMinRange = reader.ReadValueInt32(!success);
+                            this.AIMinRange = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 133:
@@ -2433,7 +2433,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AIMaxRange, but reader is not a server");
                             }
                             
-                            this.AIMaxRange = reader.ReadValueInt32(!success);
+                            this.AIMaxRange = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 134:
@@ -2443,7 +2443,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AIPowerConfigDef, but reader is not a server");
                             }
                             
-                            this.AIPowerConfigDef = reader.ReadValueString(!success);
+                            this.AIPowerConfigDef = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 135:
@@ -2453,7 +2453,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field AIPowerConfigDefInst, but reader is not a server");
                             }
                             
-                            this.AIPowerConfigDefInst = reader.ReadValueStructure<AIPowerConfigDef>(true, !success);
+                            this.AIPowerConfigDefInst = reader.ReadValueStructure<AIPowerConfigDef>(true, !leadingFlag);
                             break;
                         }
                     case 136:
@@ -2463,7 +2463,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field ExprBlockAICommand, but reader is not a server");
                             }
                             
-                            this.ExprBlockAICommand = reader.ReadValueStructure<Expression>(true, !success);
+                            this.ExprBlockAICommand = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                             break;
                         }
                     // The server test comes first, so a client reader gets the FormatException. A
@@ -2484,7 +2484,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field Group, but reader is not a server");
                             }
                             
-                            this.Group = reader.ReadValueString(!success);
+                            this.Group = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 139:
@@ -2494,7 +2494,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field IndexTags, but reader is not a server");
                             }
                             
-                            this.IndexTags = reader.ReadValueString(!success);
+                            this.IndexTags = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 140:
@@ -2504,7 +2504,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field Notes, but reader is not a server");
                             }
                             
-                            this.Notes = reader.ReadValueString(!success);
+                            this.Notes = reader.ReadValueString(!leadingFlag);
                             break;
                         }
                     case 141:
@@ -2514,7 +2514,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field File, but reader is not a server");
                             }
                             
-                            this.File = reader.ReadValueCurrentFile(!success);
+                            this.File = reader.ReadValueCurrentFile(!leadingFlag);
                             break;
                         }
                     case 142:
@@ -2524,7 +2524,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field uiVersion, but reader is not a server");
                             }
                             
-                            this.uiVersion = reader.ReadValueInt32(!success);
+                            this.uiVersion = reader.ReadValueInt32(!leadingFlag);
                             break;
                         }
                     case 143:
@@ -2543,7 +2543,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field CriticalChanceAttrib, but reader is not a server");
                             }
                             
-                            this.CriticalChanceAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.CriticalChanceAttrib = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 145:
@@ -2553,7 +2553,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field CriticalSeverityAttrib, but reader is not a server");
                             }
                             
-                            this.CriticalSeverityAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.CriticalSeverityAttrib = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 146:
@@ -2563,152 +2563,152 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field CriticalResistAttrib, but reader is not a server");
                             }
                             
-                            this.CriticalResistAttrib = reader.ReadValueInt32Enum<AttribType>(!success);
+                            this.CriticalResistAttrib = reader.ReadValueInt32Enum<AttribType>(!leadingFlag);
                             break;
                         }
                     case 147:
                         {
-                            this.Interrupts = reader.ReadValueBitEnum<PowerInterruption>(1048576, !success);
+                            this.Interrupts = reader.ReadValueBitEnum<PowerInterruption>(1048576, !leadingFlag);
                             break;
                         }
                     case 148:
                         {
-                            this.RequestedInterruptCooldown = reader.ReadValueFloat(!success);
+                            this.RequestedInterruptCooldown = reader.ReadValueFloat(!leadingFlag);
                             break;
                         }
                     case 149:
                         {
-                            this.AffectedRequiresPerceivance = reader.ReadValueByte(!success);
+                            this.AffectedRequiresPerceivance = reader.ReadValueByte(!leadingFlag);
                             break;
                         }
                     case 150:
                         {
-                            this.TrackTarget = reader.ReadValueByte(!success);
+                            this.TrackTarget = reader.ReadValueByte(!leadingFlag);
                             break;
                         }
                     case 151:
                         {
-                            this.Type = reader.ReadValueBitEnum<PowerType>(524288, !success);
+                            this.Type = reader.ReadValueBitEnum<PowerType>(524288, !leadingFlag);
                             break;
                         }
                     case 152:
                         {
-                            this.TargetVisibilityMain = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            this.TargetVisibilityMain = reader.ReadValueBitEnum<TargetVisibility>(524288, !leadingFlag);
                             break;
                         }
                     case 153:
                         {
-                            this.TapTargetVisibility = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            this.TapTargetVisibility = reader.ReadValueBitEnum<TargetVisibility>(524288, !leadingFlag);
                             break;
                         }
                     case 154:
                         {
-                            this.TargetVisibilityAffected = reader.ReadValueBitEnum<TargetVisibility>(524288, !success);
+                            this.TargetVisibilityAffected = reader.ReadValueBitEnum<TargetVisibility>(524288, !leadingFlag);
                             break;
                         }
                     case 155:
                         {
-                            this.Tracking = reader.ReadValueBitEnum<TargetTracking>(524288, !success);
+                            this.Tracking = reader.ReadValueBitEnum<TargetTracking>(524288, !leadingFlag);
                             break;
                         }
                     case 156:
                         {
-                            this.EffectArea = reader.ReadValueBitEnum<EffectArea>(524288, !success);
+                            this.EffectArea = reader.ReadValueBitEnum<EffectArea>(524288, !leadingFlag);
                             break;
                         }
                     case 157:
                         {
-                            this.EffectAreaSort = reader.ReadValueBitEnum<EffectAreaSort>(327680, !success);
+                            this.EffectAreaSort = reader.ReadValueBitEnum<EffectAreaSort>(327680, !leadingFlag);
                             break;
                         }
                     case 158:
                         {
-                            this.SourceEnterCombat = reader.ReadValueBitEnum<PowerEnterCombatType>(196613, !success);
+                            this.SourceEnterCombat = reader.ReadValueBitEnum<PowerEnterCombatType>(196613, !leadingFlag);
                             break;
                         }
                     case 159: throw new InvalidOperationException("cannot serialize SetsCombat");
                     case 160:
                         {
-                            this.RequireValidTarget = reader.ReadValueBitEnum<PowerRequireValidTarget>(196608, !success);
+                            this.RequireValidTarget = reader.ReadValueBitEnum<PowerRequireValidTarget>(196608, !leadingFlag);
                             break;
                         }
                     case 161: throw new InvalidOperationException("cannot serialize UnrestrictedTargeting");
                     case 162:
                         {
-                            this.ActivateRules = reader.ReadValueBitEnum<PowerActivateRules>(196611, !success);
+                            this.ActivateRules = reader.ReadValueBitEnum<PowerActivateRules>(196611, !leadingFlag);
                             break;
                         }
                     case 163: throw new InvalidOperationException("cannot serialize ActivateWhileDead");
                     case 164:
                         {
-                            this.EnhancementAttachUnowned = reader.ReadValueBitEnum<EnhancementAttachUnownedType>(196608, !success);
+                            this.EnhancementAttachUnowned = reader.ReadValueBitEnum<EnhancementAttachUnownedType>(196608, !leadingFlag);
                             break;
                         }
                     case 165:
                         {
-                            this.PowerSpecialization = reader.ReadValueInt32Enum<PowerSpecialization>(!success);
+                            this.PowerSpecialization = reader.ReadValueInt32Enum<PowerSpecialization>(!leadingFlag);
                             break;
                         }
                     case 166:
                         {
                             // The bit arguments here are the same as in the file-form reader and
                             // writer for each flag.
-                            this.Unpredicted = reader.ReadValueBit(65536, !success);
+                            this.Unpredicted = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 167:
                         {
-                            this.ActivateWhileMundane = reader.ReadValueBit(65537, !success);
+                            this.ActivateWhileMundane = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 168:
                         {
-                            this.Overrides = reader.ReadValueBit(65538, !success);
+                            this.Overrides = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 169:
                         {
-                            this.InstantDeactivation = reader.ReadValueBit(65539, !success);
+                            this.InstantDeactivation = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 170:
                         {
-                            this.RechargeDisabled = reader.ReadValueBit(65540, !success);
+                            this.RechargeDisabled = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 171:
                         {
-                            this.RechargeRequiresHit = reader.ReadValueBit(65541, !success);
+                            this.RechargeRequiresHit = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 172:
                         {
-                            this.RechargeRequiresCombat = reader.ReadValueBit(65542, !success);
+                            this.RechargeRequiresCombat = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 173:
                         {
-                            this.ForceRechargeOnInterrupt = reader.ReadValueBit(65543, !success);
+                            this.ForceRechargeOnInterrupt = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 174:
                         {
-                            this.CooldownGlobalNotChecked = reader.ReadValueBit(65536, !success);
+                            this.CooldownGlobalNotChecked = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 175:
                         {
-                            this.CooldownGlobalNotApplied = reader.ReadValueBit(65537, !success);
+                            this.CooldownGlobalNotApplied = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 176:
                         {
-                            this.ChargesSetCooldownWhenEmpty = reader.ReadValueBit(65538, !success);
+                            this.ChargesSetCooldownWhenEmpty = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 177:
                         {
-                            this.AutoReapply = reader.ReadValueBit(65539, !success);
+                            this.AutoReapply = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 178:
@@ -2718,7 +2718,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field DeactivationLeavesMods, but reader is not a server");
                             }
                             
-                            this.DeactivationLeavesMods = reader.ReadValueBit(65540, !success);
+                            this.DeactivationLeavesMods = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 179:
@@ -2728,7 +2728,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field DeactivationDisablesMods, but reader is not a server");
                             }
                             
-                            this.DeactivationDisablesMods = reader.ReadValueBit(65541, !success);
+                            this.DeactivationDisablesMods = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 180:
@@ -2738,22 +2738,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                                 throw new FormatException("got field ModsExpireWithoutPower, but reader is not a server");
                             }
                             
-                            this.ModsExpireWithoutPower = reader.ReadValueBit(65542, !success);
+                            this.ModsExpireWithoutPower = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 181:
                         {
-                            this.AlwaysQueue = reader.ReadValueBit(65543, !success);
+                            this.AlwaysQueue = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 182:
                         {
-                            this.DisableTargetEnterCombat = reader.ReadValueBit(65536, !success);
+                            this.DisableTargetEnterCombat = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 183:
                         {
-                            this.HitChanceIgnore = reader.ReadValueBit(65537, !success);
+                            this.HitChanceIgnore = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     // Gaps like this one (IgnoreAccuracy) sit between real flags. The index moves
@@ -2762,364 +2762,364 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 184: throw new InvalidOperationException("cannot serialize IgnoreAccuracy");
                     case 185:
                         {
-                            this.HitChanceOneTime = reader.ReadValueBit(65538, !success);
+                            this.HitChanceOneTime = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 186:
                         {
-                            this.DoNotAutoSlot = reader.ReadValueBit(65539, !success);
+                            this.DoNotAutoSlot = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 187:
                         {
-                            this.PassiveCanCrit = reader.ReadValueBit(65540, !success);
+                            this.PassiveCanCrit = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 188:
                         {
-                            this.HideInUI = reader.ReadValueBit(65541, !success);
+                            this.HideInUI = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 189:
                         {
-                            this.JailActivator = reader.ReadValueBit(65542, !success);
+                            this.JailActivator = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 190:
                         {
-                            this.HidePowerNameAndDescription = reader.ReadValueBit(65543, !success);
+                            this.HidePowerNameAndDescription = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 191:
                         {
-                            this.HidePowerRange = reader.ReadValueBit(65536, !success);
+                            this.HidePowerRange = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 192:
                         {
-                            this.HidePowerType = reader.ReadValueBit(65537, !success);
+                            this.HidePowerType = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 193:
                         {
-                            this.SimpleProjectileMotion = reader.ReadValueBit(65538, !success);
+                            this.SimpleProjectileMotion = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 194: throw new InvalidOperationException("cannot serialize AlwaysHitGround");
                     case 195:
                         {
-                            this.EnhanceCopyLevel = reader.ReadValueBit(65539, !success);
+                            this.EnhanceCopyLevel = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 196:
                         {
-                            this.EnhancePowerFields = reader.ReadValueBit(65540, !success);
+                            this.EnhancePowerFields = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 197:
                         {
-                            this.AreaEffectOffsetsRootRelative = reader.ReadValueBit(65541, !success);
+                            this.AreaEffectOffsetsRootRelative = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 198:
                         {
-                            this.SlottingRequired = reader.ReadValueBit(65542, !success);
+                            this.SlottingRequired = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 199:
                         {
-                            this.ToggleExclusive = reader.ReadValueBit(65543, !success);
+                            this.ToggleExclusive = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 200:
                         {
-                            this.AutoAttackServer = reader.ReadValueBit(65536, !success);
+                            this.AutoAttackServer = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 201:
                         {
-                            this.AutoAttackEnabler = reader.ReadValueBit(65537, !success);
+                            this.AutoAttackEnabler = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 202:
                         {
-                            this.AutoAttackDisabler = reader.ReadValueBit(65538, !success);
+                            this.AutoAttackDisabler = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 203:
                         {
-                            this.WeaponBased = reader.ReadValueBit(65539, !success);
+                            this.WeaponBased = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 204:
                         {
-                            this.SelfOnce = reader.ReadValueBit(65540, !success);
+                            this.SelfOnce = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 205:
                         {
-                            this.MissMods = reader.ReadValueBit(65541, !success);
+                            this.MissMods = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 206:
                         {
-                            this.ComboToggle = reader.ReadValueBit(65542, !success);
+                            this.ComboToggle = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 207:
                         {
-                            this.ComboTargetRules = reader.ReadValueBit(65543, !success);
+                            this.ComboTargetRules = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 208:
                         {
-                            this.ApplyObjectDeath = reader.ReadValueBit(65536, !success);
+                            this.ApplyObjectDeath = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 209:
                         {
-                            this.LimitedUse = reader.ReadValueBit(65537, !success);
+                            this.LimitedUse = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 210:
                         {
-                            this.EnhancementExtension = reader.ReadValueBit(65538, !success);
+                            this.EnhancementExtension = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 211: throw new InvalidOperationException("cannot serialize EnhanceExtend");
                     case 212:
                         {
-                            this.PerModDamageExtension = reader.ReadValueBit(65539, !success);
+                            this.PerModDamageExtension = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 213:
                         {
-                            this.RequiresCooldown = reader.ReadValueBit(65540, !success);
+                            this.RequiresCooldown = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 214:
                         {
-                            this.SafeForSelfOnly = reader.ReadValueBit(65541, !success);
+                            this.SafeForSelfOnly = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 215:
                         {
-                            this.MultiAttribPower = reader.ReadValueBit(65542, !success);
+                            this.MultiAttribPower = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 216:
                         {
-                            this.ModsIgnoreStrength = reader.ReadValueBit(65543, !success);
+                            this.ModsIgnoreStrength = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 217:
                         {
-                            this.HasEffectAreaOffsets = reader.ReadValueBit(65536, !success);
+                            this.HasEffectAreaOffsets = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 218:
                         {
-                            this.HasEffectAreaPositionOffsets = reader.ReadValueBit(65537, !success);
+                            this.HasEffectAreaPositionOffsets = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 219:
                         {
-                            this.HasProjectileCreateAttrib = reader.ReadValueBit(65538, !success);
+                            this.HasProjectileCreateAttrib = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 220:
                         {
-                            this.HasTeleportAttrib = reader.ReadValueBit(65539, !success);
+                            this.HasTeleportAttrib = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 221:
                         {
-                            this.HasWarpAttrib = reader.ReadValueBit(65540, !success);
+                            this.HasWarpAttrib = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 222:
                         {
-                            this.HasPredictedMods = reader.ReadValueBit(65541, !success);
+                            this.HasPredictedMods = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 223:
                         {
-                            this.HasAttribApplyUnownedPowers = reader.ReadValueBit(65542, !success);
+                            this.HasAttribApplyUnownedPowers = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 224:
                         {
-                            this.DelayTargetingOnQueuedActivation = reader.ReadValueBit(65543, !success);
+                            this.DelayTargetingOnQueuedActivation = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 225:
                         {
-                            this.UseCameraTargetingVecTargetAssist = reader.ReadValueBit(65536, !success);
+                            this.UseCameraTargetingVecTargetAssist = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 226:
                         {
-                            this.DoNotAllowCancelBeforeHitFrame = reader.ReadValueBit(65537, !success);
+                            this.DoNotAllowCancelBeforeHitFrame = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 227:
                         {
-                            this.UpdateChargeTargetOnDeactivate = reader.ReadValueBit(65538, !success);
+                            this.UpdateChargeTargetOnDeactivate = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 228:
                         {
-                            this.ChargeAllowIndefiniteCharging = reader.ReadValueBit(65539, !success);
+                            this.ChargeAllowIndefiniteCharging = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 229:
                         {
-                            this.DisableConfuseTargeting = reader.ReadValueBit(65540, !success);
+                            this.DisableConfuseTargeting = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 230:
                         {
-                            this.ActivationImmunity = reader.ReadValueBit(65541, !success);
+                            this.ActivationImmunity = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 231:
                         {
-                            this.ForceHideDamageFloats = reader.ReadValueBit(65542, !success);
+                            this.ForceHideDamageFloats = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 232:
                         {
-                            this.IgnoreShieldCheck = reader.ReadValueBit(65543, !success);
+                            this.IgnoreShieldCheck = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 233:
                         {
-                            this.RechargeWhileOffline = reader.ReadValueBit(65536, !success);
+                            this.RechargeWhileOffline = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 234:
                         {
-                            this.CancelPreActivatePower = reader.ReadValueBit(65537, !success);
+                            this.CancelPreActivatePower = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 235:
                         {
-                            this.EffectAreaCentered = reader.ReadValueBit(65538, !success);
+                            this.EffectAreaCentered = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 236:
                         {
-                            this.EffectAreaIgnoreSourceCapsule = reader.ReadValueBit(65539, !success);
+                            this.EffectAreaIgnoreSourceCapsule = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 237:
                         {
-                            this.DisallowWhileRooted = reader.ReadValueBit(65540, !success);
+                            this.DisallowWhileRooted = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 238:
                         {
-                            this.AllowWhileSprinting = reader.ReadValueBit(65541, !success);
+                            this.AllowWhileSprinting = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 239:
                         {
-                            this.CheckComboBeforeToggle = reader.ReadValueBit(65542, !success);
+                            this.CheckComboBeforeToggle = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 240:
                         {
-                            this.NoDeactivateOnDeath = reader.ReadValueBit(65543, !success);
+                            this.NoDeactivateOnDeath = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 241:
                         {
-                            this.GenerateUniqueApplyID = reader.ReadValueBit(65536, !success);
+                            this.GenerateUniqueApplyID = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 242:
                         {
-                            this.NeverAttachEnhancements = reader.ReadValueBit(65537, !success);
+                            this.NeverAttachEnhancements = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 243:
                         {
-                            this.DeactivatesPowerOnDisable = reader.ReadValueBit(65538, !success);
+                            this.DeactivatesPowerOnDisable = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 244:
                         {
-                            this.DoNotSaveActivationState = reader.ReadValueBit(65539, !success);
+                            this.DoNotSaveActivationState = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 245:
                         {
-                            this.AutoDescAlwaysShowEnhancement = reader.ReadValueBit(65540, !success);
+                            this.AutoDescAlwaysShowEnhancement = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 246:
                         {
-                            this.RecordActivationResults = reader.ReadValueBit(65541, !success);
+                            this.RecordActivationResults = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 247:
                         {
-                            this.UseAllChargesOnActivate = reader.ReadValueBit(65542, !success);
+                            this.UseAllChargesOnActivate = reader.ReadValueBit(65542, !leadingFlag);
                             break;
                         }
                     case 248:
                         {
-                            this.MaintainShouldUpdateTargets = reader.ReadValueBit(65543, !success);
+                            this.MaintainShouldUpdateTargets = reader.ReadValueBit(65543, !leadingFlag);
                             break;
                         }
                     case 249:
                         {
-                            this.AnimFXFromSourceItem = reader.ReadValueBit(65536, !success);
+                            this.AnimFXFromSourceItem = reader.ReadValueBit(65536, !leadingFlag);
                             break;
                         }
                     case 250:
                         {
-                            this.ChargesRefillOnItemMove = reader.ReadValueBit(65537, !success);
+                            this.ChargesRefillOnItemMove = reader.ReadValueBit(65537, !leadingFlag);
                             break;
                         }
                     case 251:
                         {
-                            this.RespectChildRechargeTimes = reader.ReadValueBit(65538, !success);
+                            this.RespectChildRechargeTimes = reader.ReadValueBit(65538, !leadingFlag);
                             break;
                         }
                     case 252:
                         {
-                            this.DoNotItemLevelScale = reader.ReadValueBit(65539, !success);
+                            this.DoNotItemLevelScale = reader.ReadValueBit(65539, !leadingFlag);
                             break;
                         }
                     case 253:
                         {
-                            this.AllowAutoAttack = reader.ReadValueBit(65540, !success);
+                            this.AllowAutoAttack = reader.ReadValueBit(65540, !leadingFlag);
                             break;
                         }
                     case 254:
                         {
-                            this.CanBeProccedFromAttrib = reader.ReadValueBit(65541, !success);
+                            this.CanBeProccedFromAttrib = reader.ReadValueBit(65541, !leadingFlag);
                             break;
                         }
                     case 255:
                         {
-                            this.SimpleProjectileSpawn = reader.ReadListStructure<SimpleProjectileCreationInfo>(2400000, !success);
+                            this.SimpleProjectileSpawn = reader.ReadListStructure<SimpleProjectileCreationInfo>(2400000, !leadingFlag);
                             break;
                         }
                     case 256:
                         {
-                            this.AutoQueueCondition = reader.ReadListStructure<PowersAutoQueueCondition>(2400000, !success);
+                            this.AutoQueueCondition = reader.ReadListStructure<PowersAutoQueueCondition>(2400000, !leadingFlag);
                             break;
                         }
                     case 257:
                         {
-                            this.UpdateLocationTime = reader.ReadValueInt32Enum<PowerActivationUpdateLocationTime>(!success);
+                            this.UpdateLocationTime = reader.ReadValueInt32Enum<PowerActivationUpdateLocationTime>(!leadingFlag);
                             break;
                         }
                     case 258:
                         {
-                            this.GameSpecificPowerDefData = reader.ReadValueStructure<GameSpecificPowerDefData>(true, !success);
+                            this.GameSpecificPowerDefData = reader.ReadValueStructure<GameSpecificPowerDefData>(true, !leadingFlag);
                             break;
                         }
                     case 259: throw new InvalidOperationException("cannot serialize msgActivateSource");

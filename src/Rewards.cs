@@ -58,10 +58,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
+            var leadingFlag = reader.ReadNativeBoolean();
             // Only full (non-diffed) packets are accepted; a packet marked as diffed fails at
             // once, before any field is read, so the object is left untouched.
-            if (wasDiffed == true) throw new FormatException();
+            if (leadingFlag == true) throw new FormatException();
             // Fields arrive as a sequence of (more-flag, index) pairs and stop at the first false
             // flag, so a packet may carry any subset of fields in any order, and a field sent
             // twice leaves its last value.
@@ -80,11 +80,11 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     case 2: throw new InvalidOperationException("cannot serialize ItemDisplayName");
                     case 3: throw new InvalidOperationException("cannot serialize Item");
-                    // Every network read passes state true: wasDiffed is always false here,
+                    // Every network read passes state true: leadingFlag is always false here,
                     // because a true value is rejected with FormatException before the loop.
-                    case 4: SpecialRewardStatus = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
-                    case 5: RewardGroup = reader.ReadValueInt32Enum<StaticDefineList.RewardGroup>(state: (!wasDiffed ? true : false)); break;
-                    case 6: TotalCount = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
+                    case 4: SpecialRewardStatus = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
+                    case 5: RewardGroup = reader.ReadValueInt32Enum<StaticDefineList.RewardGroup>(state: (!leadingFlag ? true : false)); break;
+                    case 6: TotalCount = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
                     case 7: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -181,8 +181,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -195,17 +195,17 @@ namespace Gibbed.StarTrekOnline.Serialization
                     case 1: throw new InvalidOperationException("cannot serialize {");
                     // A client-side reader that receives hRewardTable fails with FormatException,
                     // matching the file form where only servers hold this field.
-                    case 2: if (reader.IsServer == true) hRewardTable = reader.ReadValueReference(state: (!wasDiffed ? true : false)); else throw new FormatException("got field hRewardTable, but reader is not a server"); break;
-                    case 3: UnpackMessage = reader.ReadValueStructure<DisplayMessage>(isReference: false, state: (!wasDiffed ? true : false)); break;
-                    case 4: UnpackFailedMessage = reader.ReadValueStructure<DisplayMessage>(isReference: false, state: (!wasDiffed ? true : false)); break;
-                    case 5: RequiredItem = reader.ReadValueReference(state: (!wasDiffed ? true : false)); break;
-                    case 6: RequiredItemCount = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
-                    case 7: RequiredItemProduct = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
-                    case 8: ConsumeRequiredItems = reader.ReadValueBit(65536, state: (!wasDiffed ? true : false)); break;
-                    case 9: PromptRewardChoices = reader.ReadValueBit(65537, state: (!wasDiffed ? true : false)); break;
-                    case 10: HideEmptyEntriesForChoice = reader.ReadValueBit(65538, state: (!wasDiffed ? true : false)); break;
-                    case 11: CanScaleRewards = reader.ReadValueBit(65539, state: (!wasDiffed ? true : false)); break;
-                    case 12: RewardPackAutoBuyPowers = reader.ReadValueBit(65540, state: (!wasDiffed ? true : false)); break;
+                    case 2: if (reader.IsServer == true) hRewardTable = reader.ReadValueReference(state: (!leadingFlag ? true : false)); else throw new FormatException("got field hRewardTable, but reader is not a server"); break;
+                    case 3: UnpackMessage = reader.ReadValueStructure<DisplayMessage>(isReference: false, state: (!leadingFlag ? true : false)); break;
+                    case 4: UnpackFailedMessage = reader.ReadValueStructure<DisplayMessage>(isReference: false, state: (!leadingFlag ? true : false)); break;
+                    case 5: RequiredItem = reader.ReadValueReference(state: (!leadingFlag ? true : false)); break;
+                    case 6: RequiredItemCount = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
+                    case 7: RequiredItemProduct = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
+                    case 8: ConsumeRequiredItems = reader.ReadValueBit(65536, state: (!leadingFlag ? true : false)); break;
+                    case 9: PromptRewardChoices = reader.ReadValueBit(65537, state: (!leadingFlag ? true : false)); break;
+                    case 10: HideEmptyEntriesForChoice = reader.ReadValueBit(65538, state: (!leadingFlag ? true : false)); break;
+                    case 11: CanScaleRewards = reader.ReadValueBit(65539, state: (!leadingFlag ? true : false)); break;
+                    case 12: RewardPackAutoBuyPowers = reader.ReadValueBit(65540, state: (!leadingFlag ? true : false)); break;
                     case 13: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -249,8 +249,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -260,8 +260,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new InvalidOperationException("cannot serialize RewardPackItem");
                     case 1: throw new InvalidOperationException("cannot serialize {");
-                    case 2: ItemName = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
-                    case 3: Count = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
+                    case 2: ItemName = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
+                    case 3: Count = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
                     case 4: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -361,8 +361,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -372,11 +372,11 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new InvalidOperationException("cannot serialize RewardPackLog");
                     case 1: throw new InvalidOperationException("cannot serialize {");
-                    case 2: EntityName = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
-                    case 3: RewardPackName = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
+                    case 2: EntityName = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
+                    case 3: RewardPackName = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
                     // Assigns the list read from the packet wholesale; a packet without index 4
                     // keeps the list already held.
-                    case 4: RewardPackItems = reader.ReadListStructure<RewardPackItem>(2400000, state: (!wasDiffed ? true : false)); break;
+                    case 4: RewardPackItems = reader.ReadListStructure<RewardPackItem>(2400000, state: (!leadingFlag ? true : false)); break;
                     case 5: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -464,8 +464,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -475,9 +475,9 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new InvalidOperationException("cannot serialize RewardPartitionEntityInfo");
                     case 1: throw new InvalidOperationException("cannot serialize {");
-                    case 2: ContainerID = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
-                    case 3: RewardEntries = reader.ReadListStructure<RewardPartitionEntry>(2400000, state: (!wasDiffed ? true : false)); break;
-                    case 4: LockedRewardEntries = reader.ReadListStructure<RewardPartitionEntry>(2400000, state: (!wasDiffed ? true : false)); break;
+                    case 2: ContainerID = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
+                    case 3: RewardEntries = reader.ReadListStructure<RewardPartitionEntry>(2400000, state: (!leadingFlag ? true : false)); break;
+                    case 4: LockedRewardEntries = reader.ReadListStructure<RewardPartitionEntry>(2400000, state: (!leadingFlag ? true : false)); break;
                     case 5: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -542,8 +542,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -553,10 +553,10 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new InvalidOperationException("cannot serialize RewardPartitionEntry");
                     case 1: throw new InvalidOperationException("cannot serialize {");
-                    case 2: hRewardTable = reader.ReadValueReference(state: (!wasDiffed ? true : false)); break;
-                    case 3: RewardTableQuality = reader.ReadValueInt32Enum<StaticDefineList.ItemQuality>(state: (!wasDiffed ? true : false)); break;
-                    case 4: Count = reader.ReadValueInt32(state: (!wasDiffed ? true : false)); break;
-                    case 5: RewardGroup = reader.ReadValueInt32Enum<StaticDefineList.RewardGroup>(state: (!wasDiffed ? true : false)); break;
+                    case 2: hRewardTable = reader.ReadValueReference(state: (!leadingFlag ? true : false)); break;
+                    case 3: RewardTableQuality = reader.ReadValueInt32Enum<StaticDefineList.ItemQuality>(state: (!leadingFlag ? true : false)); break;
+                    case 4: Count = reader.ReadValueInt32(state: (!leadingFlag ? true : false)); break;
+                    case 5: RewardGroup = reader.ReadValueInt32Enum<StaticDefineList.RewardGroup>(state: (!leadingFlag ? true : false)); break;
                     case 6: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }
@@ -602,8 +602,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         #region Network Deserialize
         public override void Deserialize(IPacketReader reader, object state = null)
         {
-            var wasDiffed = reader.ReadNativeBoolean();
-            if (wasDiffed == true) throw new FormatException();
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true) throw new FormatException();
             while (reader.ReadNativeBoolean() == true)
             {
                 var index = reader.ReadNativeInt32Packed();
@@ -613,8 +613,8 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     case 0: throw new InvalidOperationException("cannot serialize RewardStartDates");
                     case 1: throw new InvalidOperationException("cannot serialize {");
-                    case 2: shardName = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
-                    case 3: StartDate = reader.ReadValueString(state: (!wasDiffed ? true : false)); break;
+                    case 2: shardName = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
+                    case 3: StartDate = reader.ReadValueString(state: (!leadingFlag ? true : false)); break;
                     case 4: throw new InvalidOperationException("cannot serialize }");
                     default: throw new InvalidOperationException("cannot serialize unknown field");
                 }

@@ -130,8 +130,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -161,49 +161,49 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.WindowType = reader.ReadValueInt32(!optional);
+                        this.WindowType = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.UserIndex = reader.ReadValueInt32(!optional);
+                        this.UserIndex = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.DlgResourceID = reader.ReadValueInt32(!optional);
+                        this.DlgResourceID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.X = reader.ReadValueInt32(!optional);
+                        this.X = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.Y = reader.ReadValueInt32(!optional);
+                        this.Y = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.Width = reader.ReadValueInt32(!optional);
+                        this.Width = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.Height = reader.ReadValueInt32(!optional);
+                        this.Height = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.sppExtraSaveData = reader.ReadListStructure<NameValuePair>(2400000, !optional);
+                        this.sppExtraSaveData = reader.ReadListStructure<NameValuePair>(2400000, !leadingFlag);
                         break;
                     }
 

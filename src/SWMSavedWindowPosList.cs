@@ -83,12 +83,12 @@ namespace Gibbed.StarTrekOnline.Serialization
         }
 
         /// <summary>
-        /// Any optional record is rejected, and field 2 is the only data field.
+        /// A true leading flag is rejected, and field 2 is the only data field.
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -116,7 +116,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.List = reader.ReadListStructure<SWMSavedWindowPos>(2400000, !optional);
+                        this.List = reader.ReadListStructure<SWMSavedWindowPos>(2400000, !leadingFlag);
                         break;
                     }
 

@@ -111,9 +111,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            // An optional record is rejected before any field is read.
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            // A true leading flag is rejected before any field is read.
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -142,19 +142,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.LastIndex = reader.ReadValueInt32(!optional);
+                        this.LastIndex = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.TabIndexesByID = reader.ReadListInt32(2400000, !optional);
+                        this.TabIndexesByID = reader.ReadListInt32(2400000, !leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.IndexedLists = reader.ReadListStructure<SWMTabbedItemStateList>(2400000, !optional);
+                        this.IndexedLists = reader.ReadListStructure<SWMTabbedItemStateList>(2400000, !leadingFlag);
                         break;
                     }
 

@@ -52,9 +52,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
             // Optional records are refused, so each read below passes required.
-            if (optional == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -83,19 +83,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.TabID = reader.ReadValueInt32(!optional);
+                        this.TabID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.TabIndex = reader.ReadValueInt32(!optional);
+                        this.TabIndex = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.Visible = reader.ReadValueByte(!optional);
+                        this.Visible = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 

@@ -101,8 +101,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -132,19 +132,19 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.TabID = reader.ReadValueInt32(!optional);
+                        this.TabID = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.MinTop = reader.ReadValueInt32(!optional);
+                        this.MinTop = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.States = reader.ReadListStructure<SWMTabbedItemState>(2400000, !optional);
+                        this.States = reader.ReadListStructure<SWMTabbedItemState>(2400000, !leadingFlag);
                         break;
                     }
 

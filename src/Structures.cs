@@ -52,9 +52,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // The first flag says whether the packet is a map root; only the non-root form is
             // decoded, so a root packet is rejected before any field is read.
-            bool isMapRoot = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isMapRoot == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -86,9 +86,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        // !isMapRoot is always true here because root packets were rejected above;
+                        // !leadingFlag is always true here because a true leading flag was rejected above;
                         // the flag is passed through to the value reader unchanged.
-                        this.stuff = reader.ReadValueInt32(!isMapRoot);
+                        this.stuff = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
@@ -166,9 +166,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool isMapRoot = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isMapRoot == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -206,13 +206,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 3:
                     {
-                        this.uType = reader.ReadValueInt32Enum<StaticDefineList.MTCostumeListReferenceType>(!isMapRoot);
+                        this.uType = reader.ReadValueInt32Enum<StaticDefineList.MTCostumeListReferenceType>(!leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.hMTDef = reader.ReadValueReference(!isMapRoot);
+                        this.hMTDef = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
@@ -289,9 +289,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool isMapRoot = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isMapRoot == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -316,7 +316,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 1:
                     {
-                        this.taskDef = reader.ReadValueReference(!isMapRoot);
+                        this.taskDef = reader.ReadValueReference(!leadingFlag);
                         break;
                     }
 
@@ -483,9 +483,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool isMapRoot = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isMapRoot == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -515,43 +515,43 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.vel = reader.ReadArrayFloat(3, !isMapRoot);
+                        this.vel = reader.ReadArrayFloat(3, !leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.Pos = reader.ReadArrayFloat(3, !isMapRoot);
+                        this.Pos = reader.ReadArrayFloat(3, !leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.LastPos = reader.ReadArrayFloat(3, !isMapRoot);
+                        this.LastPos = reader.ReadArrayFloat(3, !leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.Input = reader.ReadArrayFloat(2, !isMapRoot);
+                        this.Input = reader.ReadArrayFloat(2, !leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.speedTarget = reader.ReadValueFloat(!isMapRoot);
+                        this.speedTarget = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.Speed = reader.ReadValueFloat(!isMapRoot);
+                        this.Speed = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.speedVertical = reader.ReadValueFloat(!isMapRoot);
+                        this.speedVertical = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
@@ -559,85 +559,85 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // The first argument false is passed for every nested structure in these
                         // packet readers; the second forwards the non-root flag.
-                        this.speedAdjust = reader.ReadValueStructure<RequesterSpeedAdjustBG>(false, !isMapRoot);
+                        this.speedAdjust = reader.ReadValueStructure<RequesterSpeedAdjustBG>(false, !leadingFlag);
                         break;
                     }
 
                     case 10:
                     {
-                        this.InputMoveYaw = reader.ReadValueFloat(!isMapRoot);
+                        this.InputMoveYaw = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 11:
                     {
-                        this.InputFaceYaw = reader.ReadValueFloat(!isMapRoot);
+                        this.InputFaceYaw = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 12:
                     {
-                        this.inputPitch = reader.ReadValueFloat(!isMapRoot);
+                        this.inputPitch = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 13:
                     {
-                        this.Rot = reader.ReadArrayQUATPYR(4, !isMapRoot);
+                        this.Rot = reader.ReadArrayQUATPYR(4, !leadingFlag);
                         break;
                     }
 
                     case 14:
                     {
-                        this.knockTarget = reader.ReadArrayFloat(3, !isMapRoot);
+                        this.knockTarget = reader.ReadArrayFloat(3, !leadingFlag);
                         break;
                     }
 
                     case 15:
                     {
-                        this.StartTime = reader.ReadValueInt32(!isMapRoot);
+                        this.StartTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 16:
                     {
-                        this.InstantFacePlant = reader.ReadValueByte(!isMapRoot);
+                        this.InstantFacePlant = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 17:
                     {
-                        this.proneAtEnd = reader.ReadValueByte(!isMapRoot);
+                        this.proneAtEnd = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 18:
                     {
-                        this.proneTimer = reader.ReadValueFloat(!isMapRoot);
+                        this.proneTimer = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 19:
                     {
-                        this.impactPC = reader.ReadValueInt32(!isMapRoot);
+                        this.impactPC = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 20:
                     {
-                        this.pronePC = reader.ReadValueInt32(!isMapRoot);
+                        this.pronePC = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 21:
                     {
-                        this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, !isMapRoot);
+                        this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, !leadingFlag);
                         break;
                     }
 
                     case 22:
                     {
-                        this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, !isMapRoot);
+                        this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, !leadingFlag);
                         break;
                     }
 
@@ -734,9 +734,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool isMapRoot = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (isMapRoot == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -768,55 +768,55 @@ namespace Gibbed.StarTrekOnline.Serialization
                     {
                         // Fields can arrive in any order and any subset; an index that appears
                         // twice overwrites the earlier value.
-                        this.toBG = reader.ReadValueStructure<MTGPlayerMovementToBG>(false, !isMapRoot);
+                        this.toBG = reader.ReadValueStructure<MTGPlayerMovementToBG>(false, !leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.toFG = reader.ReadValueStructure<MTGPlayerMovementToFG>(false, !isMapRoot);
+                        this.toFG = reader.ReadValueStructure<MTGPlayerMovementToFG>(false, !leadingFlag);
                         break;
                     }
 
                     case 4:
                     {
-                        this.knockTarget = reader.ReadArrayFloat(3, !isMapRoot);
+                        this.knockTarget = reader.ReadArrayFloat(3, !leadingFlag);
                         break;
                     }
 
                     case 5:
                     {
-                        this.StartTime = reader.ReadValueInt32(!isMapRoot);
+                        this.StartTime = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 
                     case 6:
                     {
-                        this.InstantFacePlant = reader.ReadValueByte(!isMapRoot);
+                        this.InstantFacePlant = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 7:
                     {
-                        this.proneAtEnd = reader.ReadValueByte(!isMapRoot);
+                        this.proneAtEnd = reader.ReadValueByte(!leadingFlag);
                         break;
                     }
 
                     case 8:
                     {
-                        this.proneTimer = reader.ReadValueFloat(!isMapRoot);
+                        this.proneTimer = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 9:
                     {
-                        this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, !isMapRoot);
+                        this.Updated = reader.ReadValueStructure<MTGPlayerMovementUpdate>(false, !leadingFlag);
                         break;
                     }
 
                     case 10:
                     {
-                        this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, !isMapRoot);
+                        this.flagsMutable = reader.ReadValueStructure<MTGPlayerMovementFlags>(false, !leadingFlag);
                         break;
                     }
 

@@ -302,9 +302,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // The packet form opens with a flag that must be false; a true value is rejected, so
             // every field read below receives true as its second argument.
-            bool firstBoolean = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
 
-            if (firstBoolean == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -349,43 +349,43 @@ namespace Gibbed.StarTrekOnline.Serialization
                 {
                     // The packet indices follow the binary field order shifted by two, so 2 is the
                     // first field and 30 is the last.
-                    TrainingDuration = reader.ReadValueStructure<Expression>(true, !firstBoolean);
+                    TrainingDuration = reader.ReadValueStructure<Expression>(true, !leadingFlag);
                     break;
                 }
 
                 case 0x03:
                 {
-                    RequiredXPTable = reader.ReadValueReference(!firstBoolean);
+                    RequiredXPTable = reader.ReadValueReference(!leadingFlag);
                     break;
                 }
 
                 case 0x04:
                 {
-                    hRushTrainingCurrency = reader.ReadValueReference(!firstBoolean);
+                    hRushTrainingCurrency = reader.ReadValueReference(!leadingFlag);
                     break;
                 }
 
                 case 0x05:
                 {
-                    RushCostPerTrainingSecond = reader.ReadValueFloat(!firstBoolean);
+                    RushCostPerTrainingSecond = reader.ReadValueFloat(!leadingFlag);
                     break;
                 }
 
                 case 0x06:
                 {
-                    MinRushTrainingCost = reader.ReadValueInt32(!firstBoolean);
+                    MinRushTrainingCost = reader.ReadValueInt32(!leadingFlag);
                     break;
                 }
 
                 case 0x07:
                 {
-                    RenameCost = reader.ReadValueInt32(!firstBoolean);
+                    RenameCost = reader.ReadValueInt32(!leadingFlag);
                     break;
                 }
 
                 case 0x08:
                 {
-                    hRenamingCurrency = reader.ReadValueReference(!firstBoolean);
+                    hRenamingCurrency = reader.ReadValueReference(!leadingFlag);
                     break;
                 }
 
@@ -393,134 +393,134 @@ namespace Gibbed.StarTrekOnline.Serialization
                 case 0x09:
                 {
                     // List fields in packets carry the same 2400000-entry cap as the file format.
-                    MaxLevelsPerQuality = reader.ReadListInt32(2400000, !firstBoolean);
+                    MaxLevelsPerQuality = reader.ReadListInt32(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x0A:
                 {
-                    CostToUpgradeQuality = reader.ReadListFloat(2400000, !firstBoolean);
+                    CostToUpgradeQuality = reader.ReadListFloat(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x0B:
                 {
-                    hUpgradeToken = reader.ReadValueReference(!firstBoolean);
+                    hUpgradeToken = reader.ReadValueReference(!leadingFlag);
                     break;
                 }
 
                 case 0x0C:
                 {
-                    TokenCostToUpgradeQuality = reader.ReadListFloat(2400000, !firstBoolean);
+                    TokenCostToUpgradeQuality = reader.ReadListFloat(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x0D:
                 {
-                    QualityModifiers = reader.ReadListFloat(2400000, !firstBoolean);
+                    QualityModifiers = reader.ReadListFloat(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x0E:
                 {
-                    MaxUpgradeQuality = reader.ReadValueInt32(!firstBoolean);
+                    MaxUpgradeQuality = reader.ReadValueInt32(!leadingFlag);
                     break;
                 }
 
                 /* LEVEL SCALING */
                 case 0x0F:
                 {
-                    LevelScalingStartsAtPlayerLevel = reader.ReadValueFloat(!firstBoolean);
+                    LevelScalingStartsAtPlayerLevel = reader.ReadValueFloat(!leadingFlag);
                     break;
                 }
 
                 case 0x10:
                 {
-                    LevelsPerPlayerLevel = reader.ReadValueFloat(!firstBoolean);
+                    LevelsPerPlayerLevel = reader.ReadValueFloat(!leadingFlag);
                     break;
                 }
 
                 case 0x11:
                 {
-                    PetXPGainMultiplier = reader.ReadValueFloat(!firstBoolean);
+                    PetXPGainMultiplier = reader.ReadValueFloat(!leadingFlag);
                     break;
                 }
 
                 case 0x12:
                 {
-                    GemSlotUnlockLevels = reader.ReadListInt32(2400000, !firstBoolean);
+                    GemSlotUnlockLevels = reader.ReadListInt32(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x13:
                 {
-                    EquipSlotUnlockLevels = reader.ReadListInt32(2400000, !firstBoolean);
+                    EquipSlotUnlockLevels = reader.ReadListInt32(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x14:
                 {
-                    CostumeUnlockLevels = reader.ReadListInt32(2400000, !firstBoolean);
+                    CostumeUnlockLevels = reader.ReadListInt32(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x15:
                 {
-                    GlobalDisallowEquipCategories = reader.ReadListInt32Enum<ItemCategory>(2400000, !firstBoolean);
+                    GlobalDisallowEquipCategories = reader.ReadListInt32Enum<ItemCategory>(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x16:
                 {
-                    ActiveBonusPowerBag = reader.ReadValueInt32Enum<InvBagIDs>(!firstBoolean);
+                    ActiveBonusPowerBag = reader.ReadValueInt32Enum<InvBagIDs>(!leadingFlag);
                     break;
                 }
 
                 case 0x17:
                 {
-                    EquipBag = reader.ReadValueInt32Enum<InvBagIDs>(!firstBoolean);
+                    EquipBag = reader.ReadValueInt32Enum<InvBagIDs>(!leadingFlag);
                     break;
                 }
 
                 case 0x18:
                 {
-                    GemBag = reader.ReadValueInt32Enum<InvBagIDs>(!firstBoolean);
+                    GemBag = reader.ReadValueInt32Enum<InvBagIDs>(!leadingFlag);
                     break;
                 }
 
                 case 0x19:
                 {
-                    PetEnhancementSlotCount = reader.ReadValueInt32(!firstBoolean);
+                    PetEnhancementSlotCount = reader.ReadValueInt32(!leadingFlag);
                     break;
                 }
 
                 case 0x1A:
                 {
-                    Categories = reader.ReadListString(2400000, !firstBoolean);
+                    Categories = reader.ReadListString(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x1B:
                 {
-                    BolsterBonusAtQuality = reader.ReadListFloat(2400000, !firstBoolean);
+                    BolsterBonusAtQuality = reader.ReadListFloat(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x1C:
                 {
-                    MaxBolsterCount = reader.ReadValueInt32(!firstBoolean);
+                    MaxBolsterCount = reader.ReadValueInt32(!leadingFlag);
                     break;
                 }
 
                 case 0x1D:
                 {
-                    Rank = reader.ReadListStructure<SuperCritterPetRankDef>(2400000, !firstBoolean);
+                    Rank = reader.ReadListStructure<SuperCritterPetRankDef>(2400000, !leadingFlag);
                     break;
                 }
 
                 case 0x1E:
                 {
-                    FakeEntStatsPassiveCategories = reader.ReadListInt32Enum<PowerCategories>(2400000, !firstBoolean);
+                    FakeEntStatsPassiveCategories = reader.ReadListInt32Enum<PowerCategories>(2400000, !leadingFlag);
                     break;
                 }
 

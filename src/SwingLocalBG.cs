@@ -48,10 +48,10 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
-            // A record marked optional is rejected outright, so every field read below is read as
+            bool leadingFlag = reader.ReadNativeBoolean();
+            // A true leading flag is rejected outright, so every field read below is read as
             // required.
-            if (optional == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -80,13 +80,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.rotTarget = reader.ReadArrayQUATPYR(4, !optional);
+                        this.rotTarget = reader.ReadArrayQUATPYR(4, !leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.lastAnchorTimeStamp = reader.ReadValueInt32(!optional);
+                        this.lastAnchorTimeStamp = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 

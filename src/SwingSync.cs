@@ -46,9 +46,9 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            bool optional = reader.ReadNativeBoolean();
+            bool leadingFlag = reader.ReadNativeBoolean();
             // Optional records are refused, so the flag passed to each read is always true.
-            if (optional == true)
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -77,13 +77,13 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.MaxSpeed = reader.ReadValueFloat(!optional);
+                        this.MaxSpeed = reader.ReadValueFloat(!leadingFlag);
                         break;
                     }
 
                     case 3:
                     {
-                        this.SwingingFx = reader.ReadValueString(!optional);
+                        this.SwingingFx = reader.ReadValueString(!leadingFlag);
                         break;
                     }
 

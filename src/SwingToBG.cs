@@ -37,9 +37,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // An optional record is rejected before any field is read.
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            // A true leading flag is rejected before any field is read.
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -70,7 +70,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.unused = reader.ReadValueInt32(!optional);
+                        this.unused = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 

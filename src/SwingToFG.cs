@@ -36,9 +36,9 @@ namespace Gibbed.StarTrekOnline.Serialization
 
         public override void Deserialize(IPacketReader reader, object state)
         {
-            // An optional record is refused, so reads below are always done as required.
-            bool optional = reader.ReadNativeBoolean();
-            if (optional == true)
+            // A true leading flag is refused, so reads below are always done as required.
+            bool leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -67,7 +67,7 @@ namespace Gibbed.StarTrekOnline.Serialization
 
                     case 2:
                     {
-                        this.unused = reader.ReadValueInt32(!optional);
+                        this.unused = reader.ReadValueInt32(!leadingFlag);
                         break;
                     }
 

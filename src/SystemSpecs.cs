@@ -342,11 +342,11 @@ namespace Gibbed.StarTrekOnline.Serialization
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state)
 		{
-			// Only the unnamed form is accepted, so hadName is always false past the check below
+			// Only a false leading flag is accepted, so leadingFlag is always false past the check below
 			// and every value read receives true.
-			var hadName = reader.ReadNativeBoolean();
+			var leadingFlag = reader.ReadNativeBoolean();
 			
-			if (hadName == true)
+			if (leadingFlag == true)
 			{
 				throw new FormatException();
 			}
@@ -372,178 +372,178 @@ namespace Gibbed.StarTrekOnline.Serialization
 						// Case numbers are the file-format position plus two: physicalMemoryMax is
 						// the first value in Deserialize(IFileReader) and index 2 here. Keep both
 						// orders aligned when adding or moving a field.
-						this.physicalMemoryMax = reader.ReadValueInt64(!hadName);
+						this.physicalMemoryMax = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 3:
-						this.physicalMemoryAvailable = reader.ReadValueInt64(!hadName);
+						this.physicalMemoryAvailable = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 4:
-						this.virtualAddressSpace = reader.ReadValueInt64(!hadName);
+						this.virtualAddressSpace = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 5:
-						this.textureAllocsConsumeVirtualAddressSpace = reader.ReadValueByte(!hadName);
+						this.textureAllocsConsumeVirtualAddressSpace = reader.ReadValueByte(!leadingFlag);
 						break;
 					case 6:
-						this.videoCardName = reader.ReadValueString(!hadName);
+						this.videoCardName = reader.ReadValueString(!leadingFlag);
 						break;
 					case 7:
-						this.VideoCardVendorID = reader.ReadValueInt32(!hadName);
+						this.VideoCardVendorID = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 8:
-						this.VideoCardDeviceID = reader.ReadValueInt32(!hadName);
+						this.VideoCardDeviceID = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 9:
-						this.CPUSpeed = reader.ReadValueFloat(!hadName);
+						this.CPUSpeed = reader.ReadValueFloat(!leadingFlag);
 						break;
 					case 10:
-						this.RAMSpeedGBs = reader.ReadValueFloat(!hadName);
+						this.RAMSpeedGBs = reader.ReadValueFloat(!leadingFlag);
 						break;
 					case 11:
-						this.numVirtualCPUs = reader.ReadValueInt32(!hadName);
+						this.numVirtualCPUs = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 12:
-						this.numRealCPUs = reader.ReadValueInt32(!hadName);
+						this.numRealCPUs = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 13:
-						this.cpuCacheSize = reader.ReadValueInt32(!hadName);
+						this.cpuCacheSize = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 14:
-						this.cpuIdentifier = reader.ReadValueString(!hadName);
+						this.cpuIdentifier = reader.ReadValueString(!leadingFlag);
 						break;
 					case 15:
-						this.videoDriverVersion = reader.ReadValueString(!hadName);
+						this.videoDriverVersion = reader.ReadValueString(!leadingFlag);
 						break;
 					case 16:
-						this.videoMemoryDedicated = reader.ReadValueInt64(!hadName);
+						this.videoMemoryDedicated = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 17:
-						this.videoMemoryTotal = reader.ReadValueInt64(!hadName);
+						this.videoMemoryTotal = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 18:
-						this.videoDriverState = reader.ReadValueInt32(!hadName);
+						this.videoDriverState = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 19:
-						this.isUsingD3DDebug = reader.ReadValueInt32(!hadName);
+						this.isUsingD3DDebug = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 20:
-						this.OSVER0_LowVersion = reader.ReadValueInt32(!hadName);
+						this.OSVER0_LowVersion = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 21:
-						this.OSVER1_HighVersion = reader.ReadValueInt32(!hadName);
+						this.OSVER1_HighVersion = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 22:
-						this.OSVER2_Build = reader.ReadValueInt32(!hadName);
+						this.OSVER2_Build = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 23:
-						this.OSVER3_ServicePackMajor = reader.ReadValueInt32(!hadName);
+						this.OSVER3_ServicePackMajor = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 24:
-						this.OSVER4_ServicePackMinor = reader.ReadValueInt32(!hadName);
+						this.OSVER4_ServicePackMinor = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 25:
-						this.OSVER5_HostVersion = reader.ReadValueString(!hadName);
+						this.OSVER5_HostVersion = reader.ReadValueString(!leadingFlag);
 						break;
 					case 26:
-						this.isWinServer = reader.ReadValueByte(!hadName);
+						this.isWinServer = reader.ReadValueByte(!leadingFlag);
 						break;
 					case 27:
-						this.fmodVersion = reader.ReadValueInt32(!hadName);
+						this.fmodVersion = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 28:
-						this.audioDriverName = reader.ReadValueString(!hadName);
+						this.audioDriverName = reader.ReadValueString(!leadingFlag);
 						break;
 					case 29:
-						this.audioDriverOutput = reader.ReadValueString(!hadName);
+						this.audioDriverOutput = reader.ReadValueString(!leadingFlag);
 						break;
 					case 30:
-						this.audioDriverVersion = reader.ReadValueString(!hadName);
+						this.audioDriverVersion = reader.ReadValueString(!leadingFlag);
 						break;
 					case 31:
-						this.ComputerName = reader.ReadValueString(!hadName);
+						this.ComputerName = reader.ReadValueString(!leadingFlag);
 						break;
 					case 32:
-						this.hostName = reader.ReadValueString(!hadName);
+						this.hostName = reader.ReadValueString(!leadingFlag);
 						break;
 					case 33:
-						this.systemLanguage = reader.ReadValueString(!hadName);
+						this.systemLanguage = reader.ReadValueString(!leadingFlag);
 						break;
 					case 34:
-						this.userLanguage = reader.ReadValueString(!hadName);
+						this.userLanguage = reader.ReadValueString(!leadingFlag);
 						break;
 					case 35:
-						this.SVNBuildNumber = reader.ReadValueInt32(!hadName);
+						this.SVNBuildNumber = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 36:
-						this.numMonitors = reader.ReadValueInt32(!hadName);
+						this.numMonitors = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 37:
-						this.atiCrossfireGPUCount = reader.ReadValueInt32(!hadName);
+						this.atiCrossfireGPUCount = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 38:
-						this.nvidiaSLIGPUCount = reader.ReadValueInt32(!hadName);
+						this.nvidiaSLIGPUCount = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 39:
-						this.nvidiaAftermathState = reader.ReadValueInt32(!hadName);
+						this.nvidiaAftermathState = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 40:
-						this.RenderingHacks = reader.ReadValueInt32Enum<StaticDefineList.RenderingHacks>(!hadName);
+						this.RenderingHacks = reader.ReadValueInt32Enum<StaticDefineList.RenderingHacks>(!leadingFlag);
 						break;
 					case 41:
-						this.isX64 = reader.ReadValueByte(!hadName);
+						this.isX64 = reader.ReadValueByte(!leadingFlag);
 						break;
 					case 42:
-						this.sse = reader.ReadValueString(!hadName);
+						this.sse = reader.ReadValueString(!leadingFlag);
 						break;
 					case 43:
-						this.avx = reader.ReadValueString(!hadName);
+						this.avx = reader.ReadValueString(!leadingFlag);
 						break;
 					case 44:
-						this.material_hardware_supported_features = reader.ReadValueInt32Enum<StaticDefineList.ShaderGraphFeatures>(!hadName);
+						this.material_hardware_supported_features = reader.ReadValueInt32Enum<StaticDefineList.ShaderGraphFeatures>(!leadingFlag);
 						break;
 					case 45:
-						this.material_supported_features = reader.ReadValueInt32Enum<StaticDefineList.ShaderGraphFeatures>(!hadName);
+						this.material_supported_features = reader.ReadValueInt32Enum<StaticDefineList.ShaderGraphFeatures>(!leadingFlag);
 						break;
 					case 46:
-						this.supportedDXVersion = reader.ReadValueFloat(!hadName);
+						this.supportedDXVersion = reader.ReadValueFloat(!leadingFlag);
 						break;
 					case 47:
-						this.supportedDXVersionHResult = reader.ReadValueInt32(!hadName);
+						this.supportedDXVersionHResult = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 48:
-						this.dxgiEnumAdaptersHResult = reader.ReadValueInt32(!hadName);
+						this.dxgiEnumAdaptersHResult = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 49:
-						this.createdDXVersion = reader.ReadValueFloat(!hadName);
+						this.createdDXVersion = reader.ReadValueFloat(!leadingFlag);
 						break;
 					case 50:
-						this.DiskFree = reader.ReadValueInt64(!hadName);
+						this.DiskFree = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 51:
-						this.diskTotal = reader.ReadValueInt64(!hadName);
+						this.diskTotal = reader.ReadValueInt64(!leadingFlag);
 						break;
 					case 52:
-						this.isWine = reader.ReadValueByte(!hadName);
+						this.isWine = reader.ReadValueByte(!leadingFlag);
 						break;
 					case 53:
-						this.wineVersion = reader.ReadValueString(!hadName);
+						this.wineVersion = reader.ReadValueString(!leadingFlag);
 						break;
 					case 54:
-						this.isUnsupportedSpecs = reader.ReadValueByte(!hadName);
+						this.isUnsupportedSpecs = reader.ReadValueByte(!leadingFlag);
 						break;
 					case 55:
-						this.macAddr = reader.ReadValueString(!hadName);
+						this.macAddr = reader.ReadValueString(!leadingFlag);
 						break;
 					case 56:
-						this.NumIPs = reader.ReadValueInt32(!hadName);
+						this.NumIPs = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 57:
-						this.LocalIP = reader.ReadValueInt32(!hadName);
+						this.LocalIP = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 58:
-						this.PublicIP = reader.ReadValueInt32(!hadName);
+						this.PublicIP = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 59:
-						this.SystemStartupTime = reader.ReadValueInt32(!hadName);
+						this.SystemStartupTime = reader.ReadValueInt32(!leadingFlag);
 						break;
 					case 60:
 						// This field has no backing member and its wire size is not handled, so

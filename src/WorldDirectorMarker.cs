@@ -61,8 +61,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         {
             // Only the non-bit-aware form is handled. Each read below is passed the inverse of
             // this flag, which is therefore always true here.
-            var bitAware = reader.ReadNativeBoolean();
-            if (bitAware == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -91,22 +91,22 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, bitAware == false);
+                        this.common_data = reader.ReadValueStructure<WorldEncounterObject>(false, leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, bitAware == false);
+                        this.Properties = reader.ReadValueStructure<WorldDirectorMarkerProperties>(true, leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
-                        this.marker_pos = reader.ReadArrayFloat(3, bitAware == false);
+                        this.marker_pos = reader.ReadArrayFloat(3, leadingFlag == false);
                         break;
                     }
                     case 5:
                     {
-                        this.marker_rot = reader.ReadArrayQUATPYR(4, bitAware == false);
+                        this.marker_rot = reader.ReadArrayQUATPYR(4, leadingFlag == false);
                         break;
                     }
                     case 6:

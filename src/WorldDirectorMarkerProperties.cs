@@ -48,8 +48,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var bitAware = reader.ReadNativeBoolean();
-            if (bitAware == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -72,12 +72,12 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 1:
                     {
-                        this.IsSpecialSpawnLocation = reader.ReadValueByte(bitAware == false);
+                        this.IsSpecialSpawnLocation = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 2:
                     {
-                        this.WorldSpawnType = reader.ReadValueString(bitAware == false);
+                        this.WorldSpawnType = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     // Index 3 has a slot in the table but no field in this class, so a packet that

@@ -121,8 +121,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var bitAware = reader.ReadNativeBoolean();
-            if (bitAware == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -143,34 +143,34 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 1:
                     {
-                        this.GroupName = reader.ReadValueInt32(bitAware == false);
+                        this.GroupName = reader.ReadValueInt32(leadingFlag == false);
                         break;
                     }
                     case 2:
                     {
-                        this.SafeArea = reader.ReadValueByte(bitAware == false);
+                        this.SafeArea = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.ChangeModeTo = reader.ReadValueReference(bitAware == false);
+                        this.ChangeModeTo = reader.ReadValueReference(leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
-                        this.AllowSpawnsInVisibleRange = reader.ReadValueByte(bitAware == false);
+                        this.AllowSpawnsInVisibleRange = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 5:
                     {
-                        this.EnableSpawnFilter = reader.ReadValueByte(bitAware == false);
+                        this.EnableSpawnFilter = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 6:
                     {
                         // This uses the same 2400000 argument as the file path, so packet and file
                         // lists are read the same way.
-                        this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, bitAware == false);
+                        this.spawnfilters = reader.ReadListStructure<WorldDirectorVolumeSpawnFilter>(2400000, leadingFlag == false);
                         break;
                     }
                     case 7:

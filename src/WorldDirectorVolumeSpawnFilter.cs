@@ -74,8 +74,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var bitAware = reader.ReadNativeBoolean();
-            if (bitAware == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -102,17 +102,17 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(bitAware == false);
+                        this.FilterType = reader.ReadValueInt32Enum<WorldDirectorVolumeSpawnFilterType>(leadingFlag == false);
                         break;
                     }
                     case 3:
                     {
-                        this.CritterTag = reader.ReadValueString(bitAware == false);
+                        this.CritterTag = reader.ReadValueString(leadingFlag == false);
                         break;
                     }
                     case 4:
                     {
-                        this.CritterGroup = reader.ReadValueReference(bitAware == false);
+                        this.CritterGroup = reader.ReadValueReference(leadingFlag == false);
                         break;
                     }
                     case 5:

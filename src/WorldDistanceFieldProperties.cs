@@ -44,8 +44,8 @@ namespace Gibbed.StarTrekOnline.Serialization
         /// </summary>
         public override void Deserialize(IPacketReader reader, object state)
         {
-            var bitAware = reader.ReadNativeBoolean();
-            if (bitAware == true)
+            var leadingFlag = reader.ReadNativeBoolean();
+            if (leadingFlag == true)
             {
                 throw new FormatException();
             }
@@ -72,7 +72,7 @@ namespace Gibbed.StarTrekOnline.Serialization
                     }
                     case 2:
                     {
-                        this.GenerateDistanceField = reader.ReadValueByte(bitAware == false);
+                        this.GenerateDistanceField = reader.ReadValueByte(leadingFlag == false);
                         break;
                     }
                     case 3:

@@ -36,8 +36,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// prefixed by a true boolean and ended by a false one.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -49,8 +49,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldExpressionActionProperties");
 					case 1:
-						// Reaching here hasBits is always false, so this argument is always true.
-						this.ExprBlock = reader.ReadValueStructure<Expression>(true, hasBits == false);
+						// Reaching here leadingFlag is always false, so this argument is always true.
+						this.ExprBlock = reader.ReadValueStructure<Expression>(true, leadingFlag == false);
 						break;
 					case 2:
 						throw new InvalidOperationException("cannot serialize End");

@@ -52,8 +52,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// values.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -66,16 +66,16 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 1:
 						throw new InvalidOperationException("cannot serialize {");
 					case 2:
-						this.model_idx = reader.ReadValueInt32(hasBits == false);
+						this.model_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 3:
-						this.draw_list_idx = reader.ReadValueInt32(hasBits == false);
+						this.draw_list_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 4:
-						this.Scale = reader.ReadArrayFloat(3, hasBits == false);
+						this.Scale = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 5:
-						this.tint_color = reader.ReadArrayFloat(4, hasBits == false);
+						this.tint_color = reader.ReadArrayFloat(4, leadingFlag == false);
 						break;
 					case 6:
 						throw new InvalidOperationException("cannot serialize }");

@@ -132,8 +132,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// index.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -147,62 +147,62 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 1:
 						throw new InvalidOperationException("cannot serialize {");
 					case 2:
-						// hasBits is always false by this point, so every field read gets true.
-						this.base_data = reader.ReadValueStructure<WorldCellEntryParsed>(false, hasBits == false);
+						// leadingFlag is always false by this point, so every field read gets true.
+						this.base_data = reader.ReadValueStructure<WorldCellEntryParsed>(false, leadingFlag == false);
 						break;
 					case 3:
-						this.ID = reader.ReadValueInt32(hasBits == false);
+						this.ID = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 4:
-						this.fx_name_idx = reader.ReadValueInt32(hasBits == false);
+						this.fx_name_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 5:
-						this.fx_hue = reader.ReadValueFloat(hasBits == false);
+						this.fx_hue = reader.ReadValueFloat(leadingFlag == false);
 						break;
 					case 6:
-						this.fx_condition_idx = reader.ReadValueInt32(hasBits == false);
+						this.fx_condition_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 7:
-						this.fx_params_idx = reader.ReadValueInt32(hasBits == false);
+						this.fx_params_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 8:
-						this.fx_faction_idx = reader.ReadValueInt32(hasBits == false);
+						this.fx_faction_idx = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 9:
-						this.fx_scale = reader.ReadArrayFloat(3, hasBits == false);
+						this.fx_scale = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 10:
-						this.Debris = reader.ReadValueStructure<WorldFXDebrisParsed>(true, hasBits == false);
+						this.Debris = reader.ReadValueStructure<WorldFXDebrisParsed>(true, leadingFlag == false);
 						break;
 					case 11:
-						this.interaction_node_owned = reader.ReadValueBit(65536, hasBits == false);
+						this.interaction_node_owned = reader.ReadValueBit(65536, leadingFlag == false);
 						break;
 					case 12:
-						this.low_detail = reader.ReadValueBit(65537, hasBits == false);
+						this.low_detail = reader.ReadValueBit(65537, leadingFlag == false);
 						break;
 					case 13:
-						this.high_detail = reader.ReadValueBit(65538, hasBits == false);
+						this.high_detail = reader.ReadValueBit(65538, leadingFlag == false);
 						break;
 					case 14:
-						this.high_fill_detail = reader.ReadValueBit(65539, hasBits == false);
+						this.high_fill_detail = reader.ReadValueBit(65539, leadingFlag == false);
 						break;
 					case 15:
-						this.has_target_node = reader.ReadValueBit(65540, hasBits == false);
+						this.has_target_node = reader.ReadValueBit(65540, leadingFlag == false);
 						break;
 					case 16:
-						this.target_no_anim = reader.ReadValueBit(65541, hasBits == false);
+						this.target_no_anim = reader.ReadValueBit(65541, leadingFlag == false);
 						break;
 					case 17:
-						this.rot_target_node_mat = reader.ReadArrayMATPYR(9, hasBits == false);
+						this.rot_target_node_mat = reader.ReadArrayMATPYR(9, leadingFlag == false);
 						break;
 					case 18:
-						this.pos_target_node_mat = reader.ReadArrayFloat(3, hasBits == false);
+						this.pos_target_node_mat = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 19:
-						this.target_scale = reader.ReadArrayFloat(3, hasBits == false);
+						this.target_scale = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 20:
-						this.animation_entry_id = reader.ReadValueInt32(hasBits == false);
+						this.animation_entry_id = reader.ReadValueInt32(leadingFlag == false);
 						break;
 					case 21:
 						throw new InvalidOperationException("cannot serialize }");

@@ -78,8 +78,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// refused.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -92,31 +92,31 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 1:
 						throw new InvalidOperationException("cannot serialize {");
 					case 2:
-						this.Name = reader.ReadValueString(hasBits == false);
+						this.Name = reader.ReadValueString(leadingFlag == false);
 						break;
 					case 3:
-						this.Condition = reader.ReadValueString(hasBits == false);
+						this.Condition = reader.ReadValueString(leadingFlag == false);
 						break;
 					case 4:
-						this.Params = reader.ReadValueString(hasBits == false);
+						this.Params = reader.ReadValueString(leadingFlag == false);
 						break;
 					case 5:
-						this.Faction = reader.ReadValueString(hasBits == false);
+						this.Faction = reader.ReadValueString(leadingFlag == false);
 						break;
 					case 6:
-						this.Hue = reader.ReadValueFloat(hasBits == false);
+						this.Hue = reader.ReadValueFloat(leadingFlag == false);
 						break;
 					case 7:
-						this.HasTarget = reader.ReadValueBit(65536, hasBits == false);
+						this.HasTarget = reader.ReadValueBit(65536, leadingFlag == false);
 						break;
 					case 8:
-						this.TargetNoAnim = reader.ReadValueBit(65537, hasBits == false);
+						this.TargetNoAnim = reader.ReadValueBit(65537, leadingFlag == false);
 						break;
 					case 9:
-						this.targetPos = reader.ReadArrayFloat(3, hasBits == false);
+						this.targetPos = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 10:
-						this.TargetPYR = reader.ReadArrayFloat(3, hasBits == false);
+						this.TargetPYR = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 11:
 						throw new InvalidOperationException("cannot serialize }");

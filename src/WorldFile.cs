@@ -35,8 +35,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// as malformed.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -48,7 +48,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldFile");
 					case 1:
-						this.FN = reader.ReadValueCurrentFile(hasBits == false);
+						this.FN = reader.ReadValueCurrentFile(leadingFlag == false);
 						break;
 					case 2:
 						throw new InvalidOperationException("cannot serialize \n");

@@ -36,8 +36,8 @@ namespace Gibbed.StarTrekOnline.Serialization {
 		/// ends it.
 		/// </summary>
 		public override void Deserialize(IPacketReader reader, object state) {
-			bool hasBits = reader.ReadNativeBoolean();
-			if (hasBits == true) {
+			bool leadingFlag = reader.ReadNativeBoolean();
+			if (leadingFlag == true) {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
@@ -51,7 +51,7 @@ namespace Gibbed.StarTrekOnline.Serialization {
 					case 1:
 						throw new InvalidOperationException("cannot serialize {");
 					case 2:
-						this.Position = reader.ReadArrayFloat(3, hasBits == false);
+						this.Position = reader.ReadArrayFloat(3, leadingFlag == false);
 						break;
 					case 3:
 						throw new InvalidOperationException("cannot serialize }");
