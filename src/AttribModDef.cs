@@ -1013,13 +1013,13 @@ namespace Gibbed.StarTrekOnline.Serialization
                 bool hasMemberField = reader.ReadNativeBoolean();
                 if (hasMemberField == false) break;
 
-                int memberId = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Valid indexes are 0 to 123. The switch covers each one, so the default case
                 // cannot be reached after this check.
-                if (memberId < 0 || memberId >= 124)
+                if (fieldIndex < 0 || fieldIndex >= 124)
                     throw new FormatException("invalid field index");
 
-                switch (memberId)
+                switch (fieldIndex)
                 {
                     // Index 0 stands for the record's own name and is never valid as a data field,
                     // just like the opening and closing markers at indexes 1 and 123.

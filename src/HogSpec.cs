@@ -99,15 +99,15 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Valid indices are 0 to 6; 0, 1 and 6 are markers for the type and its braces,
                 // and a packet naming them throws.
-                if (field_index < 0 || field_index >= 7)
+                if (fieldIndex < 0 || fieldIndex >= 7)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HogSpec");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -55,14 +55,14 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Indices 0 to 5 are accepted; only 2 and 3 carry data, the rest throw.
-                if (field_index < 0 || field_index >= 6)
+                if (fieldIndex < 0 || fieldIndex >= 6)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HttpAPI_Connection");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -112,15 +112,15 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Indices 0 to 15 are accepted; 0, 1 and 15 are markers and throw, 2 to 14 map to
                 // the thirteen fields in file order.
-                if (field_index < 0 || field_index >= 16)
+                if (fieldIndex < 0 || fieldIndex >= 16)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HttpAPI_ConnectionInfo");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -100,14 +100,14 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Indices 0 to 7 are accepted; 0, 1 and 7 are markers and throw.
-                if (field_index < 0 || field_index >= 8)
+                if (fieldIndex < 0 || fieldIndex >= 8)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HttpAPI_Stats");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -107,15 +107,15 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Indices 0 to 9 are accepted; 0, 1 and 9 are markers and throw, 2 to 8 follow the
                 // file field order.
-                if (field_index < 0 || field_index >= 10)
+                if (fieldIndex < 0 || fieldIndex >= 10)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HttpAuthenticationInfo");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -47,15 +47,15 @@ namespace Gibbed.StarTrekOnline.Serialization
 
             while (reader.ReadNativeBoolean() == true)
             {
-                int field_index = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
                 // Indices 0 to 4 are accepted; only 2 (Name) and 3 (Value) carry data, the others
                 // throw.
-                if (field_index < 0 || field_index >= 5)
+                if (fieldIndex < 0 || fieldIndex >= 5)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (field_index)
+                switch (fieldIndex)
                 {
                     case 0: throw new InvalidOperationException("cannot serialize HttpClientHeader");
                     case 1: throw new InvalidOperationException("cannot serialize {");

@@ -112,16 +112,16 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Valid indexes are 0 to 13: one per schema token, including the name and the
                 // opening and closing braces, which never carry data.
-                if (command < 0 || command >= 14)
+                if (fieldIndex < 0 || fieldIndex >= 14)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     // Indexes 0, 1 and 13 stand for the name and brace tokens, so they throw
                     // instead of reading a value.

@@ -60,16 +60,16 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Five indexes: 0 and 1 for the name and opening brace, 2 and 3 for data, 4 for
                 // the closing brace.
-                if (command < 0 || command >= 5)
+                if (fieldIndex < 0 || fieldIndex >= 5)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     // Indexes 0, 1 and 4 are schema tokens with no value and are rejected.
                     case 0:

@@ -61,16 +61,16 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Indexes outside 0 to 4 are format errors; 0, 1 and 4 are accepted by the check
                 // but throw below.
-                if (command < 0 || command >= 5)
+                if (fieldIndex < 0 || fieldIndex >= 5)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     case 0:
                     {

@@ -70,15 +70,15 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Seven indexes: name, opening brace, four data fields and closing brace.
-                if (command < 0 || command >= 7)
+                if (fieldIndex < 0 || fieldIndex >= 7)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     // Indexes 0, 1 and 6 are schema tokens without data.
                     case 0:

@@ -78,15 +78,15 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Seven indexes; only 2, 3 and 5 carry data.
-                if (command < 0 || command >= 7)
+                if (fieldIndex < 0 || fieldIndex >= 7)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     case 0:
                     {

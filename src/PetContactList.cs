@@ -107,15 +107,15 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
                 // Nine indexes; Tags and UGCProperties (6 and 7) have no members and throw.
-                if (command < 0 || command >= 9)
+                if (fieldIndex < 0 || fieldIndex >= 9)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     case 0:
                     {

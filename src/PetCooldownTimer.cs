@@ -60,14 +60,14 @@ namespace Gibbed.StarTrekOnline.Serialization
                     break;
                 }
 
-                int command = reader.ReadNativeInt32Packed();
+                int fieldIndex = reader.ReadNativeInt32Packed();
 
-                if (command < 0 || command >= 5)
+                if (fieldIndex < 0 || fieldIndex >= 5)
                 {
                     throw new FormatException("invalid field index");
                 }
 
-                switch (command)
+                switch (fieldIndex)
                 {
                     case 0:
                     {

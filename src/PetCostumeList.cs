@@ -46,14 +46,14 @@ namespace Gibbed.StarTrekOnline.Serialization
                 return;
             }
 
-            int command = reader.ReadNativeInt32Packed();
+            int fieldIndex = reader.ReadNativeInt32Packed();
 
-            if (command < 0 || command >= 4)
+            if (fieldIndex < 0 || fieldIndex >= 4)
             {
                 throw new FormatException("invalid field index");
             }
 
-            switch (command)
+            switch (fieldIndex)
             {
                 case 0:
                 {

@@ -41,11 +41,11 @@ namespace Gibbed.StarTrekOnline.Serialization {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
-				int n = reader.ReadNativeInt32Packed();
+				int fieldIndex = reader.ReadNativeInt32Packed();
 				// Indices 0 and 2 are only markers for the structure name and its end, so only
 				// index 1 carries data.
-				if (n < 0 || n >= 3) throw new FormatException("invalid field index");
-				switch (n) {
+				if (fieldIndex < 0 || fieldIndex >= 3) throw new FormatException("invalid field index");
+				switch (fieldIndex) {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldExpressionActionProperties");
 					case 1:

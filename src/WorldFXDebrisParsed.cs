@@ -57,10 +57,10 @@ namespace Gibbed.StarTrekOnline.Serialization {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
-				int n = reader.ReadNativeInt32Packed();
+				int fieldIndex = reader.ReadNativeInt32Packed();
 				// Indices 2 to 5 carry data; 0, 1 and 6 are name and brace markers and throw.
-				if (n < 0 || n >= 7) throw new FormatException("invalid field index");
-				switch (n) {
+				if (fieldIndex < 0 || fieldIndex >= 7) throw new FormatException("invalid field index");
+				switch (fieldIndex) {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldFXDebrisParsed");
 					case 1:

@@ -137,11 +137,11 @@ namespace Gibbed.StarTrekOnline.Serialization {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
-				int n = reader.ReadNativeInt32Packed();
+				int fieldIndex = reader.ReadNativeInt32Packed();
 				// Valid indices run from 0 to 21; 2 to 20 map to fields in file order, and 0, 1
 				// and 21 are markers that throw.
-				if (n < 0 || n >= 22) throw new FormatException("invalid field index");
-				switch (n) {
+				if (fieldIndex < 0 || fieldIndex >= 22) throw new FormatException("invalid field index");
+				switch (fieldIndex) {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldFXEntryParsed");
 					case 1:

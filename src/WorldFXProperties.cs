@@ -83,10 +83,10 @@ namespace Gibbed.StarTrekOnline.Serialization {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
-				int n = reader.ReadNativeInt32Packed();
+				int fieldIndex = reader.ReadNativeInt32Packed();
 				// Indices 2 to 10 are data in file order; 0, 1 and 11 are markers and throw.
-				if (n < 0 || n >= 12) throw new FormatException("invalid field index");
-				switch (n) {
+				if (fieldIndex < 0 || fieldIndex >= 12) throw new FormatException("invalid field index");
+				switch (fieldIndex) {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldFXProperties");
 					case 1:

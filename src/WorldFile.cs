@@ -40,11 +40,11 @@ namespace Gibbed.StarTrekOnline.Serialization {
 				throw new FormatException();
 			}
 			while (reader.ReadNativeBoolean() == true) {
-				int n = reader.ReadNativeInt32Packed();
+				int fieldIndex = reader.ReadNativeInt32Packed();
 				// Only index 1 holds data; 0 and 2 are markers and throw if they show up in the
 				// stream.
-				if (n < 0 || n >= 3) throw new FormatException("invalid field index");
-				switch (n) {
+				if (fieldIndex < 0 || fieldIndex >= 3) throw new FormatException("invalid field index");
+				switch (fieldIndex) {
 					case 0:
 						throw new InvalidOperationException("cannot serialize WorldFile");
 					case 1:
